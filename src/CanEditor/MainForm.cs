@@ -170,7 +170,7 @@ namespace CanEditor
             {
                 this.labelLogger1.Text = logger.GetName();
                 this.labelSerial1.Text = "S/N:" + logger.GetSerial();
-                if (interfaceInfo.GetInterface() == ConfigBase.EInterface.Lan)
+                if (interfaceInfo.GetInterface() == ConfigBase.EIfTypes.LAN)
                 {
                     this.labelInterface1.Text = String.Format("{0} ({1}:{2})", interfaceInfo.GetInterface(), StrLib.GetStr(StrTblID.Port), interfaceInfo.GetLanPort2());
                     this.labelIfInfo1.Text = "IP:" + interfaceInfo.GetIp();

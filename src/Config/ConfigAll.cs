@@ -5,7 +5,6 @@ using MetroFramework.Controls;
 
 namespace CanEditor.Src.Config
 {
-	using static Src.Constants;
 	using static Src.String.Table.StrLib;
 	using static Src.Config.ConfigBase;
 
@@ -221,7 +220,7 @@ namespace CanEditor.Src.Config
 			// dt.Rows[i].
 			for(i = grid.Rows.Count-1; i >= 0; i--) 
 			{
-				cell = (DataGridViewCheckBoxCell)grid[InputDataGridCell.Check, i];
+				cell = (DataGridViewCheckBoxCell)grid[(int)Controls.InputListControl.ItemID.Check, i];
 				// An unticked or never-touched check cell has a null Value and is skipped.
 				if(cell.Value != null && cell.Value.ToString() == "True") 
 				{

@@ -40,6 +40,19 @@ namespace CanEditor.Src.Config
 			USB,
 		}
 
+		/// <summary>
+		/// Significant digits of a double written to or read from a DBC file.
+		/// </summary>
+		public const int FmtPrecisionGeneral = 15;
+		/// <summary>
+		/// Format of a logger ID: hexadecimal.
+		/// </summary>
+		public const string FmtLogIdBaseNumber = "X";
+		/// <summary>
+		/// Bits in one byte of a CAN frame.
+		/// </summary>
+		public const int kBitSize = 8;
+
 		public const string m_ColLanguage = "Language";			// 言語
 		public const string m_ColInterface = "Interface";		// 通信方式 
 		public const string m_ColIP = "IP";						// IPアドレス 

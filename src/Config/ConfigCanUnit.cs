@@ -10,7 +10,7 @@ namespace CanEditor.Src.Config
 {
 	using static Src.String.Table.StrLib;
 	using static Src.Config.ConfigBase;
-	using static Src.Constants;
+	using static Src.Config.Constants;
 	using static LgDt;
 
 	/// <summary>

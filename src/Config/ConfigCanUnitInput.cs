@@ -1,12 +1,10 @@
 using CanEditor.Src.CustomTool;
-using CanEditor.Src.File.Json;
 using CanEditor.Src.Lib;
 using CanEditor.Src.String.Table;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ConfigJson = CanEditor.Src.Config.ConfigCtrl.ConfigJsonData;
 
 namespace CanEditor.Src.Config
 {
@@ -181,7 +179,7 @@ namespace CanEditor.Src.Config
             m_InputTbl.Columns.Add(m_ColDispFormatCh, typeof(ConfigBase.DispFormat));
             m_InputTbl.Columns.Add(m_ColColor, typeof(EDispColor));
             m_InputTbl.Columns.Add(m_ColThre, typeof(double));
-            // Fills the table with LgEcu.MaxSignal default rows, so every index below that count
+            // Fills the table with LgDt.kMaxNumCanUnitCh default rows, so every index below that count
             // is valid right after construction.
             ConfigReset();
         }
@@ -221,7 +219,7 @@ namespace CanEditor.Src.Config
         }
         /// <summary>
         /// Fills the table with generated rows for the given mode. Modes 0..3 add 500, 250, 100 or
-        /// 50 alternating rows, and mode 6 adds LgEcu.MaxSignal uniform rows. Mode 4 resets the
+        /// 50 alternating rows, and mode 6 adds LgDt.kMaxNumCanUnitCh uniform rows. Mode 4 resets the
         /// table and mode 5 writes a DBC file. The table is cleared first in every case.
         /// </summary>
         public void TestSet(int maxNum)
@@ -266,7 +264,7 @@ namespace CanEditor.Src.Config
                             fileName, Constants.ECanPort.Port1);
                         break;
                     case 6:
-                        EnableOnOffMode = LgEcu.MaxSignal;
+                        EnableOnOffMode = LgDt.kMaxNumCanUnitCh;
                         msgNoIncr = true;
                         break;
                 };
@@ -357,9 +355,9 @@ namespace CanEditor.Src.Config
                     }
                 }
             }
-            // Tops the table up to LgEcu.MaxSignal rows. If the table already holds more than
+            // Tops the table up to LgDt.kMaxNumCanUnitCh rows. If the table already holds more than
             // that, nothing is added and nothing is removed.
-            int restCnt = (LgEcu.MaxSignal) - m_InputTbl.Rows.Count;
+            int restCnt = (LgDt.kMaxNumCanUnitCh) - m_InputTbl.Rows.Count;
             for (int iCnt = 0; iCnt < restCnt; iCnt++)
             {
                 AddInitRow(iCnt);
@@ -414,9 +412,9 @@ namespace CanEditor.Src.Config
         public void ConfigReset()
         {
             // Clear keeps the columns and drops every row. The loop then rebuilds exactly
-            // LgEcu.MaxSignal default rows, coloured Col1 onward.
+            // LgDt.kMaxNumCanUnitCh default rows, coloured Col1 onward.
             m_InputTbl.Clear();
-            for (int iCnt = 0; iCnt < (LgEcu.MaxSignal); iCnt++)
+            for (int iCnt = 0; iCnt < (LgDt.kMaxNumCanUnitCh); iCnt++)
             {
                 AddInitRow(iCnt);
             }

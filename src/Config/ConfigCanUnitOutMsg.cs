@@ -44,19 +44,19 @@ namespace CanEditor.Src.Config
         /// The array is sized by the port count and indexed by (int)port, so every port value below
         /// Num has its own table.
         /// </summary>
-        System.Data.DataTable[] m_OutMsbTbl = new System.Data.DataTable[(int)Constants.ECanPort.Num];
+        System.Data.DataTable[] m_OutMsbTbl = new System.Data.DataTable[(int)Constants.ECanPort.PortNum];
 
         public ConfigCanUnitOutMsg()
         {
             // 該当Port数大回す                
-            for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.Num; ++portNo)
+            for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.PortNum; ++portNo)
             {
                 m_OutMsbTbl[portNo] = new System.Data.DataTable();
             }
             // Columns are added only after every table exists. The order of these Columns.Add
             // calls is the order of the positional values in AddInitRow's Rows.Add, so moving or
             // adding a column means changing those arguments in the same order.
-            for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.Num; ++portNo)
+            for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.PortNum; ++portNo)
             {
                 m_OutMsbTbl[portNo].Columns.Add(m_ColMsgEnable, typeof(bool));
                 m_OutMsbTbl[portNo].Columns.Add(m_ColMsgPort, typeof(Constants.ECanPort));
@@ -95,7 +95,7 @@ namespace CanEditor.Src.Config
             {
                 dstChAll += "0";  // 500Byte分初期化
             }
-            for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.Num; ++portNo)
+            for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.PortNum; ++portNo)
             {
                 // Each call adds one row to every port's table, which keeps all ports at the same
                 // row count.
@@ -119,7 +119,7 @@ namespace CanEditor.Src.Config
         //--------------------------------
         public void ConfigReset()
         {
-            for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.Num; ++portNo)
+            for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.PortNum; ++portNo)
             {
                 m_OutMsbTbl[portNo].Clear();
             }

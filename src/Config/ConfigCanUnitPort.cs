@@ -6,7 +6,7 @@ namespace CanEditor.Src.Config
 {
     /// <summary>
     /// Holds the link settings as one DataTable row per port, where the row index is (int)port.
-    /// ConfigReset always creates exactly Constants.ECanPort.Num rows.
+    /// ConfigReset always creates exactly Constants.ECanPort.PortNum rows.
     /// </summary>
     [System.Serializable()]
     public class ConfigCanUnitPort
@@ -175,7 +175,7 @@ namespace CanEditor.Src.Config
         {
             // Clear keeps the columns, so the loop below just re-adds one default row per port.
             m_DtCanUnitPort.Clear();
-            for (int i = 0; i < (int)Constants.ECanPort.Num; ++i)
+            for (int i = 0; i < (int)Constants.ECanPort.PortNum; ++i)
             {
                 m_DtCanUnitPort.Rows.Add(
                     EInterface.CanFd,

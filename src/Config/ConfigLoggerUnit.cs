@@ -264,6 +264,7 @@ namespace CanEditor.Src.Config
 			Min = R_1ms,
 			Max = R_10s,
 			Default = R_20ms,
+			None = -1,
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using CanEditor.Src.System;
 using CanEditor.Src.String.Table;
 
 using CanEditor.Properties;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using CanEditor.Src.System;
 using CanEditor.Src.String.Table;
 
 using CanEditor.Properties;

@@ -136,7 +136,7 @@ namespace CanEditor.Src.Connect
             int l = 0;
             string str;
             string limit;
-            string[] idnName = new String[(int)EIdnQuery.Num];
+            string[] idnName = new string[(int)EIdnQuery.Num];
             for (j = 0; j < k; j++)
             {
                 if ((data[j+1] == 0x0D) && (data[j+2] == 0x0A))

@@ -28,12 +28,12 @@ namespace CanEditor.Src.Connect
                             ret += "³";
                             cbak = (char)0;
                             break;
-                        // A doubled prefix outputs the first character and keeps the second
-                        // pending. So "^^2" gives "^²", and "^~c" gives "^°".
+                        // An escaped prefix stands for itself. So "^^2" gives "^2", and "^~c"
+                        // gives "~c".
                         case '^'://^^ ←→ ^
                         case '~'://^~ ←→ ~
-                            ret += cbak;
-                            cbak = c;
+                            ret += c;
+                            cbak = (char)0;
                             break;
                         // An unknown pair is copied unchanged. For example, "^x" stays "^x".
                         default:
@@ -49,8 +49,8 @@ namespace CanEditor.Src.Connect
                     {
                         case '^'://~^ ←→ ^
                         case '~'://~~ ←→ ~
-                            ret += cbak;
-                            cbak = c;
+                            ret += c;
+                            cbak = (char)0;
                             break;
                         case 'c'://~c = °
                             ret += "°";

@@ -211,7 +211,7 @@ namespace CanEditor.Src.Connect
             string fName = fInfo.Name;
             var br = new System.IO.BinaryReader(new System.IO.FileStream(orgPath, System.IO.FileMode.Open));
             byte[] setdata = br.ReadBytes((int)fSize);
-            byte[] buf = new UTF8Encoding().GetBytes(String.Format(":remote:send:CES? {0}, {1},{2},{3},", fName, sum, fSize, 1));//1はCES固定
+            byte[] buf = new UTF8Encoding().GetBytes(string.Format(":remote:send:CES? {0}, {1},{2},{3},", fName, sum, fSize, 1));//1はCES固定
             con.ExecSend(buf, buf.Length);
             con.ExecSend(new byte[] { 2 }, 1);//stx送信
             byte[] dn;

@@ -1,4 +1,5 @@
 using CanEditor.Src.Config;
+using CanEditor.Src.File;
 using CanEditor.Src.SubForms;
 using CanEditor.Src.String.Table;
 using System;
@@ -122,7 +123,7 @@ namespace CanEditor.Src.Connect
             return m_RcvBuffer;
         }
 
-        public String GetRcvLine()
+        public string GetRcvLine()
         {
             string buf = Encoding.GetEncoding("shift-jis").GetString(GetRcvBuff());
             if (buf.Contains("\n"))//dcolon

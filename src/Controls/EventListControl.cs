@@ -608,7 +608,7 @@ namespace CanEditor.Src.Controls
                     e.Value = ConfigCanUnitEvent.GetPeriodicStr(ev.GetPeriodic(e.RowIndex));
                     break;
                 case ItemID.CycleTime:
-                    if(ev.GetPeriodic(e.RowIndex) == ConfigCanUnitEvent.EPeriodic.OneShot)
+                    if(ev.GetPeriodic(e.RowIndex) == LgDt.OnOff.Off)
                     {
                         // A one-shot event has no cycle, so its time is left blank.
                         e.Value = "";

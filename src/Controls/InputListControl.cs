@@ -392,7 +392,7 @@ namespace CanEditor.Src.Controls
             }
 
             // ポート変数取得
-            int port = MainForm.GetConfP().GetCanUnitP(unitNo).GetSelectPort();
+            int port = (int)MainForm.GetConfP().GetCanUnitP(unitNo).GetSelectPort();
 
             // 表スクロールの可否
             if (0 == this.dataGrid1.Rows.Count)
@@ -457,7 +457,7 @@ namespace CanEditor.Src.Controls
             {
                 // The first row whose Enable flag is Invalid is the free slot for the new channel.
                 // When none is left, the MaxSize warning is shown instead.
-                if ((sbyte)ConfigCanUnitInput.EUsedFlag.Invalid == pTable.GetEnable(i))
+                if (LgDt.OnOff.Off == pTable.GetEnable(i))
                 {
                     selectNo = i;
                     break;
@@ -625,11 +625,11 @@ namespace CanEditor.Src.Controls
                         break;
 
                     case ItemID.Format:
-                        e.Value = ConfigCanUnitInput.GetFormatStr((ConfigCanUnitInput.EFormat)dataInput.GetFormat(e.RowIndex));
+                        e.Value = ConfigCanUnitInput.GetFormatStr((ConfigCanUnit.FrameFormat)dataInput.GetFormat(e.RowIndex));
                         break;
 
                     case ItemID.ByteOrder:
-                        e.Value = ConfigCanUnitInput.GetEndianStr((ConfigCanUnitInput.EEndian)dataInput.GetEndian(e.RowIndex));
+                        e.Value = ConfigCanUnitInput.GetEndianStr((ConfigCanUnitInput.EEndianType)dataInput.GetEndian(e.RowIndex));
                         break;
 
                     case ItemID.ValType:
@@ -666,7 +666,7 @@ namespace CanEditor.Src.Controls
                         // Off shows its text in white and other colours show an empty cell.
                         // bSetColor keeps the overflow colouring below from overwriting this
                         // background.
-                        if ((int)ConfigCanUnitInput.EDispColor.Off == (int)dispColor)
+                        if ((int)ConfigCanUnitInput.EDispColor.None == (int)dispColor)
                         {
                             e.Value = StrLib.GetStr(StrTblID.Off);
                             e.CellStyle.ForeColor = Color.White;
@@ -739,7 +739,7 @@ namespace CanEditor.Src.Controls
                 }
 
                 // 表示の更新
-                if (DeleteForm.DeleteAct.Cancel != deleteForm.GetDeleteAct())
+                if (DeleteForm.DeleteAct.None != deleteForm.GetDeleteAct())
                 {
                     UpdateItem();
                     Refresh();

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using CanEditor.Src.Config;
-using CanEditor.Src.Tool;
 using CanEditor.Src.Controls.Sampling;
-using CanEditor.Src.Config.Constants;
-using CanEditor.Src.Language;
+using static CanEditor.Src.Config.Constants;
 
 namespace CanEditor.Src.Controls
 {

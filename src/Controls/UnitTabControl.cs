@@ -119,7 +119,7 @@ namespace CanEditor.Src.Controls
 
             // Returning here leaves the mode button colours and the update combo as the previous
             // unit left them; only the notice and the hidden lists change.
-            if (MainForm.GetConfP().GetCanUnitP((int)unitNo).GetUseCan() == ConfigCanUnit.EUseCan.NotUse)
+            if (MainForm.GetConfP().GetCanUnitP((int)unitNo).GetUseCan() == LgDt.OnOff.Off)
             {
                 //CAN設定がされていない場合の表示
                 NotCanLabel.Visible = true;
@@ -146,7 +146,7 @@ namespace CanEditor.Src.Controls
                 //モード変更の有り無しのUI部分を表示
                 comboBoxUpdate.Visible = true;
                 dummyBox.Visible = false;
-                if (MainForm.GetConfP().GetLr8450P().GetUnitP().GetUpdate((int)unitNo) == ConfigLoggerUnit.EUpdate.None)
+                if (MainForm.GetConfP().GetLr8450P().GetUnitP().GetUpdate((int)unitNo) == ConfigLoggerUnit.EUpdateRate.None)
                 {
                     // Changing SelectedIndex raises comboBoxUpdate_SelectedIndexChanged, so
                     // refreshing the display also writes the matching rate back to the config.

@@ -5,17 +5,13 @@ using System.Runtime.InteropServices;
 using System.Text;
 using CanEditor.Src.Config;
 using CanEditor.Src.File.DataForm;
-using CanEditor.Src.File.DataForm.FileHeader;
-using static CanEditor.Src.File.DataForm.FileHeader.FormFileHeader.FormHeadInfo;
+using static CanEditor.Src.File.DataForm.FileHeader;
 using static CanEditor.Src.Config.ConfigLoggerUnit;
 using static CanEditor.Src.Config.LgDt;
 using static CanEditor.Src.File.CreateCesFile;
 using System.IO;
 using CanEditor.Src.Lib;
 using static CanEditor.Src.File.FileIo;
-using CanEditor.Src.Config.InitUnitDat;
-using static CanEditor.Src.Config.ConfigUnit;
-using CanEditor.Src.Config.ConfigLgInputDefUser;
 using CanEditor.Src.File.ConvertFile;
 
 namespace CanEditor.Src.File

@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using CanEditor.Src.Lib;
 using CanEditor.Src.Config;
-using CanEditor.Src.Config.LgDt;
+using static CanEditor.Src.Config.LgDt;
 using LgDtLR8100 = CanEditor.Src.Config.LgDtLR8100;
 using System.Globalization;
 
@@ -152,7 +152,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             // Any interface other than plain CAN gets the CAN FD attribute block, because
             // VFrameFormat and DBName are defined only there.
-            if (ConfigCanUnitPort.EInterface.CAN == m_Type) {
+            if (ConfigCanUnitPort.EInterface.Can == m_Type) {
                 m_DbcStr += m_TemplateFooterCan;
             } else {
                 m_DbcStr += m_TemplateFooterCanFd;
@@ -202,7 +202,7 @@ BA_ ""BusType"" ""CAN FD"";
 
         private void AppendDBName(string path)
         {
-            if(ConfigCanUnitPort.EInterface.CAN != m_Type) {
+            if(ConfigCanUnitPort.EInterface.Can != m_Type) {
                 string name = Path.GetFileNameWithoutExtension(path);
                 m_InfoStr += ("BA_ \"DBName\" \"" + name + "\";\r\n");
             }
@@ -210,7 +210,7 @@ BA_ ""BusType"" ""CAN FD"";
 
         private void AppendBA(string idStr, ConfigCanUnit.FrameFormat frameFormat)
         {
-            if(ConfigCanUnitPort.EInterface.CAN != m_Type) {
+            if(ConfigCanUnitPort.EInterface.Can != m_Type) {
                 // These are the positions of "StandardCAN_FD" and "ExtendedCAN_FD" in the
                 // VFrameFormat enum of the CAN FD footer. Changing that enum order breaks these
                 // values.
@@ -293,8 +293,8 @@ BA_ ""BusType"" ""CAN FD"";
             bool max64 = false;
 
             switch (type) {
-            case ConfigCanUnitPort.EInterface.CANFD:
-            case ConfigCanUnitPort.EInterface.CANFD2Mbps:
+            case ConfigCanUnitPort.EInterface.CanFd:
+            case ConfigCanUnitPort.EInterface.CanFd_nonISO:
                 max64 = true;
                 break;
             default:
@@ -888,13 +888,13 @@ BA_ ""BusType"" ""CAN FD"";
             ConfigLoggerCh.EScale scale = conf.GetScale(no);
             // Plain voltage scale uses ratio 1 and offset 0. The user scaling applies physical =
             // ratio * raw_physical + offset to factor, offset and range alike.
-            double ratio = ((ConfigLoggerCh.EScale.V == scale) ? 1.0f : conf.GetScaleRatio(no));
-            double scOfs = ((ConfigLoggerCh.EScale.V == scale) ? 0.0f : conf.GetScaleOffset(no));
+            double ratio = ((ConfigLoggerCh.EScale.Off == scale) ? 1.0f : conf.GetScaleRatio(no));
+            double scOfs = ((ConfigLoggerCh.EScale.Off == scale) ? 0.0f : conf.GetScaleOffset(no));
 
             string modChar = "";
             // With the channel range option on, a voltage range below 1 is shown in millivolts:
             // ratio 1000 and an "m" prefix on the unit.
-            if(ConfigLoggerCh.EScale.V == scale && m_ChRng) {
+            if(ConfigLoggerCh.EScale.Off == scale && m_ChRng) {
                 if (max < 1) {
                     ratio = 1000;
                     modChar = ("m");
@@ -930,11 +930,11 @@ BA_ ""BusType"" ""CAN FD"";
             double min = 0.0;
 
             ConfigLoggerCh.EScale scale = MainForm.GetConfP().GetLr8100P().GetPlsChP().GetScale(0);
-            double ratio = ((ConfigLoggerCh.EScale.V == scale) ? 1.0f : MainForm.GetConfP().GetLr8100P().GetPlsChP().GetScaleRatio(0));
-            double scOfs = ((ConfigLoggerCh.EScale.V == scale) ? 0.0f : MainForm.GetConfP().GetLr8100P().GetPlsChP().GetScaleOffset(0));
+            double ratio = ((ConfigLoggerCh.EScale.Off == scale) ? 1.0f : MainForm.GetConfP().GetLr8100P().GetPlsChP().GetScaleRatio(0));
+            double scOfs = ((ConfigLoggerCh.EScale.Off == scale) ? 0.0f : MainForm.GetConfP().GetLr8100P().GetPlsChP().GetScaleOffset(0));
 
             string modChar = "";
-            if (ConfigLoggerCh.EScale.V == scale && m_ChRng) {
+            if (ConfigLoggerCh.EScale.Off == scale && m_ChRng) {
                 if (max < 1) {
                     ratio = 1000;
                     modChar = ("m");
@@ -982,7 +982,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             string unit;
 
-            if (ConfigLoggerCh.EScale.V == scale) {
+            if (ConfigLoggerCh.EScale.Off == scale) {
                 unit = GetUnit(no);
             } else {
                 unit = conf.GetScaleUnit(no);
@@ -999,7 +999,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             string unit;
 
-            if (ConfigLoggerCh.EScale.V == scale) {
+            if (ConfigLoggerCh.EScale.Off == scale) {
                 unit = "";
             } else {
                 unit = MainForm.GetConfP().GetLr8100P().GetPlsChP().GetScaleUnit(0);

@@ -1,9 +1,9 @@
 using CanEditor.Src.Config;
 using CanEditor.Src.File;
 using CanEditor.Src.File.ConvertFile;
-using CanEditor.Src.File.DataForm.CanApp;
-using CanEditor.Src.File.DataForm.CanMain;
-using CanEditor.Src.File.DataForm.DtMain;
+using static CanEditor.Src.File.DataForm.CanApp;
+using static CanEditor.Src.File.DataForm.CanMain;
+using static CanEditor.Src.File.DataForm.DtMain;
 using CanEditor.Src.Lib;
 using System;
 using System.IO;

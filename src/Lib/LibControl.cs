@@ -72,6 +72,11 @@ namespace CanEditor.Src.Lib
         /// Bounds are inclusive on both ends. Text that fails to parse as T is reported as out of
         /// range rather than throwing.
         /// </summary>
+        public static bool RangeCompare<T>(string txt, T max) where T : IComparable
+        {
+            return RangeCompare(txt, max, default(T));
+        }
+
         public static bool RangeCompare<T>(string txt, T max, T min, NumberStyles style = NumberStyles.None) where T : IComparable
         {
             var ok = false;
@@ -148,23 +153,23 @@ namespace CanEditor.Src.Lib
             // Cast to sbyte so that enum members with negative underlying values still order
             // correctly against one another.
             var rate = (sbyte)(MainForm.GetConfP().GetLr8450P().GetUnitP().GetUpdateRate(unit));
-            if (rate <= (sbyte)ConfigLogger8450.EUpdateRate.Y1k)
+            if (rate <= (sbyte)ConfigLoggerUnit.EUpdateRate.R_1ms)
             {
                 maxSize = 50;
             }
-            else if (rate <= (sbyte)ConfigLogger8450.EUpdateRate.Y500)
+            else if (rate <= (sbyte)ConfigLoggerUnit.EUpdateRate.R_2ms)
             {
                 maxSize = 100;
             }
-            else if (rate <= (sbyte)ConfigLogger8450.EUpdateRate.Y200)
+            else if (rate <= (sbyte)ConfigLoggerUnit.EUpdateRate.R_5ms)
             {
                 maxSize = 250;
             }
-            else if (rate <= (sbyte)ConfigLogger8450.EUpdateRate.Y100)
+            else if (rate <= (sbyte)ConfigLoggerUnit.EUpdateRate.R_10ms)
             {
                 maxSize = 500;
             }
-            else if(rate <= (sbyte)ConfigLogger8450.EUpdateRate.Y50)
+            else if(rate <= (sbyte)ConfigLoggerUnit.EUpdateRate.R_20ms)
             {
                 maxSize = 500;
             }
@@ -187,7 +192,7 @@ namespace CanEditor.Src.Lib
                     var enable = (sbyte)canInp.GetEnable(id);
                     // Only channels switched Off are skipped, so any other enable state counts
                     // toward the size.
-                    if(enable != (sbyte)ConfigBase.EOnOff.Off)
+                    if(enable != (sbyte)LgDt.OnOff.Off)
                     {
                         size +=  GetChWordSize(unit, id);
                         if(overCnt == -1)

@@ -19,6 +19,10 @@ namespace CanEditor.Src.Lib
         public const ushort kHalfCube = 0x00B3;
         public const ushort kHalfMicro = 0x00B5;
         public const ushort kHalfOhm = 0x2126;
+        /// <summary>
+        /// Significant digits of TransDigit and GetDigitStr when the caller gives none.
+        /// </summary>
+        public const int kDefaultDigit = (int)LgDt.NumDigits.Max;
 
         /// <summary>
         /// Buffers smaller than 2 bytes give an empty string. Each encoding stops at the first
@@ -234,7 +238,7 @@ namespace CanEditor.Src.Lib
         }
 
 
-        public static bool TransDigit(double src, ref double dst, int digit)
+        public static bool TransDigit(double src, ref double dst, int digit = kDefaultDigit)
         {
             bool rs = false;
             if(0 < digit)
@@ -262,7 +266,7 @@ namespace CanEditor.Src.Lib
         /// Falls back to exponent form when the integer part has more digits than allowed, or when
         /// the fixed form would not parse back to the same value.
         /// </summary>
-        public static string GetDigitStr(double data, int digit)
+        public static string GetDigitStr(double data, int digit = kDefaultDigit)
         {
             var dst = "";
             if (0 < digit)

@@ -1,4 +1,3 @@
-using CanEditor.Project;
 using CanEditor.Src.Config;
 using CanEditor.Src.CustomTool;
 using CanEditor.Src.String.Table;
@@ -12,7 +11,6 @@ using System.Management;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using static CanEditor.Src.Config.ConfigBase;
-using static CanEditor.Src.Config.ConfigLrBase;
 
 namespace CanEditor.Src.SubForms
 {

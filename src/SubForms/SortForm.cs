@@ -253,13 +253,13 @@ namespace CanEditor.Src.SubForms
 
             DataTable Tmp                   = MainForm.GetConfP().GetCanUnitP(u).GetDtInput();
           
-            String strSortItem              = GetSortItemStr(sID);
+            string strSortItem              = GetSortItemStr(sID);
             // The leading space separates the direction from the column name it is appended to.
-            String strSortType              = (SortControl.EOrderID.Asc == oID) ? " ASC" : " DESC";
+            string strSortType              = (SortControl.EOrderID.Ascending == oID) ? " ASC" : " DESC";
 
             // Rows are ordered first by Enable descending, and the chosen item only orders rows
             // that share an Enable value. Example: ID ascending gives "Enable DESC,ID ASC".
-            String strSortOpt               = "Enable DESC," + strSortItem + strSortType;
+            string strSortOpt               = "Enable DESC," + strSortItem + strSortType;
             // CurrentRows leaves deleted rows out. ToTable copies the view, so the sorted order
             // becomes the row order of a new table, and Tmp itself is not reordered.
             DataTable TmpSorted              = new DataView(Tmp, null, strSortOpt, DataViewRowState.CurrentRows).ToTable();

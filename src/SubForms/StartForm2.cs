@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CanEditor.Src.File;
 using CanEditor.Src.SubForms.StartFormItem;
-using CanEditor.Src.SubForms.EditForm;
 
 namespace CanEditor.Src.SubForms
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CanEditor.Src.CustomTool;
-using CanEditor.Src.File.FileIo;
+using static CanEditor.Src.File.FileIo;
 using CanEditor.Src.String.Table;
 using MetroFramework;
 using MetroFramework.Controls;

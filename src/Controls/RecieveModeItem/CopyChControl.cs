@@ -121,7 +121,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             var unitNo = (int)UnitListControl.g_UnitNo;
             // The bit-field items are offered only when the source is a Data channel.
-            bool visible = MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().GetChType(m_SrcCh) == ConfigCanUnitInput.EChType.Data;
+            bool visible = MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().GetChType(m_SrcCh) == ConfigCanUnitInput.EChType.CanData;
             // オフセットの表示設定
             m_cbItem[(int)EItem.BitLen].Visible     = visible;
             m_cbItem[(int)EItem.StartBit].Visible   = visible;
@@ -225,7 +225,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 var enable = conf.GetEnable(i);
                 // Only channels before the first invalid one are targets. Enabled channels after a
                 // gap are never reached.
-                if (enable == ConfigCanUnitInput.EEnable.Invalid)
+                if (enable == LgDt.OnOff.Off)
                 {
                     break;
                 }
@@ -272,7 +272,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             bool ret = false;
             var type1 = conf.GetChType(dst);
             var type2 = conf.GetChType(src);
-            if ((type1 == ConfigCanUnitInput.EChType.Data) && (type2 == ConfigCanUnitInput.EChType.Data))
+            if ((type1 == ConfigCanUnitInput.EChType.CanData) && (type2 == ConfigCanUnitInput.EChType.CanData))
             {
                 ret = true;
             }
@@ -326,8 +326,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             var fmt1    = conf.GetFormat(m_SrcCh);
             var fmt2    = conf.GetFormat(dst);
             // フォーマットごとのID最大値
-            var maxId1  = (uint)( (fmt1 == ConfigCanUnit.FrameFormat.Standard)? 0x7FF: 0x1FFFFFFF);
-            var maxId2  = (uint)( (fmt2 == ConfigCanUnit.FrameFormat.Standard)? 0x7FF: 0x1FFFFFFF);
+            var maxId1  = (uint)( (fmt1 == ConfigCanUnit.FrameFormat.StandardID)? 0x7FF: 0x1FFFFFFF);
+            var maxId2  = (uint)( (fmt2 == ConfigCanUnit.FrameFormat.StandardID)? 0x7FF: 0x1FFFFFFF);
             // 2つともチェックしている場合
             if (format && id)
             {

@@ -163,7 +163,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             if (ret)
             {
                 //	メイン画面にデータを渡す。
-                ConfigCanUnitEvent eventP = MainForm.GetConfP().GetCanUnitP(UnitListControl.g_UnitNo).GetCanEvent();
+                ConfigCanUnitEvent eventP = MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanEvent();
 
                 var enFrameType = (ConfigCanUnitEvent.EFrameType)frameType;
 
@@ -199,7 +199,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// </summary>
         private void ReadSettings()
         {
-            int no = UnitListControl.g_UnitNo;
+            int no = (int)UnitListControl.g_UnitNo;
 
             ConfigCanUnitEvent eventP = MainForm.GetConfP().GetCanUnitP(no).GetCanEvent();
 

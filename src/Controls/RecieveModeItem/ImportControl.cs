@@ -7,7 +7,7 @@ using CustomToolControl = CanEditor.Src.CustomTool;
 using UX = CanEditor.Src.CustomTool;
 using CanEditor.Src.SubForms;
 using CanEditor.Src.Lib;
-using CanEditor.Src.Config.LgDt;
+using static CanEditor.Src.Config.LgDt;
 using CanEditor.Src.File;
 using CanEditor.Src.String.Table;
 using CanEditor.Src.CustomTool;
@@ -388,9 +388,9 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             if (0==ms_dtDbcList.Columns.Count)
             {
                 //Keep the datatable table structure
-                ms_dtDbcList = MainForm.GetConfP().GetDtInput(UnitListControl.g_UnitNo,
+                ms_dtDbcList = MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo,
                     ConfigBase.ELoggerSeries.LR8450s).Clone();
-                DataTable dw = MainForm.GetConfP().GetDtInput(UnitListControl.g_UnitNo,
+                DataTable dw = MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo,
                     ConfigBase.ELoggerSeries.LR8450s);
                 //Column added
                 ms_dtDbcList.Columns.Add("No",typeof(string));
@@ -474,7 +474,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             #endregion
             #region インポートdtバックアップ
             //ローカルDtコピー
-            m_dtBackUp = MainForm.GetConfP().GetDtInput(UnitListControl.g_UnitNo,
+            m_dtBackUp = MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo,
                 ConfigBase.ELoggerSeries.LR8450s).Copy();
             #endregion
             #region インポートのCANユニット情報リスト設定
@@ -629,7 +629,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 }
 
                 bool isFlt = (cb.GetFilter() == ConfigBase.EFilter.On ? true : false);
-                bool isOr = (cb.GetFilterCondition() == ConfigBase.EFilterCondition.Or ? true : false);
+                bool isOr = (cb.GetFilterCondition() == ConfigBase.EFilterCond.Or ? true : false);
                 bool isDistinction = (cb.GetFilterDistinction() == ConfigBase.EFilterDistinction.On ? true : false);
                 string strFltMsg = cb.GetFilterMessage();
                 string strFltSig = cb.GetFilterSignal();
@@ -696,19 +696,19 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             #region 
             // ユニット情報リスト設置
             // 設定が読み込まれていない場合は更新しない
-            if(MainForm.GetConfP().GetDtInput(UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != 500 )
+            if(MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != 500 )
             {
                 return;
             }
 
             // インポートポート選択更新
-            Int16 p= (Int16)MainForm.GetConfP().GetCanUnitP(UnitListControl.g_UnitNo).GetSelectPort();
+            Int16 p= (Int16)MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetSelectPort();
             // Setting these fires CheckedChanged, which writes the port back through
             // SetSelectPort. A port other than 0 or 1 leaves both unchecked.
             radioButtonPort1.Checked = (0 == p);
             radioButtonPort2.Checked = (1 == p);
 
-            ConfigCanUnitInput cui = MainForm.GetConfP().GetCanUnitP(UnitListControl.g_UnitNo).GetCanInput();
+            ConfigCanUnitInput cui = MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanInput();
             // j counts only stored rows, so Edit numbering skips unchecked rows. Example: stored
             // flags on, off, on give channel strings for 0, empty, then 1.
             int j = 0;      // Channel number setup
@@ -719,7 +719,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 if (isStore)
                 {
                     customGridUnit[(int)EDstItem.Edit, index].
-                        Value = GetCanUnitStr(UnitListControl.g_UnitNo, j++);   // UE Ch No set
+                        Value = GetCanUnitStr((int)UnitListControl.g_UnitNo, j++);   // UE Ch No set
                 }
                 else
                 {
@@ -751,7 +751,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
             #endregion
 
-            InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, UnitListControl.g_UnitNo);
+            InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, (int)UnitListControl.g_UnitNo);
         }
         /// <summary>
         /// DBC信号数を表示するラベルを設定する
@@ -1255,7 +1255,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             {
                 #region UE反映
                 // CAN受信ユニットの設定
-                ConfigCanUnitInput cui = MainForm.GetConfP().GetCanUnitP(UnitListControl.g_UnitNo).GetCanInput();
+                ConfigCanUnitInput cui = MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanInput();
 
                 // 記録する
                 cui.SetStore(no, true);
@@ -1562,7 +1562,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             if (dlg.GetDeleteAct() == SubForms.RecieveModeForm.DeleteForm.DeleteAct.Selected)
             {
-                int dummy = UnitListControl.g_UnitNo;
+                int dummy = (int)UnitListControl.g_UnitNo;
                 // Delete user Unit
                 m_isDtUpdating=true;
 
@@ -1572,7 +1572,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
             else if (dlg.GetDeleteAct() == SubForms.RecieveModeForm.DeleteForm.DeleteAct.All)
             {
-                MainForm.GetConfP().GetCanUnitP(UnitListControl.g_UnitNo).GetCanInput().ConfigReset();
+                MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanInput().ConfigReset();
                 LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
             }
             if (dlg.GetDeleteAct() != SubForms.RecieveModeForm.DeleteForm.DeleteAct.None)
@@ -1600,7 +1600,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 )
             {
                 // チェックボックスの場合、反転させる
-                ConfigCanUnitInput cw=MainForm.GetConfP().GetCanUnitP(UnitListControl.g_UnitNo).GetCanInput();
+                ConfigCanUnitInput cw=MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanInput();
                 // The new state comes from the stored config, not from the cell value, and is
                 // written back to both.
                 bool isCheck=!cw.GetStore(e.RowIndex);
@@ -1608,7 +1608,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value=isCheck;
 
                 UpdateItem(false);
-                InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, UnitListControl.g_UnitNo);
+                InputListControl.UpdateSize(ref LabelSize, ref m_TopErrNo, (int)UnitListControl.g_UnitNo);
                 Refresh();
             }
         }
@@ -1622,7 +1622,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             DataGridView dbWork = (DataGridView)sender;
 
             //容量セット
-            Int32 capa = GetChWordSize(UnitListControl.g_UnitNo, e.RowIndex);
+            Int32 capa = GetChWordSize((int)UnitListControl.g_UnitNo, e.RowIndex);
             // Recomputed on every row paint, so the Size column follows config changes without
             // rebinding.
             dbWork.Rows[e.RowIndex].Cells[(int)EDstItem.Size].Value = capa;
@@ -1645,15 +1645,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 return;
             }
 
-            int unitNo = UnitListControl.g_UnitNo;
+            int unitNo = (int)UnitListControl.g_UnitNo;
             ConfigCanUnitInput cui = MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput();
             int i = e.RowIndex;
             switch (m_ItemListSrc[e.ColumnIndex])
             {
-                case InputListControl.ItemID.No:                    // No
-                    break;
-                case InputListControl.ItemID.Msg:                    // Message
-                    break;
                 case InputListControl.ItemID.Enable:                // Enable
                     break;
                 case InputListControl.ItemID.Check:                // ---- Check column
@@ -1764,11 +1760,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             if (radioButtonPort1.Checked == true)
             {
-                MainForm.GetConfP().GetCanUnitP(UnitListControl.g_UnitNo).SetSelectPort(Constants.ECanPort.Port1);
+                MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).SetSelectPort(Constants.ECanPort.Port1);
             }
             else
             {
-                MainForm.GetConfP().GetCanUnitP(UnitListControl.g_UnitNo).SetSelectPort(Constants.ECanPort.Port2);
+                MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).SetSelectPort(Constants.ECanPort.Port2);
             }
         }
 

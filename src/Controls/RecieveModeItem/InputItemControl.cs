@@ -177,8 +177,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // channel, but the colour is the default for this m_No.
             if (m_sBData.GetExist())
             {
-                Port1RadioBtn.Checked = (byte)(Constants.ECanPort.CanPort1) == (byte)m_sBData.GetPort();
-                Port2RadioBtn.Checked = (byte)(Constants.ECanPort.CanPort2) == (byte)m_sBData.GetPort();
+                Port1RadioBtn.Checked = (byte)(Constants.ECanPort.Port1) == (byte)m_sBData.GetPort();
+                Port2RadioBtn.Checked = (byte)(Constants.ECanPort.Port2) == (byte)m_sBData.GetPort();
                 // Setting the channel type fires ComboBoxChType_SelectedIndexChanged, which
                 // overwrites comboBoxDigit. That is why the digit is set only after this line.
                 ComboBoxChType.SelectedIndex = (int)m_sBData.GetChType();
@@ -262,8 +262,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 }
             }
 
-            Port1RadioBtn.Checked = (byte)(Constants.ECanPort.CanPort1) == (byte)CanInput.GetPort(m_No);
-            Port2RadioBtn.Checked = (byte)(Constants.ECanPort.CanPort2) == (byte)CanInput.GetPort(m_No);
+            Port1RadioBtn.Checked = (byte)(Constants.ECanPort.Port1) == (byte)CanInput.GetPort(m_No);
+            Port2RadioBtn.Checked = (byte)(Constants.ECanPort.Port2) == (byte)CanInput.GetPort(m_No);
             // Same ordering as in GetBackup: this type change rewrites comboBoxDigit, so the digit
             // is assigned afterwards.
             ComboBoxChType.SelectedIndex = (int)CanInput.GetChType(m_No);
@@ -310,7 +310,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             bool ret = false;
             // カウンター入力時は不要
-            if (ConfigCanUnitInput.EChType.CAN == chType)
+            if (ConfigCanUnitInput.EChType.CanData == chType)
             {
                 // Start bit and length are hidden for counter channels, so their colour is ignored
                 // there.
@@ -355,7 +355,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             double threshold = 0;
 
             // 番号の取得
-            btnNo = (byte)(Port1RadioBtn.Checked ? (byte)Constants.ECanPort.CanPort1 : (byte)Constants.ECanPort.CanPort2);
+            btnNo = (byte)(Port1RadioBtn.Checked ? (byte)Constants.ECanPort.Port1 : (byte)Constants.ECanPort.Port2);
             byte format = (byte)comboBoxFormat.SelectedIndex;
             chType = (byte)ComboBoxChType.SelectedIndex;
             endian = (byte)OrderComboBox.SelectedIndex;
@@ -376,7 +376,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // The footer is stripped before parsing as hex.
                 isErr |= !StrParse.ToNum<uint>(LibControl.GetHexStr(IDTextBox.Text), ref id, NumberStyles.HexNumber);
 
-                if (chType == (byte)ConfigCanUnitInput.EChType.CAN)
+                if (chType == (byte)ConfigCanUnitInput.EChType.CanData)
                 {
                     isErr |= !StrParse.ToNum<short>(StartBitTextBox.Text, ref startBit);
                     isErr |= !StrParse.ToNum<byte>(DataLenTextBox.Text, ref fLen);
@@ -416,7 +416,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 CanInput.SetStartBit(m_No, startBit);
                 CanInput.SetEndian(m_No, (ConfigCanUnitInput.EEndianType)endian);
 
-                if (chType == (byte)ConfigCanUnitInput.EChType.CountSource)
+                if (chType == (byte)ConfigCanUnitInput.EChType.IdCount)
                 {
                     CanInput.SetDataLen(m_No, 16);
                     CanInput.SetValType(m_No, ConfigCanUnitInput.EValType.Unsigned);
@@ -712,7 +712,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
             else
             {
-                if (comboBoxFormat.SelectedIndex == (int)ConfigCanUnit.FrameFormat.Standard)
+                if (comboBoxFormat.SelectedIndex == (int)ConfigCanUnit.FrameFormat.StandardID)
                 {
                     labelIdRange.Text = StrLib.GetStr(StrTblID.IdRangeStandard);
                 }

@@ -3,8 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using CanEditor.Src.Config;
-using CanEditor.Src.Config.Constants;
-using CanEditor.Src.Util;
+using static CanEditor.Src.Config.Constants;
 
 namespace CanEditor.Src.Controls.Sampling
 {

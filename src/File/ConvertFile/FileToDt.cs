@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using CanEditor.Src.Config;
-using CanEditor.Src.File.DataForm.CanMain;
+using static CanEditor.Src.File.DataForm.CanMain;
 
 using CanUnitInput = CanEditor.Src.Config.ConfigCanUnitInput;
 
@@ -74,7 +74,7 @@ namespace CanEditor.Src.File.ConvertFile
             ConfigCanUnit unit = GetCanUnitP(unitNo);
 
             ConfigCanUnitOutput output = unit.GetCanOutput();
-            ConfigLoggerUnitOutputTrigger outTrg =
+            System.Data.DataTable outTrg =
                 MainForm.GetConfP().GetDtOutput(unitNo, ConfigBase.ELoggerSeries.LR8450s);
             output.SetOutput(ch, (pOut->m_send != 0));
             output.SetPort(ch, (Constants.ECanPort)(pOut->m_port));
@@ -90,7 +90,7 @@ namespace CanEditor.Src.File.ConvertFile
             ConfigCanUnit unit = GetCanUnitP(unitNo);
 
             ConfigCanUnitOutMsg frm = unit.GetCanOutMsg();
-            ConfigLoggerUnitOutputTrigger outTrg =
+            System.Data.DataTable outTrg =
                 MainForm.GetConfP().GetDtOutput(unitNo, ConfigBase.ELoggerSeries.LR8450s);
             pOut->m_frameNo = (UInt16)(ch + 1);
         }

@@ -3,10 +3,10 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using CanEditor.Src.Config;
-using CanEditor.Src.File.DataForm.CanMain;
+using static CanEditor.Src.File.DataForm.CanMain;
 
 using CanUnitInput = CanEditor.Src.Config.ConfigCanUnitInput;
-using CanEditor.Src.File.DataForm.DtMainLR8100;
+using static CanEditor.Src.File.DataForm.DtMainLR8100;
 
 namespace CanEditor.Src.File.ConvertFile
 {
@@ -70,7 +70,7 @@ namespace CanEditor.Src.File.ConvertFile
         {
 
             ConfigCanUnitOutput output = MainForm.GetConfP().GetCanUnitLR8100P().GetCanOutput();
-            ConfigLoggerUnitOutputTrigger outTrg =
+            System.Data.DataTable outTrg =
                 MainForm.GetConfP().GetDtOutput(unitNo, ConfigBase.ELoggerSeries.LR8450s);
             output.SetOutput(ch, (pOut->m_send != 0));
             output.SetPort(ch, (Constants.ECanPort)(pOut->m_port));
@@ -83,7 +83,7 @@ namespace CanEditor.Src.File.ConvertFile
         private unsafe void ConvCanMeasOutputFrmOne(int unitNo, int ch, FormCanMain.FrameMeasOutput* pOut)
         {
             ConfigCanUnitOutMsg frm = MainForm.GetConfP().GetCanUnitLR8100P().GetCanOutMsg();
-            ConfigLoggerUnitOutputTrigger outTrg =
+            System.Data.DataTable outTrg =
                 MainForm.GetConfP().GetDtOutput(unitNo, ConfigBase.ELoggerSeries.LR8450s);
             pOut->m_frameNo = (UInt16)(ch + 1);
         }
