@@ -299,7 +299,7 @@ namespace CanEditor
             | System.Windows.Forms.AnchorStyles.Right)));
             this.InfoLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(130)))), ((int)(((byte)(213)))));
             this.InfoLabel.Font = new Font(g_StandardFont, 12F);            
-            this.InfoLabel.ForeColor = System.Drawing.Color.Transparent;
+            this.InfoLabel.ForeColor = System.Drawing.Color.White;
             this.InfoLabel.Location = new System.Drawing.Point(0, 0);
             this.InfoLabel.Name = "InfoLabel";
             this.InfoLabel.Size = new System.Drawing.Size(317, 45);

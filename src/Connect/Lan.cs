@@ -256,7 +256,7 @@ namespace CanEditor.Src.Connect
             {
                 Byte[] cmdByte = Connects.GetCmdHandshake();
                 m_IsProcessing = true;
-                m_UdpSck.Send(cmdByte, cmdByte.Length, IPAddress.Broadcast.ToString(), 6866);
+                m_UdpSck.Send(cmdByte, cmdByte.Length, Properties.Settings.Default.SearchAddress, 6866);
                 Thread.Sleep(3000);
                 m_IsProcessing = false;
                 m_UdpSck.BeginReceive(new AsyncCallback(UdpRcvCallBack), null);

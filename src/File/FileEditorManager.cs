@@ -114,7 +114,7 @@ namespace CanEditor.Src.File {
         /// </summary>
         private unsafe void LoadCanApp(ref byte[] fileData, LoadConfig.ELoadItem loadItem = LoadConfig.ELoadItem.All) {
             byte[] format = fileData;
-            int structSize = Math.Max(Marshal.SizeOf(typeof(FormCanApp)), Marshal.SizeOf(typeof(DataForm.CanAppLR8100.FormCanApp)));
+            int structSize = Math.Max(DtToCes.GetCanAppOfs(false)[5], DtToCes.GetCanAppOfs(true)[5]);
             IntPtr buff = AllocSectionBuffer(format, structSize);
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
                 FileToDtLR8100 file2DtLR8100 = new FileToDtLR8100();
@@ -207,10 +207,10 @@ namespace CanEditor.Src.File {
             int ret = 0;
             switch (MainForm.GetConfP().GetBaseP().GetLoggerSeries()) {
                 case ConfigBase.ELoggerSeries.LR8450s:
-                    ret = Marshal.SizeOf(typeof(FormCanApp));
+                    ret = DtToCes.GetCanAppOfs(false)[5];
                     break;
                 case ConfigBase.ELoggerSeries.LR8100s:
-                    ret = Marshal.SizeOf(typeof(DataForm.CanAppLR8100.FormCanApp));
+                    ret = DtToCes.GetCanAppOfs(true)[5];
                     break;
                 default: break;
             }

@@ -765,7 +765,7 @@ namespace CanEditor.Src.Lib
         //
         // 電圧温度レンジ設定値と分解能の対応表を返す
         //
-        private double GetLsbVoltTemp(
+        internal double GetLsbVoltTemp(
             ConfigLoggerCh.EInput mode,
             int rangeIdx)
         {
@@ -808,7 +808,7 @@ namespace CanEditor.Src.Lib
 
             return retVal;
         }
-        private double GetMaxLsbVoltTemp(
+        internal double GetMaxLsbVoltTemp(
         ref ConfigLoggerCh conf, int chIdx,
         ConfigLoggerCh.EInput mode,
         int rangeIdx)
@@ -890,7 +890,7 @@ namespace CanEditor.Src.Lib
             }
             return retVal;
         }
-        private double GetMinLsbVoltTemp(
+        internal double GetMinLsbVoltTemp(
         ref ConfigLoggerCh conf, int chIdx,
         ConfigLoggerCh.EInput mode,
         int rangeIdx)

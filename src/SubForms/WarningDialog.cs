@@ -98,8 +98,18 @@ namespace CanEditor.Src.SubForms
             public string szPath;
         }
 
-        [DllImport("shell32.dll")]
-        private static extern int SHGetStockIconInfo(uint siid, uint uFlags, ref SHSTOCKICONINFO sii);
+        [DllImport("shell32.dll", EntryPoint = "SHGetStockIconInfo")]
+        private static extern int SHGetStockIconInfoNative(uint siid, uint uFlags, ref SHSTOCKICONINFO sii);
+
+        /// <summary>
+        /// shell32 is there only on Windows. Elsewhere (Mono) the call fails like a nonzero
+        /// HRESULT: no icon, and the texts still show.
+        /// </summary>
+        private static int SHGetStockIconInfo(uint siid, uint uFlags, ref SHSTOCKICONINFO sii)
+        {
+            try { return SHGetStockIconInfoNative(siid, uFlags, ref sii); }
+            catch (DllNotFoundException) { return -1; }
+        }
 
         /// <summary>
         /// These are Windows stock icon IDs and SHGSI flags. SHGSI_LARGEICON is 0, so passing only

@@ -24,5 +24,14 @@ namespace CanEditor.Properties {
                 this["VisibleStartForm"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string SearchAddress {
+            get {
+                return ((string)(this["SearchAddress"]));
+            }
+        }
     }
 }

@@ -634,6 +634,19 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 string strFltMsg = cb.GetFilterMessage();
                 string strFltSig = cb.GetFilterSignal();
 
+                // Mono refuses to hide the row at the currency manager's position, and setting
+                // CurrentCell to null does not move it: move it to the first row the filter keeps.
+                for (int i = 0; i < rCount; ++i)
+                {
+                    if (CheckContainsFilter((string)customGridDbc.Rows[i].Cells[(int)ESrcItem.Msg].Value,
+                        (string)customGridDbc.Rows[i].Cells[(int)ESrcItem.Signal].Value, strFltMsg, strFltSig, isFlt, isOr, isDistinction))
+                    {
+                        customGridDbc.Rows[i].Visible = true;
+                        customGridDbc.CurrentCell = customGridDbc[(int)ESrcItem.Msg, i];
+                        break;
+                    }
+                }
+
                 for (int i = 0; i < rCount; ++i)
                 {
                     string sigName = (string)ms_dtDbcList.Rows[i]["SigName"];
@@ -1166,7 +1179,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private void buttonOpen_Click(object sender, System.EventArgs e)
         {
             openFileDialog1.FileName = "";
-            openFileDialog1.Filter = StrLib.GetStr(StrTblID.DBCFilesImport) + "|*.ces;*.set;*dbc;*cdf|" + StrLib.GetStr(StrTblID.AllFile) + "|*.*";
+            openFileDialog1.Filter = StrLib.GetStr(StrTblID.DBCFilesImport) + "|*.ces;*.set;*.dbc;*.cdf|" + StrLib.GetStr(StrTblID.AllFile) + "|*.*";
             if ( DialogResult.OK == openFileDialog1.ShowDialog() )
             {
                 textBoxPath.Text = openFileDialog1.FileName;

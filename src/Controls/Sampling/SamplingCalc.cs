@@ -49,9 +49,7 @@ namespace CanEditor.Src.Controls.Sampling
             for (; i < 5; i++)
             {
                 DBRP = table[i];
-                // E is multiplied rather than reassigned, so each step scales the quantum length
-                // already reached, not the base 25 ns.
-                E = E * DBRP;
+                E = 25 * DBRP;
                 double TQrate = TQ / (double)E;
                 K = TQrate;
                 double TSEG1;
@@ -131,7 +129,7 @@ namespace CanEditor.Src.Controls.Sampling
             for (; i < 5; i++)
             {
                 NBRP = table[i];
-                E = E * NBRP;
+                E = 25 * NBRP;
                 double TQrate = TQ / (double)E;
                 K = TQrate;
                 // 500000 bit/s gives TQ 2000 ns. With NBRP 1, K is 80. At NSP 75, SP is 20 and

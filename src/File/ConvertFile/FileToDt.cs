@@ -83,7 +83,7 @@ namespace CanEditor.Src.File.ConvertFile
         }
         /// <summary>
         /// Writes back into the file buffer: frame numbers become 1-based, so entry 0 gets frame
-        /// number 1.
+        /// number 1. The frame then goes to the unit's output messages.
         /// </summary>
         private unsafe void ConvCanMeasOutputFrmOne(int unitNo, int ch, FormCanMain.FrameMeasOutput* pOut)
         {
@@ -93,6 +93,8 @@ namespace CanEditor.Src.File.ConvertFile
             System.Data.DataTable outTrg =
                 MainForm.GetConfP().GetDtOutput(unitNo, ConfigBase.ELoggerSeries.LR8450s);
             pOut->m_frameNo = (UInt16)(ch + 1);
+            ConvOutMsg(unitNo, ch, pOut->m_enable != 0, (Constants.ECanPort)pOut->m_port, (byte)pOut->m_mode, (ConfigCanUnit.FrameFormat)pOut->m_format,
+                pOut->m_DLC, (byte)pOut->m_sendSrc, (byte)pOut->m_maxChNum, (byte)pOut->m_dataSize, pOut->m_id, pOut->m_sendCh, null);
         }
 
         /// <summary>

@@ -78,7 +78,8 @@ namespace CanEditor.Src.File.ConvertFile
             output.SetId(ch, pOut->m_id);
         }
         /// <summary>
-        /// Stores a 1-based frame number back into the file buffer.
+        /// Stores a 1-based frame number back into the file buffer, then reads the LR8100 frame
+        /// into the output messages.
         /// </summary>
         private unsafe void ConvCanMeasOutputFrmOne(int unitNo, int ch, FormCanMain.FrameMeasOutput* pOut)
         {
@@ -86,6 +87,7 @@ namespace CanEditor.Src.File.ConvertFile
             System.Data.DataTable outTrg =
                 MainForm.GetConfP().GetDtOutput(unitNo, ConfigBase.ELoggerSeries.LR8450s);
             pOut->m_frameNo = (UInt16)(ch + 1);
+            ConvFrameLR8100(unitNo, ch, (DataForm.CanMainLR8100.FormCanMain.FrameMeasOutput*)pOut);
         }
 
         /// <summary>

@@ -1,0 +1,164 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CanEditor.Src.Config;
+using CanEditor.Src.Controls.RecieveModeItem;
+using CanEditor.Src.String.Table;
+using CanEditor.Src.SubForms;
+using Xunit;
+
+namespace CanEditor.Tests
+{
+    // Inputs tab, Import tile: ImportForm hosts ImportControl, which runs DbcConverter.exe from the
+    // current folder, reads its CSV and adds the chosen signals to the unit's inputs.
+    public class DbcImportTests
+    {
+        private const string kDbc =
+            "VERSION \"\"\r\n\r\nNS_ :\r\n\r\nBS_:\r\n\r\nBU_: ECU LOG\r\n\r\n" +
+            "BO_ 291 Engine: 8 ECU\r\n" +
+            " SG_ EngSpeed : 0|16@1+ (0.25,0) [0|16383.75] \"rpm\" LOG\r\n" +
+            " SG_ EngTemp : 23|8@0- (1,-40) [-40|215] \"degC\" LOG\r\n\r\n" +
+            "BO_ 2566844926 Body: 8 ECU\r\n" +
+            " SG_ Ratio : 7|32@0+ (0.5,1) [0|0] \"\" LOG\r\n" +
+            " SG_ Volt : 32|32@1- (0.001,-1.5) [-10|10] \"V\" LOG\r\n\r\n" +
+            "CM_ SG_ 291 EngSpeed \"engine speed\";\r\n" +
+            "SIG_VALTYPE_ 2566844926 Ratio : 1;\r\n";
+
+        private static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// Shows ImportForm, opens dbcText as a .dbc the way buttonOpen_Click does after its file
+        /// dialog, runs check, then closes the form without OK (which puts the unit's inputs back).
+        /// </summary>
+        private static void WithImport(string dbcText, Action<ImportControl, DataGridView> check)
+        {
+            string dir = Environment.CurrentDirectory;
+            string path = Path.Combine(Path.GetTempPath(), "DbcImportTests.dbc");
+            System.IO.File.WriteAllText(path, dbcText);
+            using (ImportForm form = new ImportForm())
+            {
+                try
+                {
+                    // The program is started from its folder, where DbcConverter.exe stands.
+                    Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                    form.Show();
+                    ImportControl ic = Get<ImportControl>(form, "importControl1");
+                    Get<OpenFileDialog>(ic, "openFileDialog1").FileName = path;
+                    Get<TextBox>(ic, "textBoxPath").Text = path;
+                    ic.GetType().GetField("m_StrCode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ic, "shift-jis");
+                    Call(ic, "LoadDbcFile");
+                    check(ic, Get<DataGridView>(ic, "customGridDbc"));
+                }
+                finally
+                {
+                    form.Close();
+                    Environment.CurrentDirectory = dir;
+                    System.IO.File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void DbcSignalsBecomeUnitInputs()
+        {
+            ConfigCanUnitInput cui = MainForm.GetConfP().GetCanUnitP(0).GetCanInput();
+            WithImport(kDbc, (ic, grid) =>
+            {
+                Assert.Equal(4, grid.RowCount);
+                grid.SelectAll();
+                Call(ic, "tileAdd_Click", null, EventArgs.Empty);
+
+                cui = MainForm.GetConfP().GetCanUnitP(0).GetCanInput();
+                Assert.Equal(new[] { "EngSpeed", "EngTemp", "Ratio", "Volt" }, Enumerable.Range(0, 4).Select(cui.GetSigName));
+                Assert.Equal(new uint[] { 0x123, 0x123, 0x18FEF1FE, 0x18FEF1FE }, Enumerable.Range(0, 4).Select(cui.GetId));
+                Assert.Equal(ConfigCanUnit.FrameFormat.StandardID, cui.GetFormat(1));
+                Assert.Equal(ConfigCanUnit.FrameFormat.ExtendedID, cui.GetFormat(2));
+                Assert.Equal(new short[] { 0, 23, 7, 32 }, Enumerable.Range(0, 4).Select(cui.GetStartBit));
+                Assert.Equal(new byte[] { 16, 8, 32, 32 }, Enumerable.Range(0, 4).Select(cui.GetDataLen));
+                Assert.Equal(new[] { ConfigCanUnitInput.EEndianType.Intel_Little, ConfigCanUnitInput.EEndianType.Motorola_Big },
+                    new[] { cui.GetEndian(0), cui.GetEndian(1) });
+                Assert.Equal(new[] { ConfigCanUnitInput.EValType.Unsigned, ConfigCanUnitInput.EValType.Signed,
+                    ConfigCanUnitInput.EValType.Float, ConfigCanUnitInput.EValType.Signed }, Enumerable.Range(0, 4).Select(cui.GetValType).ToArray());
+                Assert.Equal(new[] { 0.25, 1, 0.5, 0.001 }, Enumerable.Range(0, 4).Select(cui.GetRatio));
+                Assert.Equal(new[] { 0.0, -40, 1, -1.5 }, Enumerable.Range(0, 4).Select(cui.GetOffset));
+                Assert.Equal(LgDt.OnOff.Off, cui.GetEnable(4));
+            });
+            // Closing without OK restored the unit's inputs.
+            Assert.Equal(LgDt.OnOff.Off, MainForm.GetConfP().GetCanUnitP(0).GetCanInput().GetEnable(0));
+        }
+
+        [Fact]
+        public void FileThatIsNotDbcShowsReadFailed()
+        {
+            string shown = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                WarningDialog dlg = Application.OpenForms.OfType<WarningDialog>().FirstOrDefault();
+                if (dlg != null)
+                {
+                    shown = Get<string>(dlg, "ErrText");
+                    dlg.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                WithImport("this is not a DBC file\r\n", (ic, grid) => Assert.Equal(0, grid.RowCount));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.Equal(StrLib.GetStrErr(StrTblIDErr.ReadFailed), shown);
+        }
+
+        [Fact]
+        public void FilterFormChoiceFiltersTheList()
+        {
+            ConfigBase cb = MainForm.GetConfP().GetBaseP();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                FilterForm dlg = Application.OpenForms.OfType<FilterForm>().FirstOrDefault();
+                if (dlg != null)
+                {
+                    timer.Stop();
+                    Get<CheckBox>(dlg, "checkBoxFilter").Checked = true;
+                    Get<RadioButton>(dlg, "radioButtonAnd").Checked = true;
+                    Get<TextBox>(dlg, "textBoxMsg").Text = "BODY";
+                    Get<TextBox>(dlg, "textBoxSig").Text = "t";
+                    Call(dlg, "OkBtn_Click", null, EventArgs.Empty);
+                }
+            };
+            try
+            {
+                WithImport(kDbc, (ic, grid) =>
+                {
+                    timer.Start();
+                    Call(ic, "buttonFilter_Click", null, EventArgs.Empty);
+                    // Message contains BODY (any case) and signal contains t: Ratio and Volt.
+                    Assert.Equal(new[] { false, false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+                });
+            }
+            finally
+            {
+                timer.Dispose();
+                cb.SetFilter(ConfigBase.EFilter.Off);
+                cb.SetFilterCondition(ConfigBase.EFilterCond.Or);
+                cb.SetFilterMessage("");
+                cb.SetFilterSignal("");
+            }
+        }
+    }
+}
