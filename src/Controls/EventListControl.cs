@@ -505,10 +505,9 @@ namespace CanEditor.Src.Controls
                     var data = ev.GetEnable(i);
                     dataGrid1.Rows[i].Cells[0].Value = data;
 
-                    DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                    // A fresh button cell shows the row number (1 for row 0) instead of the
-                    // column's fixed edit text.
-                    dataGrid1[1, i] = cell;
+                    // The button shows the row number (1 for row 0) instead of the column's
+                    // fixed edit text.
+                    ((DataGridViewButtonCell)dataGrid1[1, i]).UseColumnTextForButtonValue = false;
                     dataGrid1[1, i].Value = (i + 1).ToString();
 
                     // Column 3 holds the stored port value: "0" means Port1 and any other value

@@ -417,8 +417,9 @@ namespace CanEditor.Src.Controls
                 this.dataGrid1.Rows[i].Cells[0].Value = store;
 
                 // ボタンセットの項目
-                DataGridViewButtonCell cell = new DataGridViewButtonCell();
-                this.dataGrid1[1, i] = cell;
+                // The row's own value, not the column's text, is shown. (Mono fails to paint a
+                // button cell put in place of the column's own.)
+                ((DataGridViewButtonCell)this.dataGrid1[1, i]).UseColumnTextForButtonValue = false;
                 if (true == store)
                 {
                     // j counts stored rows only, so labels are consecutive over stored channels.
@@ -613,7 +614,7 @@ namespace CanEditor.Src.Controls
 
                     case ItemID.Port:
                         // Ports are stored from 0 and shown from 1, so a stored 0 shows as "1".
-                        e.Value = (dataInput.GetPort(e.RowIndex) + 1).ToString();
+                        e.Value = ((int)dataInput.GetPort(e.RowIndex) + 1).ToString();
                         break;
 
                     case ItemID.ID:

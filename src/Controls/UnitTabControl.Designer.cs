@@ -319,7 +319,7 @@ namespace CanEditor.Src.Controls
             // UnitTabControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.Controls.Add(this.NotCanLabel);
             this.Controls.Add(this.checkBox1);

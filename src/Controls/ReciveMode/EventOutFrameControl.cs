@@ -218,9 +218,7 @@ namespace CanEditor.Src.Controls.ReciveMode
 
             for (int i = 0; i < dataGrid1.Rows.Count; i++)
             {
-                var cell = new DataGridViewButtonCell();
-
-                dataGrid1[(int)ItemID.Edit, i] = cell;
+                ((DataGridViewButtonCell)dataGrid1[(int)ItemID.Edit, i]).UseColumnTextForButtonValue = false;
 
                 dataGrid1[(int)ItemID.Edit, i].Value = (i + 1).ToString();
             }
