@@ -1,9 +1,13 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using CanEditor.Src.Config;
 using CanEditor.Src.Controls;
+using CanEditor.Src.CustomTool;
 using CanEditor.Src.File;
+using CanEditor.Src.String.Table;
 using CanEditor.Src.SubForms;
 using Xunit;
 using static CanEditor.Src.Config.Constants;
@@ -21,6 +25,48 @@ namespace CanEditor.Tests
             Unit.ConfigReset();
             Logger.GetUnitP().ConfigReset();
             Logger.GetChP().ConfigReset();
+            MainForm.GetConfP().GetCanUnitP(1).ConfigReset();
+            UnitListControl.g_UnitNo = UnitListControl.EUnitNo.No1;
+        }
+
+        internal static T Find<T>(Control top, string name) where T : Control
+        {
+            return (T)top.Controls.Find(name, true).Single();
+        }
+
+        // Calls a private handler as its tile, menu item or grid calls it.
+        internal static void Call(object target, string handler, object sender = null, EventArgs e = null)
+        {
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new[] { sender, e ?? EventArgs.Empty });
+        }
+
+        // Shows the control on a form, so its Load runs and its grid paints.
+        internal static Form Host(Control control)
+        {
+            var form = new Form { Width = 1200, Height = 700 };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            return form;
+        }
+
+        // Runs open, which shows a T modally, and answers that dialog as the user would.
+        internal static void Answer<T>(Action<T> answer, Action open) where T : Form
+        {
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        answer(dialog);
+                    }
+                };
+                timer.Start();
+                open();
+            }
         }
 
         // The dialogs are not shown, so their OK handler is called as the tile would call it.
@@ -128,6 +174,70 @@ namespace CanEditor.Tests
                 ClickOk(form);
             }
             Assert.Equal(LgDt.OnOff.On, ev.GetEnable(2));
+        }
+
+        [Fact]
+        public void OnlyOneOfUnitsOneToFourMaySend()
+        {
+            Unit.SetUseCan(LgDt.OnOff.On);
+            MainForm.GetConfP().GetCanUnitP(1).SetMode(ConfigCanUnit.EMode.Send);
+            using (var tab = new UnitTabControl())
+            {
+                tab.listUpdate += () => { };
+                string warning = null;
+                Answer<WarningDialog>(d => { warning = Find<Label>(d, "ErrTextLabel").Text; d.Close(); }, () => Call(tab, "Sendbtn_Click"));
+                Assert.Equal(StrLib.GetStrErr(StrTblIDErr.ModeSwitchErr), warning);
+                Assert.Equal(ConfigCanUnit.EMode.Receive, Unit.GetMode());
+
+                MainForm.GetConfP().GetCanUnitP(1).SetMode(ConfigCanUnit.EMode.Receive);
+                Call(tab, "Sendbtn_Click");
+                Assert.Equal(ConfigCanUnit.EMode.Send, Unit.GetMode());
+                Call(tab, "Recievebtn_Click");
+                Assert.Equal(ConfigCanUnit.EMode.Receive, Unit.GetMode());
+            }
+        }
+
+        [Fact]
+        public void UpdateRateComboShowsAndSetsTheUnitRate()
+        {
+            Unit.SetUseCan(LgDt.OnOff.On);
+            var tab = new UnitTabControl();
+            tab.listUpdate += () => { };
+            using (Host(tab))
+            {
+                ComboBox combo = Find<ComboBox>(tab, "comboBoxUpdate");
+                tab.UpdateItem();
+                // The initial 100 ms is the fourth choice.
+                Assert.Equal(3, combo.SelectedIndex);
+                combo.SelectedIndex = 6;
+                Assert.Equal(ConfigLoggerUnit.EUpdateRate.R_1s, Logger.GetUnitP().GetUpdateRate(0));
+            }
+        }
+
+        [Fact]
+        public void EventEnableWarnsOfAckOffAndCopiesToAll()
+        {
+            ConfigCanUnitEvent ev = Unit.GetCanEvent();
+            // Event 3 sends on port 1, whose ACK is off; port 2 answers ACK.
+            Unit.GetCanPort().SetAckRes(ECanPort.Port2, true);
+            ev.SetCycleTime(2, 500);
+            var list = new EventListControl();
+            using (Host(list))
+            {
+                CustomGrid grid = Find<CustomGrid>(list, "dataGrid1");
+                Call(list, "dataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(0, 2));
+                Assert.Equal(LgDt.OnOff.On, ev.GetEnable(2));
+                Assert.True(Find<Label>(list, "LabelAckOff").Visible);
+
+                grid.ClearSelection();
+                grid.Rows[2].Selected = true;
+                Call(list, "RightMenuItemsCopy_Click");
+                Assert.All(Enumerable.Range(0, 8), i =>
+                {
+                    Assert.Equal(LgDt.OnOff.On, ev.GetEnable(i));
+                    Assert.Equal(500, ev.GetCycleTime(i));
+                });
+            }
         }
     }
 }

@@ -1,0 +1,130 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using CanEditor.Src.Config;
+using CanEditor.Src.Controls;
+using CanEditor.Src.Controls.RecieveModeItem;
+using CanEditor.Src.CustomTool;
+using CanEditor.Src.SubForms;
+using CanEditor.Src.SubForms.RecieveModeForm;
+using Xunit;
+using static CanEditor.Tests.UnitTabTests;
+using OnOff = CanEditor.Src.Config.LgDt.OnOff;
+
+namespace CanEditor.Tests
+{
+    // Jobs of the inputs tab of unit 1, on an input list shown on a form.
+    public class InputsTabTests : IDisposable
+    {
+        private static ConfigCanUnitInput Input => MainForm.GetConfP().GetCanUnitP(0).GetCanInput();
+        private readonly InputListControl m_List = new InputListControl();
+        private readonly Form m_Host;
+
+        public InputsTabTests()
+        {
+            m_Host = Host(m_List);
+        }
+
+        public void Dispose()
+        {
+            m_Host.Dispose();
+            MainForm.GetConfP().GetCanUnitP(0).ConfigReset();
+        }
+
+        private CustomGrid Grid => Find<CustomGrid>(m_List, "dataGrid1");
+
+        // Channels 1.. stored with these IDs and an odd colour.
+        private void SetChannels(params uint[] ids)
+        {
+            for (int i = 0; i < ids.Length; i++)
+            {
+                Input.SetEnable(i, OnOff.On);
+                Input.SetStore(i, true);
+                Input.SetId(i, ids[i]);
+                Input.SetDispColor(i, ConfigCanUnitInput.EDispColor.Col9);
+            }
+            m_List.UpdateItem();
+        }
+
+        private static uint[] Ids(int count) => Enumerable.Range(0, count).Select(i => Input.GetId(i)).ToArray();
+
+        private void Select(int row)
+        {
+            Grid.ClearSelection();
+            Grid.Rows[row].Selected = true;
+        }
+
+        [Fact]
+        public void AddedChannelPaintsInTheGridAndStoreTogglesTheSize()
+        {
+            Answer<InputItemForm>(f =>
+            {
+                Find<TextBox>(f, "IDTextBox").Text = "1AB";
+                Call(f, "OkBtn_Click");
+            }, () => Call(m_List, "AddTile_Click"));
+            Assert.Equal(OnOff.On, Input.GetEnable(0));
+            Assert.Equal(0x1ABu, Input.GetId(0));
+            Assert.Equal(Constants.ECanPort.Port1, Input.GetPort(0));
+
+            // Mono draws no children into a bitmap, so the grid is drawn itself.
+            using (var shot = new Bitmap(Grid.Width, Grid.Height))
+            {
+                Grid.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+                Rectangle cell = Grid.GetCellDisplayRectangle((int)InputListControl.ItemID.Unit, 0, false);
+                Assert.Equal(Color.White.ToArgb(), shot.GetPixel(cell.X + 2, cell.Y + cell.Height / 2).ToArgb());
+            }
+            Assert.Equal("U1-1", Grid[1, 0].Value);
+            Assert.Equal("1", Grid[(int)InputListControl.ItemID.Port, 0].FormattedValue);
+            Label size = Find<Label>(m_List, "LabelSize");
+            Assert.EndsWith(": 1/500", size.Text);
+
+            Call(m_List, "dataGrid1_CellContentClick", Grid, new DataGridViewCellEventArgs(0, 0));
+            Assert.False(Input.GetStore(0));
+            Assert.Equal("", Grid[1, 0].Value);
+            Assert.EndsWith(": 0/500", size.Text);
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedOrAllChannels()
+        {
+            SetChannels(1, 2, 3);
+            Select(1);
+            Answer<DeleteForm>(f => Call(f, "OkBtn_Click"), () => Call(m_List, "DelTile_Click_1"));
+            Assert.Equal(new uint[] { 1, 3 }, Ids(2));
+            Assert.Equal(OnOff.Off, Input.GetEnable(2));
+            Assert.Equal(2, Grid.Rows.Count);
+            Assert.Equal(500, Input.GetTbl().Rows.Count);
+
+            Answer<DeleteForm>(f =>
+            {
+                Find<RadioButton>(f, "radioButtonAll").Checked = true;
+                Call(f, "OkBtn_Click");
+            }, () => Call(m_List, "DelTile_Click_1"));
+            Assert.Equal(OnOff.Off, Input.GetEnable(0));
+        }
+
+        [Fact]
+        public void MoveSortAndDefaultColoursReorderTheChannels()
+        {
+            SetChannels(3, 1, 2);
+            Select(0);
+            Call(m_List, "RightMenuItemsDownside_Click");
+            Assert.Equal(new uint[] { 1, 3, 2 }, Ids(3));
+            Call(m_List, "RightMenuItemsUpside_Click");
+            Assert.Equal(new uint[] { 3, 1, 2 }, Ids(3));
+
+            Call(m_List, "RightMenuItemColor_Click");
+            Assert.Equal(ConfigCanUnitInput.EDispColor.Col2, Input.GetDispColor(1));
+
+            Answer<SortForm>(f =>
+            {
+                Find<ComboBox>(f, "comboBoxItem").SelectedIndex = (int)SortControl.EItemID.ID;
+                Find<ComboBox>(f, "comboBoxOrder").SelectedIndex = (int)SortControl.EOrderID.Ascending;
+                Call(f, "buttonExec_Click");
+            }, () => Call(m_List, "RightMenuItemSort_Click"));
+            Assert.Equal(new uint[] { 1, 2, 3 }, Ids(3));
+            Assert.Equal(OnOff.Off, Input.GetEnable(3));
+        }
+    }
+}
