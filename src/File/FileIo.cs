@@ -96,8 +96,13 @@ namespace CanEditor.Src.File
                 {
                     return EFileErr.PathErr;
                 }
+                bool exists = System.IO.File.Exists(path);
                 using (new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None))
                 {
+                }
+                if (!exists)
+                {
+                    System.IO.File.Delete(path);
                 }
                 return EFileErr.NoErr;
             }

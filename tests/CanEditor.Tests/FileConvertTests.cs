@@ -1,22 +1,27 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text;
 using CanEditor.Src.Config;
 using CanEditor.Src.File;
-using CanEditor.Src.File.ConvertFile;
 using CanEditor.Src.File.DataForm;
 using Xunit;
 using Port = CanEditor.Src.Config.Constants.ECanPort;
 
 namespace CanEditor.Tests
 {
-    // Settings -> file sections (DtToCes) -> settings (FileToDt / FileToDtLR8100), and a logger's DtMain read.
+    // Settings saved through SaveConfig and opened again through LoadConfig, and a logger's .set (DtMain).
     public class FileConvertTests : IDisposable
     {
         static ConfigAll Conf => MainForm.GetConfP();
 
-        public void Dispose() { Conf.ResetConfigAll(); }
+        readonly string m_Dir = Path.Combine(Path.GetTempPath(), "CanEditorTests_" + Guid.NewGuid().ToString("N"));
+
+        public FileConvertTests() { Directory.CreateDirectory(m_Dir); }
+
+        public void Dispose() { Conf.ResetConfigAll(); Directory.Delete(m_Dir, true); }
 
         static void Fill(ConfigCanUnit unit, int u, bool lr8100)
         {
@@ -105,16 +110,18 @@ namespace CanEditor.Tests
                 b.GetSendUpper(), b.GetDbcCode(), b.GetFilter(), b.GetFilterMessage(), b.GetFilterSignal(), logger.GetName(), logger.GetSerial());
         }
 
-        // Copies a section into unmanaged memory as CheckFileInfo does, and hands it to the converter.
-        static unsafe void Load(byte[] section, Action<IntPtr> conv)
+        // Opens the file as MainForm.readConfigFile does, with the items SelectLoadType gives.
+        static void Open(string path, LoadConfig.ELoadItem item)
         {
-            IntPtr buf = Marshal.AllocHGlobal(section.Length);
-            try { Marshal.Copy(section, 0, buf, section.Length); conv(buf); }
-            finally { Marshal.FreeHGlobal(buf); }
+            Conf.ResetConfigAll();
+            var load = new LoadConfig();
+            Assert.True(load.IsLoadable(path));
+            Assert.True(load.ExecCheckFileContents(path));
+            Assert.Equal(FileIo.EFileErr.Success, load.ExecLoadConfig(path, item));
         }
 
         [Fact]
-        public unsafe void Lr8450SettingsComeBackFromTheirSections()
+        public void Lr8450SettingsComeBackFromTheFile()
         {
             Conf.GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
             FillBase(Conf.GetLr8450P());
@@ -127,23 +134,29 @@ namespace CanEditor.Tests
             }
             string[] before = units.Select(u => DumpUnit(Conf.GetCanUnitP(u), u)).ToArray();
             string baseBefore = DumpBase(Conf.GetLr8450P());
-            var dtToCes = new DtToCes();
-            byte[] main = dtToCes.GetCanMainData(), app = dtToCes.GetCanAppData();
+            string ces = Path.Combine(m_Dir, "all.ces"), sent = Path.Combine(m_Dir, "sent.ces");
+            Assert.Equal(FileIo.EFileErr.Success, new SaveConfig().ExecSaveConfig(ces, Encoding.ASCII.GetBytes(ces)));
+            // The file sent to a logger (DataExchange): CanMain alone.
+            Assert.Equal(FileIo.EFileErr.NoErr, new CreateCesFile().SaveCesFile(sent, null, false));
 
             // .ces: CanMain then CanApp, the editor state carries every unit.
-            Conf.ResetConfigAll();
-            Conf.GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
-            Load(main, p => new FileToDt().ConvCanMainData((CanMain.FormCanMain*)p, true, LoadConfig.ELoadItem.All));
-            Load(app, p => new FileToDt().ConvCanAppData((CanApp.FormCanApp*)p, LoadConfig.ELoadItem.All));
+            Open(ces, LoadConfig.ELoadItem.CanMain | LoadConfig.ELoadItem.CanApp);
             Assert.Equal(before, units.Select(u => DumpUnit(Conf.GetCanUnitP(u), u)).ToArray());
             Assert.Equal(baseBefore, DumpBase(Conf.GetLr8450P()));
             Assert.Equal("ID-5", Conf.GetLr8450P().GetUnitP().GetIdentifier(5));
             Assert.Equal(LgDt.OnOff.Off, Conf.GetCanUnitP(1).GetUseCan());
 
-            // A logger's CanMain alone: the registered units come back by their unit numbers.
+            // The last settings: kept at closing, back at the next start.
+            Assert.Equal(FileIo.EFileErr.Success, SaveConfig.ExecSaveConfigFinished());
+            byte[] last = System.IO.File.ReadAllBytes(FileIo.GetDefaultCesFullPath(true));
             Conf.ResetConfigAll();
-            Conf.GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
-            Load(main, p => new FileToDt().ConvCanMainData((CanMain.FormCanMain*)p, false, LoadConfig.ELoadItem.All));
+            System.IO.File.WriteAllBytes(FileIo.GetDefaultCesFullPath(true), last);
+            Assert.Equal(FileIo.EFileErr.Success, LoadConfig.ExecLoadConfigStartup());
+            Assert.Equal(before, units.Select(u => DumpUnit(Conf.GetCanUnitP(u), u)).ToArray());
+            Assert.Equal(baseBefore, DumpBase(Conf.GetLr8450P()));
+
+            // A logger's CanMain alone: the registered units come back by their unit numbers.
+            Open(sent, LoadConfig.ELoadItem.CanMain);
             string after = DumpUnit(Conf.GetCanUnitP(5), 5);
             Assert.Equal(before[2].Substring(before[2].IndexOf('\n')), after.Substring(after.IndexOf('\n')));
             Assert.Equal(ConfigLoggerUnit.EUpdateRate.R_50ms, Conf.GetLr8450P().GetUnitP().GetUpdateRate(2));
@@ -152,53 +165,59 @@ namespace CanEditor.Tests
         }
 
         [Fact]
-        public unsafe void Lr8100SettingsComeBackFromTheirSections()
+        public void Lr8100SettingsComeBackFromTheFile()
         {
             Conf.GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8100s);
             FillBase(Conf.GetLr8100P());
             Fill(Conf.GetCanUnitLR8100P(), 2, true);
             Conf.GetCanUnitLR8100P().GetCanOutput().SetOutput(2000, true);
             string before = DumpUnit(Conf.GetCanUnitLR8100P(), 0), baseBefore = DumpBase(Conf.GetLr8100P());
-            var dtToCes = new DtToCes();
-            byte[] main = dtToCes.GetCanMainData(), app = dtToCes.GetCanAppData();
-            Assert.Equal(CreateCesFile.GetCanMainSize(), main.Length);
-            Assert.Equal(CreateCesFile.GetCanAppSize(), app.Length);
+            string ces = Path.Combine(m_Dir, "all.ces");
+            Assert.Equal(FileIo.EFileErr.Success, new SaveConfig().ExecSaveConfig(ces, Encoding.ASCII.GetBytes(ces)));
 
-            Conf.ResetConfigAll();
-            Conf.GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8100s);
-            // FileEditorManager hands the LR8100 sections over typed as the LR8450 structs.
-            Load(main, p => new FileToDtLR8100().ConvCanMainData((CanMain.FormCanMain*)p, true, LoadConfig.ELoadItem.All));
-            Load(app, p => new FileToDtLR8100().ConvCanAppData((CanApp.FormCanApp*)p, LoadConfig.ELoadItem.All));
+            Open(ces, LoadConfig.ELoadItem.CanMain | LoadConfig.ELoadItem.CanApp);
+            Assert.Equal(ConfigBase.ELoggerSeries.LR8100s, Conf.GetBaseP().GetLoggerSeries());
             Assert.Equal(before, DumpUnit(Conf.GetCanUnitLR8100P(), 0));
             Assert.Equal(baseBefore, DumpBase(Conf.GetLr8100P()));
+        }
+
+        // A logger's .set with its own settings only: the common header of the series, then DtMain.
+        unsafe void OpenSet(Type dtMain, string id, Action<IntPtr> fill)
+        {
+            string path = Path.Combine(m_Dir, "logger.set");
+            Assert.Equal(FileIo.EFileErr.NoErr, new CreateCesFile().SaveCesFile(path, null, false));
+            int size = Marshal.SizeOf(dtMain), dtSize = FileIo.GetSectionSize(size);
+            var set = new byte[512 + dtSize];
+            Array.Copy(System.IO.File.ReadAllBytes(path), set, 96);
+            SettingsFileTests.PutSection(set, 0, id, 512, dtSize);
+            fixed (byte* p = &set[512]) { fill((IntPtr)p); }
+            System.IO.File.WriteAllBytes(path, set);
+            Open(path, LoadConfig.ELoadItem.DtMain);
         }
 
         [Fact]
         public unsafe void SetFileLoggerSettingsAreRead()
         {
             Conf.GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
-            int size = Marshal.SizeOf(typeof(DtMain.FormDtMain));
-            IntPtr buf = Marshal.AllocHGlobal(size);
-            Marshal.Copy(new byte[size], 0, buf, size);
-            var p = (DtMain.FormDtMain*)buf;
-            DtMain.FormDtMain.DtUnitOne* unit = &p->m_unit.m_unit2;
-            unit->m_kind = (byte)ConfigLoggerUnit.EKind.U8554;
-            unit->m_updateRate = (byte)ConfigLoggerUnit.EUpdateRate.R_10ms;
-            unit->m_identifier[0] = (short)'U'; unit->m_identifier[1] = (short)'2';
-            p->m_record.m_titleComment[0] = (short)'L';
-            p->m_record.m_rec.m_interval = (byte)ConfigLr8450Base.EInterval.T_500ms;
-            int chSize = Marshal.SizeOf(typeof(DtMain.FormDtMain.DtChannelOne));
-            var ch = (DtMain.FormDtMain.DtChannelOne*)(p->m_channel.m_ch + 34 * chSize); // unit 2, ch 5
-            ch->m_storage.m_storage = 1;
-            ch->m_storage.m_chUnitStrain.m_input = 1;
-            ch->m_storage.m_chUnitStrain.m_range[1] = 4;
-            ch->m_comment[0] = (short)'S';
-            var scale = (DtMain.FormDtMain.DtChScale*)ch->m_scaling;
-            scale->m_setting = (byte)ConfigLoggerCh.EScale.Exp;
-            scale->m_convertRatio = 2.5;
-
-            new FileToDt().ConvDtMainData(p);
-            Marshal.FreeHGlobal(buf);
+            OpenSet(typeof(DtMain.FormDtMain), "LR8450DTMAIN", buf =>
+            {
+                var p = (DtMain.FormDtMain*)buf;
+                DtMain.FormDtMain.DtUnitOne* unit = &p->m_unit.m_unit2;
+                unit->m_kind = (byte)ConfigLoggerUnit.EKind.U8554;
+                unit->m_updateRate = (byte)ConfigLoggerUnit.EUpdateRate.R_10ms;
+                unit->m_identifier[0] = (short)'U'; unit->m_identifier[1] = (short)'2';
+                p->m_record.m_titleComment[0] = (short)'L';
+                p->m_record.m_rec.m_interval = (byte)ConfigLr8450Base.EInterval.T_500ms;
+                int chSize = Marshal.SizeOf(typeof(DtMain.FormDtMain.DtChannelOne));
+                var ch = (DtMain.FormDtMain.DtChannelOne*)(p->m_channel.m_ch + 34 * chSize); // unit 2, ch 5
+                ch->m_storage.m_storage = 1;
+                ch->m_storage.m_chUnitStrain.m_input = 1;
+                ch->m_storage.m_chUnitStrain.m_range[1] = 4;
+                ch->m_comment[0] = (short)'S';
+                var scale = (DtMain.FormDtMain.DtChScale*)ch->m_scaling;
+                scale->m_setting = (byte)ConfigLoggerCh.EScale.Exp;
+                scale->m_convertRatio = 2.5;
+            });
 
             ConfigLr8450Base lg = Conf.GetLr8450P();
             Assert.Equal(ConfigLoggerUnit.EKind.U8554, lg.GetUnitP().GetKind(1));
@@ -214,15 +233,13 @@ namespace CanEditor.Tests
 
             // LR8100s: the logger's own blocks go to its wave calculation and power channels.
             Conf.GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8100s);
-            size = Marshal.SizeOf(typeof(DtMainLR8100.FormDtMain));
-            buf = Marshal.AllocHGlobal(size);
-            Marshal.Copy(new byte[size], 0, buf, size);
-            var p1 = (DtMainLR8100.FormDtMain*)buf;
-            var calc = (DtMainLR8100.FormDtMain.DtWaveCalOne*)p1->m_waveCalc.m_waveCalc;
-            calc[2].m_comment[0] = (short)'W';
-            ((DtMainLR8100.FormDtMain.DtPowerCh*)p1->m_power.m_ch)[1].m_storage = 1;
-            new FileToDt().ConvDtMainData((DtMain.FormDtMain*)p1);
-            Marshal.FreeHGlobal(buf);
+            OpenSet(typeof(DtMainLR8100.FormDtMain), "LR8100DTMAIN", buf =>
+            {
+                var p1 = (DtMainLR8100.FormDtMain*)buf;
+                var calc = (DtMainLR8100.FormDtMain.DtWaveCalOne*)p1->m_waveCalc.m_waveCalc;
+                calc[2].m_comment[0] = (short)'W';
+                ((DtMainLR8100.FormDtMain.DtPowerCh*)p1->m_power.m_ch)[1].m_storage = 1;
+            });
             Assert.Equal("W", Conf.GetLr8100P().GetWCalcChP().GetComment(2));
             Assert.Equal((true, false), (Conf.GetLr8100P().GetExpChP().GetStore(0), Conf.GetLr8100P().GetExpChP().GetStore(1)));
         }

@@ -81,25 +81,6 @@ namespace CanEditor.Tests
             Assert.Equal(err, load.GetFileErr());
         }
 
-        [Theory]
-        [InlineData(ConfigBase.ELoggerSeries.LR8450s)]
-        [InlineData(ConfigBase.ELoggerSeries.LR8100s)]
-        public void SavedCesIsLoadable(ConfigBase.ELoggerSeries series)
-        {
-            MainForm.GetConfP().GetBaseP().SetLoggerSeries(series);
-            string path = Path.Combine(m_Dir, "saved.ces");
-
-            Assert.Equal(FileIo.EFileErr.Success, new SaveConfig().ExecSaveConfig(path, null));
-
-            MainForm.GetConfP().GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.Unknow);
-            var check = new CheckFile();
-            Assert.True(new LoadConfig().IsLoadable(path));
-            Assert.True(check.IsLoadable(path));
-            Assert.Equal(series, MainForm.GetConfP().GetBaseP().GetLoggerSeries());
-            Assert.True(check.IsExistType(ESectionType.CanMain));
-            Assert.True(check.IsExistType(ESectionType.CanApp));
-        }
-
         // A logger's file: its own settings and CAN settings, then the editor's file as a
         // CES_FILE section with a header of its own. The last-settings save keeps the logger part.
         [Fact]
@@ -163,7 +144,7 @@ namespace CanEditor.Tests
             Assert.Equal(ch, found);
         }
 
-        private static void PutSection(byte[] head, int no, string id, int ofs, int size)
+        internal static void PutSection(byte[] head, int no, string id, int ofs, int size)
         {
             int top = 96 + no * 48;
             foreach (var item in new[] { id, ofs.ToString("X8"), size.ToString("X8") })
