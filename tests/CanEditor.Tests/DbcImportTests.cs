@@ -1,10 +1,13 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using CanEditor.Src.Config;
 using CanEditor.Src.Controls.RecieveModeItem;
+using CanEditor.Src.File;
 using CanEditor.Src.String.Table;
 using CanEditor.Src.SubForms;
 using Xunit;
@@ -37,14 +40,20 @@ namespace CanEditor.Tests
         }
 
         /// <summary>
-        /// Shows ImportForm, opens dbcText as a .dbc the way buttonOpen_Click does after its file
-        /// dialog, runs check, then closes the form without OK (which puts the unit's inputs back).
+        /// Shows ImportForm, opens dbcText as a .dbc (or, with no text, the settings file path) the
+        /// way buttonOpen_Click does after its file dialog, runs check, then closes the form
+        /// without OK (which puts the unit's inputs back). The list of an earlier import is cleared.
         /// </summary>
-        private static void WithImport(string dbcText, Action<ImportControl, DataGridView> check)
+        private static void WithImport(string dbcText, Action<ImportControl, DataGridView> check,
+            string path = null)
         {
             string dir = Environment.CurrentDirectory;
-            string path = Path.Combine(Path.GetTempPath(), "DbcImportTests.dbc");
-            System.IO.File.WriteAllText(path, dbcText);
+            path = path ?? Path.Combine(Path.GetTempPath(), "DbcImportTests.dbc");
+            if (dbcText != null)
+            {
+                System.IO.File.WriteAllText(path, dbcText);
+            }
+            ((DataTable)typeof(ImportControl).GetField("ms_dtDbcList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             using (ImportForm form = new ImportForm())
             {
                 try
@@ -55,8 +64,19 @@ namespace CanEditor.Tests
                     ImportControl ic = Get<ImportControl>(form, "importControl1");
                     Get<OpenFileDialog>(ic, "openFileDialog1").FileName = path;
                     Get<TextBox>(ic, "textBoxPath").Text = path;
-                    ic.GetType().GetField("m_StrCode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ic, "shift-jis");
-                    Call(ic, "LoadDbcFile");
+                    FieldInfo code = ic.GetType().GetField("m_StrCode", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (dbcText != null)
+                    {
+                        code.SetValue(ic, "shift-jis");
+                        Call(ic, "LoadDbcFile");
+                    }
+                    else
+                    {
+                        Import import = new Import();
+                        Assert.NotEqual(-1, import.ReadImportAction(path, FileIo.GetDefaultDbcToCsvFullPath()));
+                        code.SetValue(ic, import.GetStrCode());
+                        Call(ic, "ReadTransDbcFile", FileIo.GetDefaultDbcToCsvFullPath());
+                    }
                     check(ic, Get<DataGridView>(ic, "customGridDbc"));
                 }
                 finally
@@ -95,6 +115,55 @@ namespace CanEditor.Tests
             });
             // Closing without OK restored the unit's inputs.
             Assert.Equal(LgDt.OnOff.Off, MainForm.GetConfP().GetCanUnitP(0).GetCanInput().GetEnable(0));
+        }
+
+        // A saved .ces imports like a DBC: unit 2's enabled inputs, through Import's CSV, to unit 1.
+        [Fact]
+        public void SavedCesInputsImportLikeDbcSignals()
+        {
+            ConfigAll conf = MainForm.GetConfP();
+            ConfigBase.ELoggerSeries series = conf.GetBaseP().GetLoggerSeries();
+            string path = Path.Combine(Path.GetTempPath(), "DbcImportTests.ces");
+            var e = ConfigCanUnitInput.EEndianType.Intel_Little;
+            var m = ConfigCanUnitInput.EEndianType.Motorola_Big;
+            var s = ConfigCanUnit.FrameFormat.StandardID;
+            var x = ConfigCanUnit.FrameFormat.ExtendedID;
+            var inputs = new (string, uint, ConfigCanUnit.FrameFormat, short, byte, ConfigCanUnitInput.EEndianType, ConfigCanUnitInput.EValType, double, double, string, double, double)[] {
+                ("Speed", 0x123, s, 0, 16, e, ConfigCanUnitInput.EValType.Unsigned, 0.25, 0, "rpm", 16000, 0),
+                ("Temp", 0x18FEF1FE, x, 23, 8, m, ConfigCanUnitInput.EValType.Signed, 1, -40, "℃", 215, -40),
+                ("Ratio", 0x7FF, s, 7, 32, m, ConfigCanUnitInput.EValType.Float, 0.5, 1, "", 100.5, -2),
+                ("Volt", 0x1FFFFFFF, x, 0, 64, e, ConfigCanUnitInput.EValType.Double, 0.001, -1.5, "V", 10, -10) };
+            try
+            {
+                conf.GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
+                conf.GetCanUnitP(1).SetUseCan(LgDt.OnOff.On);
+                ConfigCanUnitInput cui = conf.GetCanUnitP(1).GetCanInput();
+                for (int i = 0; i < inputs.Length; i++)
+                {
+                    var (name, id, format, start, len, endian, type, ratio, offset, unit, max, min) = inputs[i];
+                    int ch = i * 3;   // channels 0, 3, 6, 9; the others are off
+                    cui.SetEnable(ch, LgDt.OnOff.On); cui.SetSigName(ch, name); cui.SetId(ch, id); cui.SetFormat(ch, format);
+                    cui.SetStartBit(ch, start); cui.SetDataLen(ch, len); cui.SetEndian(ch, endian); cui.SetValType(ch, type);
+                    cui.SetRatio(ch, ratio); cui.SetOffset(ch, offset); cui.SetUnit(ch, unit); cui.SetDispMax(ch, max); cui.SetDispMin(ch, min);
+                }
+                Assert.Equal(FileIo.EFileErr.Success, new SaveConfig().ExecSaveConfig(path, Encoding.ASCII.GetBytes(path)));
+
+                WithImport(null, (ic, grid) =>
+                {
+                    Assert.Equal(inputs.Length, grid.RowCount);
+                    grid.SelectAll();
+                    Call(ic, "tileAdd_Click", null, EventArgs.Empty);
+                    cui = conf.GetCanUnitP(0).GetCanInput();
+                    Assert.Equal(inputs, Enumerable.Range(0, inputs.Length).Select(ch => (cui.GetSigName(ch), cui.GetId(ch), cui.GetFormat(ch),
+                        cui.GetStartBit(ch), cui.GetDataLen(ch), cui.GetEndian(ch), cui.GetValType(ch), cui.GetRatio(ch), cui.GetOffset(ch),
+                        cui.GetUnit(ch), cui.GetDispMax(ch), cui.GetDispMin(ch))));
+                }, path);
+            }
+            finally
+            {
+                conf.ResetConfigAll();
+                conf.GetBaseP().SetLoggerSeries(series);
+            }
         }
 
         [Fact]

@@ -113,7 +113,6 @@ namespace CanEditor.Tests
         // Opens the file as MainForm.readConfigFile does, with the items SelectLoadType gives.
         static void Open(string path, LoadConfig.ELoadItem item)
         {
-            Conf.ResetConfigAll();
             var load = new LoadConfig();
             Assert.True(load.IsLoadable(path));
             Assert.True(load.ExecCheckFileContents(path));
@@ -140,22 +139,23 @@ namespace CanEditor.Tests
             Assert.Equal(FileIo.EFileErr.NoErr, new CreateCesFile().SaveCesFile(sent, null, false));
 
             // .ces: CanMain then CanApp, the editor state carries every unit.
+            Conf.ResetConfigAll();
             Open(ces, LoadConfig.ELoadItem.CanMain | LoadConfig.ELoadItem.CanApp);
             Assert.Equal(before, units.Select(u => DumpUnit(Conf.GetCanUnitP(u), u)).ToArray());
             Assert.Equal(baseBefore, DumpBase(Conf.GetLr8450P()));
             Assert.Equal("ID-5", Conf.GetLr8450P().GetUnitP().GetIdentifier(5));
             Assert.Equal(LgDt.OnOff.Off, Conf.GetCanUnitP(1).GetUseCan());
 
-            // The last settings: kept at closing, back at the next start.
+            // The last settings: kept at closing, back at the next start (the same load as above).
             Assert.Equal(FileIo.EFileErr.Success, SaveConfig.ExecSaveConfigFinished());
-            byte[] last = System.IO.File.ReadAllBytes(FileIo.GetDefaultCesFullPath(true));
-            Conf.ResetConfigAll();
-            System.IO.File.WriteAllBytes(FileIo.GetDefaultCesFullPath(true), last);
+            Conf.GetCanUnitP(2).GetCanInput().SetSigName(2, "changed");
+            Conf.GetBaseP().SetTitle("changed");
             Assert.Equal(FileIo.EFileErr.Success, LoadConfig.ExecLoadConfigStartup());
             Assert.Equal(before, units.Select(u => DumpUnit(Conf.GetCanUnitP(u), u)).ToArray());
             Assert.Equal(baseBefore, DumpBase(Conf.GetLr8450P()));
 
             // A logger's CanMain alone: the registered units come back by their unit numbers.
+            Conf.ResetConfigAll();
             Open(sent, LoadConfig.ELoadItem.CanMain);
             string after = DumpUnit(Conf.GetCanUnitP(5), 5);
             Assert.Equal(before[2].Substring(before[2].IndexOf('\n')), after.Substring(after.IndexOf('\n')));
@@ -175,6 +175,7 @@ namespace CanEditor.Tests
             string ces = Path.Combine(m_Dir, "all.ces");
             Assert.Equal(FileIo.EFileErr.Success, new SaveConfig().ExecSaveConfig(ces, Encoding.ASCII.GetBytes(ces)));
 
+            Conf.ResetConfigAll();
             Open(ces, LoadConfig.ELoadItem.CanMain | LoadConfig.ELoadItem.CanApp);
             Assert.Equal(ConfigBase.ELoggerSeries.LR8100s, Conf.GetBaseP().GetLoggerSeries());
             Assert.Equal(before, DumpUnit(Conf.GetCanUnitLR8100P(), 0));
