@@ -407,10 +407,10 @@ namespace CanEditor
             else if (dialogResult == DialogResult.OK & isRestart == true)
             {
                 UpdateItems();
-                // The flag is set before Application.Exit. Exit still raises FormClosed, so the
-                // ini file is saved first.
+                // The flag is set before the main window closes. Closing it raises FormClosed (Mono's
+                // Application.Exit does not), so the ini file is saved first.
                 Program.restarting = true;
-                Application.Exit();
+                this.Close();
                 return;
             }
             UpdateItems();

@@ -553,9 +553,12 @@ namespace CanEditor.Src.Controls
         {
             DataGridView gridView = (DataGridView)sender;
             // Column 2 is the Size column. Its value is rewritten from the channel's word size
-            // after each row is painted.
+            // after each row is painted, when it differs (Mono repaints on every Value set).
             int wordSize = LibControl.GetChWordSize((int)UnitListControl.g_UnitNo, e.RowIndex);
-            gridView.Rows[e.RowIndex].Cells[2].Value = wordSize;
+            if (!Equals(gridView.Rows[e.RowIndex].Cells[2].Value, wordSize))
+            {
+                gridView.Rows[e.RowIndex].Cells[2].Value = wordSize;
+            }
         }
 
         private static bool IsInvalidItem(bool store, ConfigCanUnitInput.EChType chType, ItemID id)

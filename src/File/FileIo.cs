@@ -96,8 +96,13 @@ namespace CanEditor.Src.File
                 {
                     return EFileErr.PathErr;
                 }
+                bool existed = System.IO.File.Exists(path);
                 using (new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None))
                 {
+                }
+                if (!existed)
+                {
+                    System.IO.File.Delete(path);
                 }
                 return EFileErr.NoErr;
             }

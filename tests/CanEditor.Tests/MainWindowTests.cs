@@ -46,6 +46,25 @@ namespace CanEditor.Tests
             }
         }
 
+        // The first exit: no last-settings file yet; the exit save writes one that opens again.
+        [Fact]
+        public void FirstExitSaveWritesLoadableLastSettings()
+        {
+            ConfigBase.ELoggerSeries series = MainForm.GetConfP().GetBaseP().GetLoggerSeries();
+            MainForm.GetConfP().GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
+            FileIo.DelateDefault();
+            try
+            {
+                Assert.Equal(FileIo.EFileErr.Success, SaveConfig.ExecSaveConfigFinished());
+                Assert.True(new CheckFile().IsLoadable(FileIo.GetDefaultCesFullPath(true)));
+            }
+            finally
+            {
+                FileIo.DelateDefault();
+                MainForm.GetConfP().GetBaseP().SetLoggerSeries(series);
+            }
+        }
+
         [Fact]
         public void UnitSelectChoiceBecomesTheCanList()
         {
