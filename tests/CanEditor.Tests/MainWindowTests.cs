@@ -65,6 +65,34 @@ namespace CanEditor.Tests
             }
         }
 
+        // Receive and Open without "CAN Editor settings" keep the editor's own settings (the
+        // registered logger's address); Open with all of them takes the file's.
+        [Fact]
+        public void UnitSettingsOnlyLoadKeepsTheRegisteredAddress()
+        {
+            ConfigBase b = MainForm.GetConfP().GetBaseP();
+            string ip = b.GetIp();
+            ConfigBase.ELoggerSeries series = b.GetLoggerSeries();
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "CanEditorKeepIp.ces");
+            b.SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
+            try
+            {
+                b.SetIp("127.0.0.9");
+                Assert.Equal(FileIo.EFileErr.Success, new SaveConfig().ExecSaveConfig(path, null));
+                b.SetIp("127.0.0.8");
+                Assert.Equal(FileIo.EFileErr.Success, new LoadConfig().ExecLoadConfig(path, LoadConfig.ELoadItem.CanMain));
+                Assert.Equal("127.0.0.8", b.GetIp());
+                Assert.Equal(FileIo.EFileErr.Success, new LoadConfig().ExecLoadConfig(path, LoadConfig.ELoadItem.All));
+                Assert.Equal("127.0.0.9", b.GetIp());
+            }
+            finally
+            {
+                b.SetIp(ip);
+                b.SetLoggerSeries(series);
+                System.IO.File.Delete(path);
+            }
+        }
+
         [Fact]
         public void UnitSelectChoiceBecomesTheCanList()
         {

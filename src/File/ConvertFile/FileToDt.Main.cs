@@ -36,7 +36,7 @@ namespace CanEditor.Src.File.ConvertFile
         }
 
         /// <summary>
-        /// CAN_EDITOR区間(エディタの状態)の変換。エディタ全体の設定は常に、ユニットの設定はCanMainを読む時だけ変換する。
+        /// CAN_EDITOR区間(エディタの状態)の変換。エディタ全体の設定はCanAppを、ユニットの設定はCanMainを読む時だけ変換する。
         /// The struct is reached through offsets, because Mono cannot lay out a value type over 1 MB.
         /// </summary>
         public unsafe void ConvCanAppData(CanApp.FormCanApp* pApp, LoadConfig.ELoadItem loadItem)
@@ -44,7 +44,8 @@ namespace CanEditor.Src.File.ConvertFile
             byte* p = (byte*)pApp;
             int[] ofs = DtToCes.GetCanAppOfs(false);
             bool isUnit = (loadItem & LoadConfig.ELoadItem.CanMain) != 0;
-            ConvAppSystem((CanApp.FormCanApp.AppSystem*)(p + ofs[0]), isUnit ? CanApp.kMaxNumUnitApp : 0);
+            ConvAppSystem((CanApp.FormCanApp.AppSystem*)(p + ofs[0]), isUnit ? CanApp.kMaxNumUnitApp : 0,
+                (loadItem & LoadConfig.ELoadItem.CanApp) != 0);
             if (isUnit)
             {
                 ConvCommonData(CanApp.kMaxNumUnitApp, true, p + ofs[1], p + ofs[2], p + ofs[3], p + ofs[4]);
@@ -52,10 +53,19 @@ namespace CanEditor.Src.File.ConvertFile
         }
 
         /// <summary>
-        /// エディタ全体の設定。言語はiniが持つのでここでは変えない。unitNum units take their use and backup cycle.
+        /// エディタ全体の設定(isAppの時)。言語はiniが持つのでここでは変えない。unitNum units take their use and backup cycle.
         /// </summary>
-        internal unsafe void ConvAppSystem(CanApp.FormCanApp.AppSystem* pSys, int unitNum)
+        internal unsafe void ConvAppSystem(CanApp.FormCanApp.AppSystem* pSys, int unitNum, bool isApp)
         {
+            for (int u = 0; u < unitNum; u++)
+            {
+                GetCanUnitP(u).SetUseCan((LgDt.OnOff)pSys->m_useCan[u]);
+                GetCanUnitP(u).SetUpdateBackUp(pSys->m_UpdateBackUp[u]);
+            }
+            if (!isApp)
+            {
+                return;
+            }
             ConfigBase b = MainForm.GetConfP().GetBaseP();
             b.SetInterface((ConfigBase.EIfTypes)pSys->m_interface);
             string ip = GetStr16(pSys->m_ipStr, CanApp.kMaxStrIpNamePNull);
@@ -85,11 +95,6 @@ namespace CanEditor.Src.File.ConvertFile
             b.SetFilter((ConfigBase.EFilter)pSys->m_flt);
             b.SetFilterCondition((ConfigBase.EFilterCond)pSys->m_fltCondition);
             b.SetFilterDistinction((ConfigBase.EFilterDistinction)pSys->m_fltDistinction);
-            for (int u = 0; u < unitNum; u++)
-            {
-                GetCanUnitP(u).SetUseCan((LgDt.OnOff)pSys->m_useCan[u]);
-                GetCanUnitP(u).SetUpdateBackUp(pSys->m_UpdateBackUp[u]);
-            }
         }
 
         /// <summary>

@@ -40,7 +40,8 @@ namespace CanEditor.Src.File.ConvertFile
             byte* p = (byte*)pApp;
             int[] ofs = DtToCes.GetCanAppOfs(true);
             bool isUnit = (loadItem & LoadConfig.ELoadItem.CanMain) != 0;
-            m_Conv.ConvAppSystem((CanApp.FormCanApp.AppSystem*)(p + ofs[0]), isUnit ? 1 : 0);
+            m_Conv.ConvAppSystem((CanApp.FormCanApp.AppSystem*)(p + ofs[0]), isUnit ? 1 : 0,
+                (loadItem & LoadConfig.ELoadItem.CanApp) != 0);
             if (isUnit)
             {
                 ConvCommonData(1, true, p + ofs[1], p + ofs[2], p + ofs[3], p + ofs[4]);
