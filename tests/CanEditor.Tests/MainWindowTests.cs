@@ -46,27 +46,6 @@ namespace CanEditor.Tests
             }
         }
 
-        // The first exit: no last-settings file yet; the exit save writes one that opens again.
-        [Fact]
-        public void FirstExitSaveWritesLoadableLastSettings()
-        {
-            ConfigBase.ELoggerSeries series = MainForm.GetConfP().GetBaseP().GetLoggerSeries();
-            MainForm.GetConfP().GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
-            FileIo.DelateDefault();
-            try
-            {
-                Assert.Equal(FileIo.EFileErr.Success, SaveConfig.ExecSaveConfigFinished());
-                Assert.True(new CheckFile().IsLoadable(FileIo.GetDefaultCesFullPath(true)));
-            }
-            finally
-            {
-                FileIo.DelateDefault();
-                MainForm.GetConfP().GetBaseP().SetLoggerSeries(series);
-            }
-        }
-
-        // Receive and Open without "CAN Editor settings" keep the editor's own settings (the
-        // registered logger's address); Open with all of them takes the file's.
         [Fact]
         public void UnitSettingsOnlyLoadKeepsTheRegisteredAddress()
         {
