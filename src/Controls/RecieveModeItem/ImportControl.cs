@@ -1637,8 +1637,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             //容量セット
             Int32 capa = GetChWordSize((int)UnitListControl.g_UnitNo, e.RowIndex);
             // Recomputed on every row paint, so the Size column follows config changes without
-            // rebinding.
-            dbWork.Rows[e.RowIndex].Cells[(int)EDstItem.Size].Value = capa;
+            // rebinding; set only when it differs (Mono repaints on every Value set).
+            if (!Equals(dbWork.Rows[e.RowIndex].Cells[(int)EDstItem.Size].Value, capa))
+            {
+                dbWork.Rows[e.RowIndex].Cells[(int)EDstItem.Size].Value = capa;
+            }
         }
         /// <summary>
         /// DbcファイルのDtグリット情報の描画
