@@ -190,7 +190,7 @@ namespace CanEditor.Src.Config
 			m_DtBase.Clear();
 			m_DtBase.Rows.Add(lang, // 言語
 								EIfTypes.LAN, // 通信方式 
-								"192.168.1.1", // IPアドレス 
+								Properties.Settings.Default.DefaultIp, // IPアドレス 
 								8802, // LANポート 
 								0, // USBポート 
 								"", // ロガータイトル 

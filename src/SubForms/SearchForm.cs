@@ -211,7 +211,7 @@ namespace CanEditor.Src.SubForms
             this.IpAddressBox.Name = "IpAddressBox";
             this.IpAddressBox.Size = new System.Drawing.Size(115, 25);
             this.IpAddressBox.TabIndex = 6;
-            this.IpAddressBox.Text = "192.168.1.1";
+            this.IpAddressBox.Text = Properties.Settings.Default.DefaultIp;
             // 
             // AddressLabel
             // 

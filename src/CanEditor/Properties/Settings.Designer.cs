@@ -33,5 +33,14 @@ namespace CanEditor.Properties {
                 return ((string)(this["SearchAddress"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("192.168.1.1")]
+        public string DefaultIp {
+            get {
+                return ((string)(this["DefaultIp"]));
+            }
+        }
     }
 }
