@@ -197,6 +197,21 @@ namespace CanEditor.Tests
             }
         }
 
+        // In the main window the tab is 972 px wide; its tiles keep the designer's layout and so
+        // stay inside it whatever the width of the font in use.
+        [Fact]
+        public void InterfaceEditTileLiesInsideTheTab()
+        {
+            var tab = new UnitTabControl();
+            tab.listUpdate += () => { };
+            using (Host(tab))
+            {
+                tab.Dock = DockStyle.None;
+                tab.Size = new System.Drawing.Size(972, 585);
+                Assert.True(Find<Control>(tab, "EditButton").Right <= tab.Width);
+            }
+        }
+
         [Fact]
         public void UpdateRateComboShowsAndSetsTheUnitRate()
         {
