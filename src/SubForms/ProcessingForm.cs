@@ -22,7 +22,7 @@ namespace CanEditor.Src.SubForms
             if (Connects.IsIdle())
             {
                 timer1.Stop();
-                Close();
+                DialogResult = System.Windows.Forms.DialogResult.OK;
             }
         }
     }
