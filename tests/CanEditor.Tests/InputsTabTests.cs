@@ -55,6 +55,25 @@ namespace CanEditor.Tests
             Grid.Rows[row].Selected = true;
         }
 
+        // Picking another unit binds its table; the hidden items stay hidden and the headers keep
+        // their text.
+        [Fact]
+        public void AnotherUnitKeepsTheColumns()
+        {
+            string header = Grid.Columns[(int)InputListControl.ItemID.Comment].HeaderText;
+            UnitListControl.g_UnitNo = UnitListControl.EUnitNo.No2;
+            try
+            {
+                m_List.UpdateItem();
+                Assert.False(Grid.Columns[(int)InputListControl.ItemID.Enable].Visible);
+                Assert.Equal(header, Grid.Columns[(int)InputListControl.ItemID.Comment].HeaderText);
+            }
+            finally
+            {
+                UnitListControl.g_UnitNo = UnitListControl.EUnitNo.No1;
+            }
+        }
+
         [Fact]
         public void AddedChannelPaintsInTheGridAndStoreTogglesTheSize()
         {
