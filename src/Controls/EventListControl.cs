@@ -496,7 +496,7 @@ namespace CanEditor.Src.Controls
                 var myID = (int)UnitListControl.g_UnitNo;
                 // Rebinding regenerates the rows, so the checkbox and number cells below are
                 // filled again on every call.
-                dataGrid1.DataSource = MainForm.GetConfP().GetDtEvent(myID, ConfigBase.ELoggerSeries.LR8450s);
+                LibControl.SetDataSource(dataGrid1, MainForm.GetConfP().GetDtEvent(myID, ConfigBase.ELoggerSeries.LR8450s));
                 ConfigCanUnitEvent ev = MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanEvent();
 
                 // checkbox update

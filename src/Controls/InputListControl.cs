@@ -383,29 +383,7 @@ namespace CanEditor.Src.Controls
             int unitNo = (int)UnitListControl.g_UnitNo;
 
             // テーブルセット
-            // Mono makes the bound columns anew for another table; they keep the settings that
-            // SetInputListVieParam and SetColunms gave them (hidden items, widths, headers).
-            var bound = new System.Collections.Generic.Dictionary<string, DataGridViewColumn>();
-            foreach (DataGridViewColumn col in this.dataGrid1.Columns)
-            {
-                if (col.IsDataBound)
-                {
-                    bound[col.DataPropertyName] = col;
-                }
-            }
-            this.dataGrid1.DataSource = MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s);
-            foreach (DataGridViewColumn col in this.dataGrid1.Columns)
-            {
-                DataGridViewColumn old;
-                if (col.IsDataBound && bound.TryGetValue(col.DataPropertyName, out old) && old != col)
-                {
-                    col.Visible = old.Visible;
-                    col.Width = old.Width;
-                    col.HeaderText = old.HeaderText;
-                    col.DefaultCellStyle = old.DefaultCellStyle;
-                    col.SortMode = old.SortMode;
-                }
-            }
+            LibControl.SetDataSource(this.dataGrid1, MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s));
 
             // テーブルの異常
             if (MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != 500)

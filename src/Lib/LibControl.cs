@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -315,6 +316,35 @@ namespace CanEditor.Src.Lib
                 ok = CheckBitPosBit(dataLen, sttBit);
             }
             return ok;
+        }
+
+        /// <summary>
+        /// Binds the grid to another table. Mono makes the bound columns anew for it; they keep
+        /// the settings the grid gave them (hidden items, widths, headers, format, sorting).
+        /// </summary>
+        public static void SetDataSource(DataGridView grid, object source)
+        {
+            var bound = new Dictionary<string, DataGridViewColumn>();
+            foreach (DataGridViewColumn col in grid.Columns)
+            {
+                if (col.IsDataBound)
+                {
+                    bound[col.DataPropertyName] = col;
+                }
+            }
+            grid.DataSource = source;
+            foreach (DataGridViewColumn col in grid.Columns)
+            {
+                DataGridViewColumn old;
+                if (col.IsDataBound && bound.TryGetValue(col.DataPropertyName, out old) && old != col)
+                {
+                    col.Visible = old.Visible;
+                    col.Width = old.Width;
+                    col.HeaderText = old.HeaderText;
+                    col.DefaultCellStyle = old.DefaultCellStyle;
+                    col.SortMode = old.SortMode;
+                }
+            }
         }
 
         public static void SetFontContext(ref MetroContextMenu menu)
