@@ -13,9 +13,15 @@ namespace CanEditor.Src.CustomTool {
         // Slot index, compared with UnitListControl.g_UnitNo.
         public int MyNumber { get; set; }
         public bool Selectable { get; set; }
+        // The slot drawn as selected last; a newly selected one redraws it.
+        private static ButtonUnitCustom s_Selected;
         protected override void OnPaint(PaintEventArgs e) {
             base.OnPaint(e);
             if (Selectable && MyNumber == (int)UnitListControl.g_UnitNo) {
+                if (s_Selected != this) {
+                    s_Selected?.Invalidate(true);
+                    s_Selected = this;
+                }
                 Rectangle rect = ClientRectangle;
                 using (SolidBrush back = new SolidBrush(ColorSelected)) {
                     e.Graphics.FillRectangle(back, rect);
