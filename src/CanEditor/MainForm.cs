@@ -399,6 +399,8 @@ namespace CanEditor
             if (dialogResult == DialogResult.OK & isIni == true)
             {
                 GetConfP().ResetConfigAll();
+                // The reset leaves the series unknown, which the window shows as LR8450.
+                GetConfP().GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
                 unitListControl1.ComboBoxInit();
                 checkBoxControl1.CheckBoxInit();
                 UpdateItems();

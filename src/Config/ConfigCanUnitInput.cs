@@ -366,12 +366,18 @@ namespace CanEditor.Src.Config
         public void DelateDtUpdate(ref CustomGrid grid, int maxNum)
         {
 
+            // The selection is taken first: each delete moves the grid's selection to another row.
             // Walks backwards so that, when Delete removes a newly added row at once, the rows
             // still to be checked keep the same index as their grid rows. Column 0 of the grid is
             // read as a checkbox cell.
+            bool[] selected = new bool[grid.Rows.Count];
+            for (int iCnt = 0; iCnt < selected.Length; iCnt++)
+            {
+                selected[iCnt] = ((DataGridViewCheckBoxCell)grid[0, iCnt]).Selected;
+            }
             for (int iCnt = grid.Rows.Count - 1; 0 <= iCnt; iCnt--)
             {
-                if (((DataGridViewCheckBoxCell)grid[0, iCnt]).Selected)
+                if (selected[iCnt])
                 {
                     m_InputTbl.Rows[iCnt].Delete();
                 }

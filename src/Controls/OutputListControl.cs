@@ -231,15 +231,15 @@ namespace CanEditor.Src.Controls
                     int src = chs[0] / kChPerUnit;
                     uint dst = 0;
                     bool hasTime = chs.Contains(top);
-                    foreach (int no in chs)
-                    {
-                        if (no / kChPerUnit != src && err == "") { err = StrLib.GetStr(StrTblID.OutSameID); }
-                        dst |= 1u << (no % kChPerUnit);
-                    }
                     if (hasTime)
                     {
                         isTime = true;
                         if (chs.Count > 1 && err == "") { err = StrLib.GetStrErr(StrTblIDErr.TimeIdErr); }
+                    }
+                    foreach (int no in chs)
+                    {
+                        if (no / kChPerUnit != src && err == "") { err = StrLib.GetStr(StrTblID.OutSameID); }
+                        dst |= 1u << (no % kChPerUnit);
                     }
                     chNum += hasTime ? chs.Count - 1 : chs.Count;
                     if (chs.Count > maxCh && err == "") { err = StrLib.GetStr(StrTblID.OutOverID); }

@@ -178,7 +178,7 @@ namespace CanEditor.Src.File
         /// Writes srcFileData (a logger's file up to its CES part) as a new file, then appends the
         /// current settings as its CES part.
         /// </summary>
-        private FileIo.EFileErr SaveCesAllFile(ref byte[] srcFileData, string dstPath, bool isAll)
+        internal FileIo.EFileErr SaveCesAllFile(ref byte[] srcFileData, string dstPath, bool isAll)
         {
             FileIo.WriteBin(dstPath, srcFileData, false);
             return SaveCesFile(dstPath, null, isAll, true);

@@ -135,8 +135,9 @@ namespace CanEditor.Tests
             string baseBefore = DumpBase(Conf.GetLr8450P());
             string ces = Path.Combine(m_Dir, "all.ces"), sent = Path.Combine(m_Dir, "sent.ces");
             Assert.Equal(FileIo.EFileErr.Success, new SaveConfig().ExecSaveConfig(ces, Encoding.ASCII.GetBytes(ces)));
-            // The file sent to a logger (DataExchange): CanMain alone.
+            // The file sent to a logger (DataExchange): CanMain alone. Event data go byte 0 first.
             Assert.Equal(FileIo.EFileErr.NoErr, new CreateCesFile().SaveCesFile(sent, null, false));
+            Assert.Contains(BitConverter.ToString(BitConverter.GetBytes(0x0123456789ABCDEFUL)), BitConverter.ToString(System.IO.File.ReadAllBytes(sent)));
 
             // .ces: CanMain then CanApp, the editor state carries every unit.
             Conf.ResetConfigAll();

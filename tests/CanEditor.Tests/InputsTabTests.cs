@@ -49,8 +49,10 @@ namespace CanEditor.Tests
 
         private static uint[] Ids(int count) => Enumerable.Range(0, count).Select(i => Input.GetId(i)).ToArray();
 
+        // As a click on the row: it becomes the current row too.
         private void Select(int row)
         {
+            Grid.CurrentCell = Grid[1, row];
             Grid.ClearSelection();
             Grid.Rows[row].Selected = true;
         }
@@ -104,13 +106,14 @@ namespace CanEditor.Tests
             Assert.EndsWith(": 0/500", size.Text);
         }
 
+        // The last row selected: only that channel goes, though each delete moves the selection.
         [Fact]
         public void DeleteRemovesTheSelectedOrAllChannels()
         {
             SetChannels(1, 2, 3);
-            Select(1);
+            Select(2);
             Answer<DeleteForm>(f => Call(f, "OkBtn_Click"), () => Call(m_List, "DelTile_Click_1"));
-            Assert.Equal(new uint[] { 1, 3 }, Ids(2));
+            Assert.Equal(new uint[] { 1, 2 }, Ids(2));
             Assert.Equal(OnOff.Off, Input.GetEnable(2));
             Assert.Equal(2, Grid.Rows.Count);
             Assert.Equal(500, Input.GetTbl().Rows.Count);

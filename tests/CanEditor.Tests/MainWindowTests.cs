@@ -148,6 +148,22 @@ namespace CanEditor.Tests
             }
         }
 
+        // Settings, Initialize: the series is the one the window shows, so the settings save.
+        [Fact]
+        public void InitializeKeepsTheShownSeries()
+        {
+            ConfigBase b = MainForm.GetConfP().GetBaseP();
+            b.SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
+            b.SetNotDisp(OnOff.On);
+            using (var main = new MainForm())
+            {
+                main.Show();
+                UnitTabTests.Answer<SettingForm>(f => UnitTabTests.Answer<ConfirmForm>(c => Find<Button>(c, "Button1").PerformClick(),
+                    () => Find<Button>(f, "IniBtn").PerformClick()), () => UnitTabTests.Call(main, "Settings_Click"));
+                Assert.Equal(ConfigBase.ELoggerSeries.LR8450s, b.GetLoggerSeries());
+            }
+        }
+
         [Theory]
         [InlineData("Button1", ConfirmForm.EResult.Result1)]
         [InlineData("Button2", ConfirmForm.EResult.Result2)]

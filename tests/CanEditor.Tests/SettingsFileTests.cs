@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using CanEditor.Src.Config;
 using CanEditor.Src.File;
+using CanEditor.Src.File.DataForm;
 using CanEditor.Src.Lib;
 using CanEditor.Src.String.Table;
 using Xunit;
@@ -82,9 +83,8 @@ namespace CanEditor.Tests
         }
 
         // A logger's file: its own settings and CAN settings, then the editor's file as a
-        // CES_FILE section with a header of its own. The last-settings save keeps the logger part.
-        [Fact]
-        public void LastSettingsKeepLoggerPartOfDefaultFile()
+        // CES_FILE section with a header of its own.
+        private byte[] LoggerSet()
         {
             MainForm.GetConfP().GetBaseP().SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
             string ces = Path.Combine(m_Dir, "part.ces");
@@ -99,7 +99,14 @@ namespace CanEditor.Tests
             PutSection(set, 1, "LR8450CAN", 512 + dtSize, canSize);
             PutSection(set, 2, "CES_FILE", 512 + dtSize + canSize, cesPart.Length);
             Array.Copy(cesPart, 0, set, 512 + dtSize + canSize, cesPart.Length);
+            return set;
+        }
 
+        // The last-settings save keeps the logger part of the default file.
+        [Fact]
+        public void LastSettingsKeepLoggerPartOfDefaultFile()
+        {
+            byte[] set = LoggerSet();
             string path = FileIo.GetDefaultCesFullPath(true);
             System.IO.File.WriteAllBytes(path, set);
             try
@@ -116,6 +123,29 @@ namespace CanEditor.Tests
             finally
             {
                 FileIo.DelateDefault();
+            }
+        }
+
+        // Opened with "All", a logger's file leaves its logger part to the saves: Save, New, Open
+        // brings the logger's units back.
+        [Fact]
+        public unsafe void OpenedLoggerPartIsSavedWithTheSettings()
+        {
+            byte[] set = LoggerSet();
+            fixed (byte* p = &set[512]) { ((DtMain.FormDtMain*)p)->m_unit.m_unit2.m_kind = (byte)ConfigLoggerUnit.EKind.U8554; }
+            string path = Path.Combine(m_Dir, "logger.set"), saved = Path.Combine(m_Dir, "saved.ces");
+            System.IO.File.WriteAllBytes(path, set);
+            try
+            {
+                Assert.Equal(FileIo.EFileErr.Success, new LoadConfig().ExecLoadConfig(path, LoadConfig.ELoadItem.All));
+                Assert.Equal(FileIo.EFileErr.Success, new SaveConfig().ExecSaveConfig(saved, null));
+                MainForm.GetConfP().ResetConfigCan();
+                Assert.Equal(FileIo.EFileErr.Success, new LoadConfig().ExecLoadConfig(saved, LoadConfig.ELoadItem.All));
+                Assert.Equal(ConfigLoggerUnit.EKind.U8554, MainForm.GetConfP().GetLr8450P().GetUnitP().GetKind(1));
+            }
+            finally
+            {
+                MainForm.GetConfP().ResetConfigCan();
             }
         }
 

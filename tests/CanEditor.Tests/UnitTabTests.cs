@@ -125,6 +125,24 @@ namespace CanEditor.Tests
             }
         }
 
+        // A time output whose ID a channel uses gets the time output's own message.
+        [Fact]
+        public void OutputCheckNamesTheTimeIdClash()
+        {
+            SetLoggerChannels(1);
+            ConfigCanUnitOutput output = Unit.GetCanOutput();
+            foreach (int no in new[] { 0, LgDt.kPosTimeStamp })
+            {
+                output.SetOutput(no, true);
+                output.SetId(no, 0x100);
+            }
+            using (var list = new OutputListControl())
+            {
+                list.UpdateCheck();
+                Assert.Equal(StrLib.GetStrErr(StrTblIDErr.TimeIdErr), Find<Label>(list, "labelStatus").Text);
+            }
+        }
+
         [Fact]
         public void DbcExportListsTheOutputMessages()
         {

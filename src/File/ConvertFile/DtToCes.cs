@@ -249,7 +249,7 @@ namespace CanEditor.Src.File.ConvertFile
                     ulong data = ev.GetData(no, f, d);
                     for (int i = 0; i < 8; i++)
                     {
-                        pData[f].mdata[d * 8 + i] = (byte)(data >> (56 - 8 * i));
+                        pData[f].mdata[d * 8 + i] = (byte)(data >> (8 * i));
                     }
                 }
             }

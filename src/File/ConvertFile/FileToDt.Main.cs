@@ -117,13 +117,13 @@ namespace CanEditor.Src.File.ConvertFile
                 ev.SetId(frameIdx, f, pData[f].m_id);
                 ev.SetDlc(frameIdx, f, pData[f].m_DLC);
                 ev.SetIntvl(frameIdx, f, pData[f].m_delay);
-                // 8バイトずつ上位バイトから
+                // 8バイトずつ、バス上の順(先頭バイトが下位)
                 for (int d = 0; d < 8; d++)
                 {
                     ulong data = 0;
                     for (int i = 0; i < 8; i++)
                     {
-                        data = (data << 8) | pData[f].mdata[d * 8 + i];
+                        data |= (ulong)pData[f].mdata[d * 8 + i] << (8 * i);
                     }
                     ev.SetData(frameIdx, f, d, data);
                 }
