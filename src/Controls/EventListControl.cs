@@ -503,7 +503,8 @@ namespace CanEditor.Src.Controls
                 for (int i = 0; i < dataGrid1.Rows.Count; ++i)
                 {
                     var data = ev.GetEnable(i);
-                    dataGrid1.Rows[i].Cells[0].Value = data;
+                    // A bool: Mono shows any other value, an OnOff too, as unticked.
+                    dataGrid1.Rows[i].Cells[0].Value = data == LgDt.OnOff.On;
 
                     // The button shows the row number (1 for row 0) instead of the column's
                     // fixed edit text.
@@ -560,7 +561,7 @@ namespace CanEditor.Src.Controls
                     // mirrored into the cell.
                     var onOff = (ev.GetEnable(e.RowIndex) == LgDt.OnOff.On) ? LgDt.OnOff.Off : LgDt.OnOff.On;
                     ev.SetEnable(e.RowIndex, onOff);
-                    myGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = onOff;
+                    myGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = onOff == LgDt.OnOff.On;
                     // Rebinding also re-evaluates the acknowledge warning for the changed event.
                     UpdateItem();
                     Refresh();

@@ -254,5 +254,21 @@ namespace CanEditor.Tests
                 });
             }
         }
+
+        // The Use box shows an enabled event ticked; a click turns the event off and the box empty.
+        [Fact]
+        public void EventUseBoxShowsTheEnable()
+        {
+            Unit.GetCanEvent().SetEnable(2, LgDt.OnOff.On);
+            var list = new EventListControl();
+            using (Host(list))
+            {
+                CustomGrid grid = Find<CustomGrid>(list, "dataGrid1");
+                Assert.Equal(true, grid[0, 2].FormattedValue);
+                Call(list, "dataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(0, 2));
+                Assert.Equal(LgDt.OnOff.Off, Unit.GetCanEvent().GetEnable(2));
+                Assert.Equal(false, grid[0, 2].FormattedValue);
+            }
+        }
     }
 }
