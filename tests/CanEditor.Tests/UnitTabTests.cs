@@ -9,6 +9,7 @@ using CanEditor.Src.CustomTool;
 using CanEditor.Src.File;
 using CanEditor.Src.String.Table;
 using CanEditor.Src.SubForms;
+using CanEditor.Src.SubForms.RecieveModeForm;
 using Xunit;
 using static CanEditor.Src.Config.Constants;
 
@@ -268,6 +269,21 @@ namespace CanEditor.Tests
                 Call(list, "dataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(0, 2));
                 Assert.Equal(LgDt.OnOff.Off, Unit.GetCanEvent().GetEnable(2));
                 Assert.Equal(false, grid[0, 2].FormattedValue);
+            }
+        }
+
+        // The frame dialog keeps the designer's layout, so each box and label lies inside its parent
+        // at the default size whatever the width of the font in use.
+        [Fact]
+        public void FrameDialogControlsLieInsideTheirParents()
+        {
+            using (var form = new EventOneFrameItemForm(0, 0, 0, false))
+            {
+                form.Show();
+                Control frame = Find<Control>(form, "eventOutOneFrameControl1");
+                Control row = Find<Control>(frame, "eventOutOneFrameDataControl8");
+                Assert.All(frame.Controls.Cast<Control>().Concat(row.Controls.Cast<Control>()).Append(frame),
+                    c => Assert.True(c.Right <= c.Parent.ClientSize.Width && c.Bottom <= c.Parent.ClientSize.Height, c.Name));
             }
         }
     }

@@ -463,7 +463,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // EventOutOneFrameControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.labelDelayRange);
             this.Controls.Add(this.eventOutOneFrameDataControl8);
             this.Controls.Add(this.eventOutOneFrameDataControl7);

@@ -137,7 +137,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // EventOutOneFrameDataControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.textBoxData8);
             this.Controls.Add(this.textBoxData7);
             this.Controls.Add(this.textBoxData6);
