@@ -385,7 +385,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // CopyChControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.labelItem);
             this.Controls.Add(this.labelSource);
             this.Controls.Add(this.labelCondition);

@@ -583,7 +583,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // InputItemControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.labelErr);
             this.Controls.Add(this.labelLR8450Disp);
             this.Controls.Add(this.comboBoxDispFormat);

@@ -96,7 +96,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // SortControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.labelExplanation);
             this.Controls.Add(this.checkBoxDefaultColor);
             this.Controls.Add(this.labelFormat);
