@@ -55,6 +55,21 @@ namespace CanEditor.Tests
             Grid.Rows[row].Selected = true;
         }
 
+        // The named controls of a dialog that are cut off: not wholly inside their parent's client
+        // area, or some parent of theirs not inside its own, up to the dialog.
+        private static string[] Cut(Form dialog, params string[] names)
+        {
+            return names.Where(name =>
+            {
+                for (Control c = Find<Control>(dialog, name); c != dialog; c = c.Parent)
+                {
+                    if (!c.Parent.ClientRectangle.Contains(c.Bounds))
+                        return true;
+                }
+                return false;
+            }).ToArray();
+        }
+
         // Picking another unit binds its table; the hidden items stay hidden and the headers keep
         // their text.
         [Fact]
@@ -102,6 +117,41 @@ namespace CanEditor.Tests
             Assert.False(Input.GetStore(0));
             Assert.Equal("", Grid[1, 0].Value);
             Assert.EndsWith(": 0/500", size.Text);
+        }
+
+        // Under Mono the dialogs scale by their wider substitute font; their user control must
+        // grow with its children, or its lower and right-hand controls are cut off.
+        [Fact]
+        public void InputItemDialogShowsItsBottomControls()
+        {
+            string[] cut = null;
+            Answer<InputItemForm>(f =>
+            {
+                cut = Cut(f, "comboBoxColor", "textBoxThre", "labelErr", "buttonCalcRate", "buttonCalcMaxMin");
+                Call(f, "CancelBtn_Click");
+            }, () => Call(m_List, "AddTile_Click"));
+            Assert.Empty(cut);
+        }
+
+        [Fact]
+        public void CopyAndSortDialogsShowTheirRightmostControls()
+        {
+            SetChannels(1);
+            Select(0);
+            string[] cut = null;
+            Answer<CopyChForm>(f =>
+            {
+                cut = Cut(f, "labelSource", "checkBoxThreshold", "labelExplanation");
+                Call(f, "CancelBtn_Click");
+            }, () => Call(m_List, "RightMenuItemPatch_Click"));
+            Assert.Empty(cut);
+
+            Answer<SortForm>(f =>
+            {
+                cut = Cut(f, "comboBoxOrder", "labelExplanation");
+                Call(f, "buttonCancel_Click");
+            }, () => Call(m_List, "RightMenuItemSort_Click"));
+            Assert.Empty(cut);
         }
 
         [Fact]
