@@ -192,11 +192,13 @@ namespace CanEditor.Tests
             Assert.Equal(StrLib.GetStrErr(StrTblIDErr.ReadFailed), shown);
         }
 
+        // A filter that keeps no signal empties the list, the grid's current row too.
         [Fact]
         public void FilterFormChoiceFiltersTheList()
         {
             ConfigBase cb = MainForm.GetConfP().GetBaseP();
             Timer timer = new Timer { Interval = 100 };
+            string signal = "t";
             timer.Tick += (s, e) =>
             {
                 FilterForm dlg = Application.OpenForms.OfType<FilterForm>().FirstOrDefault();
@@ -206,7 +208,7 @@ namespace CanEditor.Tests
                     Get<CheckBox>(dlg, "checkBoxFilter").Checked = true;
                     Get<RadioButton>(dlg, "radioButtonAnd").Checked = true;
                     Get<TextBox>(dlg, "textBoxMsg").Text = "BODY";
-                    Get<TextBox>(dlg, "textBoxSig").Text = "t";
+                    Get<TextBox>(dlg, "textBoxSig").Text = signal;
                     Call(dlg, "OkBtn_Click", null, EventArgs.Empty);
                 }
             };
@@ -217,6 +219,18 @@ namespace CanEditor.Tests
                     timer.Start();
                     Call(ic, "buttonFilter_Click", null, EventArgs.Empty);
                     // Message contains BODY (any case) and signal contains t: Ratio and Volt.
+                    Assert.Equal(new[] { false, false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+
+                    signal = "none";
+                    timer.Start();
+                    Call(ic, "buttonFilter_Click", null, EventArgs.Empty);
+                    Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Visible);
+                    Assert.Equal("0 " + StrLib.GetStr(StrTblID.DbcSignalNum), Get<Label>(ic.FindForm(), "labelDbcNum").Text);
+
+                    // And back from the empty list.
+                    signal = "t";
+                    timer.Start();
+                    Call(ic, "buttonFilter_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { false, false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
                 });
             }

@@ -636,6 +636,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                 // Mono refuses to hide the row at the currency manager's position, and setting
                 // CurrentCell to null does not move it: move it to the first row the filter keeps.
+                bool isKept = false;
                 for (int i = 0; i < rCount; ++i)
                 {
                     if (CheckContainsFilter((string)customGridDbc.Rows[i].Cells[(int)ESrcItem.Msg].Value,
@@ -643,8 +644,18 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     {
                         customGridDbc.Rows[i].Visible = true;
                         customGridDbc.CurrentCell = customGridDbc[(int)ESrcItem.Msg, i];
+                        isKept = true;
                         break;
                     }
+                }
+                // When it keeps none, the last row is hidden first and the position put on it:
+                // Mono then finds no visible row to make current and leaves it there.
+                if (!isKept && 1 < rCount)
+                {
+                    customGridDbc.Rows[0].Visible = true;
+                    customGridDbc.CurrentCell = customGridDbc[(int)ESrcItem.Msg, 0];
+                    customGridDbc.Rows[rCount - 1].Visible = false;
+                    customGridDbc.BindingContext[customGridDbc.DataSource, customGridDbc.DataMember].Position = rCount - 1;
                 }
 
                 for (int i = 0; i < rCount; ++i)
@@ -671,7 +682,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                         customGridDbc.Rows[i].Cells[(int)ESrcItem.No].Value = no.ToString();
                         customGridDbc.Rows[i].Visible = true;
                     }
-                    else
+                    else if (customGridDbc.Rows[i].Visible)
                     {
                         customGridDbc.Rows[i].Visible = false;
                     }
