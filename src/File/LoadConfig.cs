@@ -163,10 +163,12 @@ namespace CanEditor.Src.File
             m_CheckFile.ExecLoadConfigAll(item);
             m_CheckFile.UpdateUnitKindForce(item);
             // The logger's own settings just loaded become the logger part of the default
-            // all-data file, which the saves reuse.
-            if ((item & ELoadItem.DtMain) != 0 && m_CheckFile.IsExistType(ESectionType.DtMain))
+            // all-data file, which the saves reuse. The start loads that file itself: it already
+            // holds them.
+            string defaultPath = FileIo.GetDefaultCesFullPath(true);
+            if ((item & ELoadItem.DtMain) != 0 && m_CheckFile.IsExistType(ESectionType.DtMain) && path != defaultPath)
             {
-                new CreateCesFile().SaveCesAllFile(ref m_CheckFile.GetSetFileDataTransCanMain(), FileIo.GetDefaultCesFullPath(true), false);
+                new CreateCesFile().SaveCesAllFile(ref m_CheckFile.GetSetFileDataTransCanMain(), defaultPath, false);
             }
             return FileIo.EFileErr.Success;
         }
