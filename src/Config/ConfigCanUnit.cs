@@ -218,7 +218,7 @@ namespace CanEditor.Src.Config
 			switch(target)
 			{
 				case ECanPort.Port1: ret = GetStr(StrTblID.Port1); break;
-				case ECanPort.Port2: ret = GetStr(StrTblID.Port1); break;
+				case ECanPort.Port2: ret = GetStr(StrTblID.Port2); break;
 			}
 			return ret;
 		}
