@@ -752,7 +752,7 @@ namespace CanEditor.Src.Config
                     ret = StrLib.GetStr(StrTblID.Range_20V);
                     break;
                 case RangeVHiSpeed.R_100V:
-                    ret = StrLib.GetStr(StrTblID.Range_10V);
+                    ret = StrLib.GetStr(StrTblID.Range_100V);
                     break;
                 case RangeVHiSpeed.R_1_5V:
                     ret = StrLib.GetStr(StrTblID.Range_20V);
@@ -1004,7 +1004,7 @@ namespace CanEditor.Src.Config
         public static string GetScaleRatioStr(double target)
         {
             string ret = "";
-            target.ToString();
+            ret = target.ToString();
             return ret;
         }
 
@@ -1021,7 +1021,7 @@ namespace CanEditor.Src.Config
         public static string GetScaleOffsetStr(double target)
         {
             string ret = "";
-            target.ToString();
+            ret = target.ToString();
             return ret;
         }
 
