@@ -139,7 +139,7 @@ namespace CanEditor.Src.Connect
             string[] idnName = new string[(int)EIdnQuery.Num];
             for (j = 0; j < k; j++)
             {
-                if ((data[j+1] == 0x0D) && (data[j+2] == 0x0A))
+                if ((data[j+1] == 0x0D) && (j + 2 < data.Length) && (data[j+2] == 0x0A))
                 {
                     l = j + 1;
                     break;
@@ -396,11 +396,11 @@ namespace CanEditor.Src.Connect
         public string ExecSendReturnValue(Byte[] data, int size)
         {
             string s = "";
-            ExecSend(data, size);
 
-            // The status changes only after the send. rcvCheck then waits for it to become
+            // The status changes before the send. rcvCheck then waits for it to become
             // DataRcved.
             SetStatus(EStatus.DataRcving);
+            ExecSend(data, size);
 
             // On a timeout the result is "", so callers cannot tell a timeout from an empty reply.
             if (rcvCheck() == false)
