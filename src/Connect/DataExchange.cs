@@ -203,6 +203,12 @@ namespace CanEditor.Src.Connect
             {
                 orgPath = FileIo.GetDefaultCesFullPath(false);
             }
+            else
+            {
+                Connects.setResult(false);
+                Connects.setErrKind(StrTblIDErr.SendFailed);//send failed
+                return;
+            }
             var fInfo = new FileInfo(orgPath);
             long fSize = fInfo.Length;
             int sum = 0;
@@ -435,6 +441,7 @@ namespace CanEditor.Src.Connect
             }
             if (!Int32.TryParse(reStr, out iRet))
             {
+                iRet = -1;
                 Connects.setResult(false);
                 Connects.setErrKind(StrTblIDErr.ConnectFail);//受信エラー
             }
