@@ -294,13 +294,23 @@ namespace CanEditor.Src.Connect
                         {
                             if (byteSize > splitText[0].Length + 2)
                             {
-                                if (byteSize - (splitText[0].Length + 2) > fileSize - curernt)
+                                int dataLen = byteSize - (splitText[0].Length + 2);
+                                bool hasEtx = dataLen > fileSize - curernt && m_RcvBuffer[byteSize - 1].Equals(new byte[] { 0x03 }[0]);//etx
+                                if (hasEtx)
+                                {
+                                    dataLen--;
+                                }
+                                if (dataLen > fileSize - curernt)
                                 {
                                     return false;
                                 }
-                                Array.Copy(m_RcvBuffer, splitText[0].Length + 2, setFile, curernt, byteSize - (splitText[0].Length + 2));
-                                curernt += byteSize - (splitText[0].Length + 2);
+                                Array.Copy(m_RcvBuffer, splitText[0].Length + 2, setFile, curernt, dataLen);
+                                curernt += dataLen;
                                 DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                                if (hasEtx)
+                                {
+                                    isRecieveFile = false;
+                                }
                             }
                             statusCount = 2;
                             return true;

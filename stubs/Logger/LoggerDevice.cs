@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -226,19 +227,13 @@ namespace StandIn.Logger
             Say("-> {0}{1}", Head ? header : "", value);
         }
 
-        // "<size>," STX, then the file, then ETX: three writes apart, as the client reads them.
+        // "<size>," STX, the file and ETX in one write: a small file reaches the client in one read.
         private void SendFile(Socket s)
         {
             byte[] file = SetFile;
             Thread.Sleep(DelayMs);
-            s.Send(Encoding.ASCII.GetBytes(file.Length.ToString(CultureInfo.InvariantCulture) + ",\x02"));
-            if (file.Length > 0)
-            {
-                Thread.Sleep(DelayMs);
-                s.Send(file);
-            }
-            Thread.Sleep(DelayMs);
-            s.Send(new byte[] { 0x03 });
+            byte[] head = Encoding.ASCII.GetBytes(file.Length.ToString(CultureInfo.InvariantCulture) + ",\x02");
+            s.Send(head.Concat(file).Concat(new byte[] { 0x03 }).ToArray());
             Say("-> settings file, {0} bytes", file.Length);
         }
     }
