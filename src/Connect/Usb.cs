@@ -80,13 +80,22 @@ namespace CanEditor.Src.Connect
                 Array.Copy(readBuff, 0, m_RcvBuffer, m_RcvSum, ret);
 
                 //ヘッダ(02 01 55)の後に受信サイズ(2byte)
-                if (m_RcvSum == 0)
+                if (m_RcvSum < 5)
                 {
-                    if ((readBuff[0] == 0x02) && (readBuff[1] == 0x01) && (readBuff[2] == 0x55))
+                    Int32 total = m_RcvSum + ret;
+                    if (total < 5 && (m_RcvBuffer[0] == 0x02) && (total < 2 || m_RcvBuffer[1] == 0x01) && (total < 3 || m_RcvBuffer[2] == 0x55))
+                    {
+                        m_RcvRemaining = 5 - total;//ヘッダ未着
+                    }
+                    else if (total >= 5 && (m_RcvBuffer[0] == 0x02) && (m_RcvBuffer[1] == 0x01) && (m_RcvBuffer[2] == 0x55))
                     {
                         //受信サイズを計算
-                        Int32 sum = (Int32)(((readBuff[3] << 8) & 0xFF00) | (readBuff[4] & 0x00FF));
-                        m_RcvRemaining = sum - (ret - 5); //只，第一回目の受信にはheaderが含まれるので, 5byte分をマイナスする
+                        Int32 sum = (Int32)(((m_RcvBuffer[3] << 8) & 0xFF00) | (m_RcvBuffer[4] & 0x00FF));
+                        m_RcvRemaining = sum - (total - 5); //只，第一回目の受信にはheaderが含まれるので, 5byte分をマイナスする
+                    }
+                    else if (m_RcvSum > 0)
+                    {
+                        m_RcvRemaining = 0;
                     }
                 }
                 else
@@ -364,13 +373,24 @@ namespace CanEditor.Src.Connect
                         {
                             if (byteSize > splitText[0].Length + 2)
                             {
-                                if (byteSize - (splitText[0].Length + 2) > fileSize - curernt)
+                                int dataLen = byteSize - (splitText[0].Length + 2);
+                                bool hasEtx = dataLen > fileSize - curernt && message[byteSize - 1] == 0x03;//etx
+                                if (hasEtx)
+                                {
+                                    dataLen--;
+                                }
+                                if (dataLen > fileSize - curernt)
                                 {
                                     return false;
                                 }
-                                Array.Copy(message, splitText[0].Length + 2, setFile, curernt, byteSize - (splitText[0].Length + 2));
-                                curernt += byteSize - (splitText[0].Length + 2);
+                                Array.Copy(message, splitText[0].Length + 2, setFile, curernt, dataLen);
+                                curernt += dataLen;
                                 DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                                if (hasEtx)
+                                {
+                                    isRecieveFile = false;
+                                    return true;
+                                }
                             }
                             statusCount = 2;
                             return true;
