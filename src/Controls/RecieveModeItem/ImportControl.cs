@@ -1106,8 +1106,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// </summary>
         private void LoadDbcFile()
         {
-            // This is a relative path, resolved against the process's current directory.
-            if(!System.IO.File.Exists("DbcConverter.exe"))
+            // The converter is looked up in the folder of the executing assembly.
+            if(!System.IO.File.Exists(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "DbcConverter.exe")))
             {
                 WarningDialog warningDialog = new WarningDialog( StrTblIDErr.NotFindApp);
                 warningDialog.ShowDialog(this);
@@ -1125,7 +1125,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // CSV変換コンバートプロセスの設定
             ProcessStartInfo psInfo = new ProcessStartInfo();
             string path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            psInfo.FileName = "DbcConverter.exe";
+            psInfo.FileName = Path.Combine(path, "DbcConverter.exe");
 
             string convFullPathFileName = FileIo.GetDefaultDbcToCsvFullPath();
 
