@@ -190,9 +190,13 @@ namespace CanEditor.Tests
             ConfigCanUnitEvent ev = Unit.GetCanEvent();
             using (var form = new EventItemForm(2, 0, "No.3"))
             {
+                // A frame count picked under Start stays when the timing changes to Trigger.
+                Find<ComboBox>(form, "comboBoxFrameNum").SelectedIndex = 2;
+                Find<ComboBox>(form, "comboBoxTiming").SelectedIndex = (int)ConfigCanUnitEvent.ETiming.Trigger;
                 ClickOk(form);
             }
             Assert.Equal(LgDt.OnOff.On, ev.GetEnable(2));
+            Assert.Equal(3, ev.GetFrameNum(2));
         }
 
         [Fact]

@@ -252,7 +252,10 @@ namespace CanEditor.Src.Controls.ReciveMode
         private void InitItem()
         {
             //Read Ini
-            ReadSettings();
+            if (m_No >= 0)
+            {
+                ReadSettings();
+            }
 
             UpdateItem();
 
@@ -563,13 +566,13 @@ namespace CanEditor.Src.Controls.ReciveMode
         private void comboBoxTiming_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The chosen frame count is saved before Stop forces it to one frame, and put back
-            // when another timing is picked.
+            // when Stop is left for another timing.
             if(comboBoxTiming.SelectedIndex == (int)ETiming.Stop)
             {
                 m_FrameNumBackUp = comboBoxFrameNum.SelectedIndex;
                 comboBoxFrameNum.SelectedIndex = 0;
             }
-            else
+            else if (!comboBoxFrameNum.Enabled || comboBoxFrameNum.SelectedIndex < 0)
             {
                 comboBoxFrameNum.SelectedIndex = m_FrameNumBackUp;
             }
