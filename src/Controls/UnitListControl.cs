@@ -272,7 +272,7 @@ namespace CanEditor.Src.Controls
 
             if (currentShowStrip != -1)
             {
-                checkOnOff(getUnitNom(ctr.Name));
+                checkOnOff(currentShowStrip);
             }
 
             CopyWork ccw = MainForm.GetConfP().GetCopyWorkP();
