@@ -22,9 +22,9 @@ namespace CanEditor.Src.CustomTool {
             StringFormat setting = new StringFormat();
             setting.Alignment = titleAligment;
             setting.LineAlignment = titleLineAligment;
-            SolidBrush fontBrush = new SolidBrush(ForeColor);
+            SolidBrush fontBrush = new SolidBrush(ColorFont.IsEmpty ? ForeColor : ColorFont);
             // Laying the text out in the whole client rectangle lets both alignments place it
-            // anywhere in the panel, in the ForeColor brush.
+            // anywhere in the panel, in the ColorFont brush (ForeColor when ColorFont is unset).
             g.DrawString(Title, this.Font, fontBrush, this.ClientRectangle, setting);
         }
     }
