@@ -446,7 +446,7 @@ namespace CanEditor.Src.File
 
             // When the series must match, a file from another logger series is deleted from disk
             // before the check fails.
-            if (isSameSeries)
+            if (isSameSeries && kCommonHeadSize < m_FileData.Length)
             {
                 var fileData = GetLoggerSInData();
                 if (fileData != MainForm.GetConfP().GetBaseP().GetLoggerSeries())
@@ -473,6 +473,7 @@ namespace CanEditor.Src.File
                         break;
                     }
                 }
+                Marshal.FreeHGlobal(head);
             }
 
 

@@ -108,9 +108,13 @@ namespace CanEditor.Tests
         {
             byte[] set = LoggerSet();
             string path = FileIo.GetDefaultCesFullPath(true);
-            System.IO.File.WriteAllBytes(path, set);
             try
             {
+                // An empty default file is written over.
+                System.IO.File.WriteAllBytes(path, new byte[0]);
+                Assert.Equal(FileIo.EFileErr.Success, SaveConfig.ExecSaveConfigFinished());
+
+                System.IO.File.WriteAllBytes(path, set);
                 Assert.Equal(FileIo.EFileErr.Success, SaveConfig.ExecSaveConfigFinished());
 
                 var check = new CheckFile();
