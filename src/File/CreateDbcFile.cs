@@ -460,9 +460,9 @@ BA_ ""BusType"" ""CAN FD"";
             reaPos++;
 
             string msgName;
-            // A source index above 4 is taken as the time stamp message. Indices 0 to 4 are
+            // A source index above 12 is taken as the time stamp message. Indices 0 to 12 are
             // channel units.
-            if (4 < src) {
+            if (12 < src) {
                 msgName = ("TIME_STAMP");
             } else {
                 string kind = GetUnitKind(src);

@@ -155,6 +155,11 @@ namespace CanEditor.Tests
             output.SetOutput(1, true);
             output.SetId(0, 0x100);
             output.SetId(1, 0x100);
+            // A wireless unit (R2, slot 5) sends its channels, not the time stamp.
+            Logger.GetUnitP().SetKind(5, ConfigLoggerUnit.EKind.LR8530);
+            Logger.GetChP().SetExist(150, LgDt.OnOff.On);
+            output.SetOutput(150, true);
+            output.SetId(150, 0x200);
             string path = Path.Combine(Path.GetTempPath(), "unitTabTest.dbc");
             using (var list = new OutputListControl())
             {
@@ -167,6 +172,7 @@ namespace CanEditor.Tests
             Assert.Contains("BO_ 256 U8550_U1CH01toU1CH02: 4 Vector__XXX", dbc);
             Assert.Contains(" SG_ U8550_U1CH01 : ", dbc);
             Assert.Contains(" SG_ U8550_U1CH02 : ", dbc);
+            Assert.Contains("BO_ 512 LR8530_U6CH01: 2 Vector__XXX", dbc);
         }
 
         [Fact]
