@@ -105,6 +105,7 @@ namespace CanEditor.Src.File {
                     FileToDt file2Dt = new FileToDt();
                     file2Dt.ConvCanMainData((FormCanMain*)buff, existApp, loadItem);
                 }
+                Marshal.FreeHGlobal(buff);
             }
         }
 
@@ -124,6 +125,7 @@ namespace CanEditor.Src.File {
                 FileToDt file2Dt = new FileToDt();
                 file2Dt.ConvCanAppData((FormCanApp*)buff, loadItem);
             }
+            Marshal.FreeHGlobal(buff);
         }
 
         private unsafe void LoadDtMain(ref byte[] fileData, LoadConfig.ELoadItem loadItem = LoadConfig.ELoadItem.All) {
@@ -134,6 +136,7 @@ namespace CanEditor.Src.File {
                 // DtMain always goes through the LR8450 converter, whatever the logger series.
                 FileToDt file2Dt = new FileToDt();
                 file2Dt.ConvDtMainData((FormDtMain*)buff);
+                Marshal.FreeHGlobal(buff);
             }
         }
 
