@@ -40,10 +40,10 @@ namespace CanEditor.Src.Lib
                 {
                     case "UTF16":
                         {
-                            // With no terminator, mid stays at byteSize - 1. This drops the last
-                            // byte, so an odd trailing byte is never decoded as half a character.
+                            // With no terminator, mid stays at the largest even size. This drops an
+                            // odd trailing byte, so it is never decoded as half a character.
                             var endP = byteSize - 1;
-                            var mid = endP;
+                            var mid = byteSize & ~1;
                             for(var id = 0; id < endP; id+=2)
                             {
                                 if(rd[id] == 0x00 && rd[id + 1] == 0x00)
@@ -276,7 +276,7 @@ namespace CanEditor.Src.Lib
                 
                 // Counts integer digits. For example, 123.4 gives intDigit 3, while values below 1
                 // give 0.
-                while (1 <= tmp)
+                while (1 <= tmp && !double.IsInfinity(tmp))
                 {
                     tmp = tmp / 10;
                     intDigit++;
