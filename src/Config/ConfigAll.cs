@@ -208,7 +208,7 @@ namespace CanEditor.Src.Config
 		/// DataTableより削除を行う(グリッド削除ができないため代替方法)
 		/// </summary>
 		/// -----------------------------------------------------------------------------
-		public static void DelateFromDt(int unit, ref DataTable dt, ref MetroGrid grid)
+		public static void DeleteFromDt(int unit, ref DataTable dt, ref MetroGrid grid)
 		{
 			// 更新前に同一キーが入っていることを回避するために論理削除から更新
 			int al = dt.Rows.Count;

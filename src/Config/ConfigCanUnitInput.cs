@@ -363,7 +363,7 @@ namespace CanEditor.Src.Config
                 AddInitRow(iCnt);
             }
         }
-        public void DelateDtUpdate(ref CustomGrid grid, int maxNum)
+        public void DeleteDtUpdate(ref CustomGrid grid, int maxNum)
         {
 
             // The selection is taken first: each delete moves the grid's selection to another row.

@@ -68,7 +68,7 @@ namespace CanEditor.Src.Config
         // 削除行データ同期
         // conf.ini記録用DataTableの再構築
         //--------------------------------
-        public void DelateDtUpdate(ref MetroGrid grid, int maxNum)
+        public void DeleteDtUpdate(ref MetroGrid grid, int maxNum)
         {
             // アウト行削除
             for (int row = grid.Rows.Count - 1; row >= 0; --row)

@@ -728,7 +728,7 @@ namespace CanEditor.Src.Controls
                     this.m_isDtUpdating = true;
 
                     // 選択削除
-                    MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DelateDtUpdate(ref this.dataGrid1, 500);
+                    MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DeleteDtUpdate(ref this.dataGrid1, 500);
 
                     this.m_isDtUpdating = false;
 

@@ -1590,7 +1590,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // Delete user Unit
                 m_isDtUpdating=true;
 
-                MainForm.GetConfP().GetCanUnitP(dummy).GetCanInput().DelateDtUpdate(ref customGridUnit, 500);
+                MainForm.GetConfP().GetCanUnitP(dummy).GetCanInput().DeleteDtUpdate(ref customGridUnit, 500);
 
                 m_isDtUpdating = false;
             }
