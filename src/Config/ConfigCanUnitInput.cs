@@ -947,7 +947,7 @@ namespace CanEditor.Src.Config
         /// <summary>
         /// Reassigns the default colours to stored rows in order, starting from row 0.
         /// </summary>
-        public void SetDafaultColorAll()
+        public void SetDefaultColorAll()
         {
             int maxCnt = m_InputTbl.Rows.Count;
             int setCnt = 0;

@@ -983,7 +983,7 @@ namespace CanEditor.Src.Controls
         /// <param name="e"></param>
         private void RightMenuItemColor_Click(object sender, EventArgs e)
         {
-            MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanInput().SetDafaultColorAll();
+            MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanInput().SetDefaultColorAll();
         }
 
         private void dataGrid1_EnabledChanged(object sender, EventArgs e)

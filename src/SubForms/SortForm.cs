@@ -271,7 +271,7 @@ namespace CanEditor.Src.SubForms
             // Runs after CopyTbl, so it acts on the table as just sorted.
             if (sortControl1.GetDefaultColor())
             {
-                MainForm.GetConfP().GetCanUnitP(u).GetCanInput().SetDafaultColorAll();
+                MainForm.GetConfP().GetCanUnitP(u).GetCanInput().SetDefaultColorAll();
             }
 
             sortControl1.SetStaticValue();
