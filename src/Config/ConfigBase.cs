@@ -497,7 +497,7 @@ namespace CanEditor.Src.Config
 			m_DtBase.Rows[0][m_ColDbcChRng] = chRng;
 		}
 		
-		public static string GetDbcChRngr(OnOff target)
+		public static string GetDbcChRng(OnOff target)
 		{
 			string ret = "";
 			switch(target)
@@ -523,7 +523,7 @@ namespace CanEditor.Src.Config
 			m_DtBase.Rows[0][m_ColDbcCode] = dbcCode;
 		}
 		
-		public static string GetDbcCoder(DbcCode target)
+		public static string GetDbcCode(DbcCode target)
 		{
 			string ret = "";
 			switch(target)

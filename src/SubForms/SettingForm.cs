@@ -44,7 +44,7 @@ namespace CanEditor.Src.SubForms
 
             for (int i = (int)ConfigBase.DbcCode.SJIS; i < (int)ConfigBase.DbcCode.Num; i++)
             {
-                comboBoxCharCode.Items.Add(ConfigBase.GetDbcCoder((ConfigBase.DbcCode)i));
+                comboBoxCharCode.Items.Add(ConfigBase.GetDbcCode((ConfigBase.DbcCode)i));
             }
             comboBoxCharCode.SelectedIndex = (int)conf.GetDbcCode();
 
