@@ -44,31 +44,31 @@ namespace CanEditor.Src.Config
         /// The array is sized by the port count and indexed by (int)port, so every port value below
         /// Num has its own table.
         /// </summary>
-        System.Data.DataTable[] m_OutMsbTbl = new System.Data.DataTable[(int)Constants.ECanPort.PortNum];
+        System.Data.DataTable[] m_OutMsgTbl = new System.Data.DataTable[(int)Constants.ECanPort.PortNum];
 
         public ConfigCanUnitOutMsg()
         {
             // 該当Port数大回す                
             for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.PortNum; ++portNo)
             {
-                m_OutMsbTbl[portNo] = new System.Data.DataTable();
+                m_OutMsgTbl[portNo] = new System.Data.DataTable();
             }
             // Columns are added only after every table exists. The order of these Columns.Add
             // calls is the order of the positional values in AddInitRow's Rows.Add, so moving or
             // adding a column means changing those arguments in the same order.
             for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.PortNum; ++portNo)
             {
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgEnable, typeof(bool));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgPort, typeof(Constants.ECanPort));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgMode, typeof(byte));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgFormat, typeof(Src.Config.ConfigCanUnit.FrameFormat));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgId, typeof(UInt32));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgDlc, typeof(byte));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgSrc, typeof(byte));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgMaxCh, typeof(UInt16));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgChSize, typeof(byte));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgDstCh, typeof(UInt32));
-                m_OutMsbTbl[portNo].Columns.Add(m_ColMsgDstChStr, typeof(string));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgEnable, typeof(bool));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgPort, typeof(Constants.ECanPort));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgMode, typeof(byte));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgFormat, typeof(Src.Config.ConfigCanUnit.FrameFormat));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgId, typeof(UInt32));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgDlc, typeof(byte));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgSrc, typeof(byte));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgMaxCh, typeof(UInt16));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgChSize, typeof(byte));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgDstCh, typeof(UInt32));
+                m_OutMsgTbl[portNo].Columns.Add(m_ColMsgDstChStr, typeof(string));
             }
             // This must come after the columns are defined, because AddInitRow adds rows
             // positionally.
@@ -82,7 +82,7 @@ namespace CanEditor.Src.Config
         {
             // Returns a reference to the array slot itself, so a caller that assigns through it
             // replaces the whole table for that port.
-            return ref m_OutMsbTbl[(int)port];
+            return ref m_OutMsgTbl[(int)port];
         }
         //--------------------------------
         // 行追加
@@ -99,7 +99,7 @@ namespace CanEditor.Src.Config
             {
                 // Each call adds one row to every port's table, which keeps all ports at the same
                 // row count.
-                m_OutMsbTbl[portNo].Rows.Add(
+                m_OutMsgTbl[portNo].Rows.Add(
                     false,
                     Constants.ECanPort.Port1,
                     0,
@@ -121,7 +121,7 @@ namespace CanEditor.Src.Config
         {
             for (int portNo = ((int)Constants.ECanPort.Port1); portNo < (int)Constants.ECanPort.PortNum; ++portNo)
             {
-                m_OutMsbTbl[portNo].Clear();
+                m_OutMsgTbl[portNo].Clear();
             }
             // 行追加
             for (int i = 0; i < 2222; ++i)
@@ -137,88 +137,88 @@ namespace CanEditor.Src.Config
         {
             // The getters unbox, so the stored value must be exactly the column type. A DBNull
             // cell throws InvalidCastException.
-            return (bool)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgEnable];
+            return (bool)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgEnable];
         }
         public void SetEnable(Constants.ECanPort port, int no, bool enable)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgEnable] = enable;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgEnable] = enable;
         }
         public Constants.ECanPort GetPort(Constants.ECanPort port, int no)
         {
-            return (Constants.ECanPort)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgPort];
+            return (Constants.ECanPort)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgPort];
         }
         public void SetPort(Constants.ECanPort port, int no, Constants.ECanPort setPort)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgPort] = setPort;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgPort] = setPort;
         }
         public byte GetMode(Constants.ECanPort port, int no)
         {
-            return (byte)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgMode];
+            return (byte)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgMode];
         }
         public void SetMode(Constants.ECanPort port, int no, byte mode)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgMode] = mode;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgMode] = mode;
         }
         public Src.Config.ConfigCanUnit.FrameFormat GetFormat(Constants.ECanPort port, int no)
         {
-            return (Src.Config.ConfigCanUnit.FrameFormat)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgFormat];
+            return (Src.Config.ConfigCanUnit.FrameFormat)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgFormat];
         }
         public void SetFormat(Constants.ECanPort port, int no, Src.Config.ConfigCanUnit.FrameFormat format)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgFormat] = format;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgFormat] = format;
         }
         public UInt32 GetId(Constants.ECanPort port, int no)
         {
-            return (UInt32)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgId];
+            return (UInt32)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgId];
         }
         public void SetId(Constants.ECanPort port, int no, UInt32 id)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgId] = id;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgId] = id;
         }
         public byte GetDlc(Constants.ECanPort port, int no)
         {
-            return (byte)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgDlc];
+            return (byte)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgDlc];
         }
         public void SetDlc(Constants.ECanPort port, int no, byte dlc)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgDlc] = dlc;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgDlc] = dlc;
         }
         public byte GetSrc(Constants.ECanPort port, int no)
         {
-            return (byte)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgSrc];
+            return (byte)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgSrc];
         }
         public void SetSrc(Constants.ECanPort port, int no, byte src)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgSrc] = src;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgSrc] = src;
         }
         public UInt16 GetMaxCh(Constants.ECanPort port, int no)
         {
-            return (UInt16)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgMaxCh];
+            return (UInt16)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgMaxCh];
         }
         public void SetMaxCh(Constants.ECanPort port, int no, UInt16 maxCh)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgMaxCh] = maxCh;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgMaxCh] = maxCh;
         }
         public byte GetChSize(Constants.ECanPort port, int no)
         {
-            return (byte)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgChSize];
+            return (byte)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgChSize];
         }
         public void SetChSize(Constants.ECanPort port, int no, byte chSize)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgChSize] = chSize;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgChSize] = chSize;
         }
         public uint GetDstCh(Constants.ECanPort port, int no)
         {
-            return (uint)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgDstCh];
+            return (uint)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgDstCh];
         }
         public void SetDstCh(Constants.ECanPort port, int no, uint dstCh)
         {
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgDstCh] = dstCh;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgDstCh] = dstCh;
         }
 
         public string GetDstChString(Constants.ECanPort port, int no)
         {
-            return (string)m_OutMsbTbl[(int)port].Rows[no][m_ColMsgDstChStr];
+            return (string)m_OutMsgTbl[(int)port].Rows[no][m_ColMsgDstChStr];
         }
         /// <summary>
         /// Any character other than '0' or '1' becomes '0', and the result is left-padded with '0'
@@ -247,7 +247,7 @@ namespace CanEditor.Src.Config
                 parseStr = parseStr.Remove(0, -diff);
             }
 
-            m_OutMsbTbl[(int)port].Rows[no][m_ColMsgDstChStr] = zeros + parseStr;
+            m_OutMsgTbl[(int)port].Rows[no][m_ColMsgDstChStr] = zeros + parseStr;
         }
 
     } // class
