@@ -113,7 +113,7 @@ namespace CanEditor.Src.Config
 		public const sbyte							kMaxHourAlarmSlope		= 6;
 		public const sbyte							kMinColorCode = 0;
 		public const sbyte							kMaxColorCode = 24;
-		public const short							kLevelResoltion			= 1000;
+		public const short							kLevelResolution		= 1000;
 		public const sbyte							kThreshChUpdateRate		= 15;
 		public const short							kThreshChTextSave		= 60;
 		public const short							kThreshChInterval		= 150;

@@ -145,7 +145,7 @@ namespace CanEditor.Src.Config
 
          public const SByte kMinColorCode = 0;
          public const SByte kMaxColorCode = kMinColorCode + 24;
-         public const Int16 kLevelResoltion = 1000;
+         public const Int16 kLevelResolution = 1000;
          public const SByte kThreshChUpdateRate = 15;
          public const Int16 kThreshChTextSave   = 60;
 
