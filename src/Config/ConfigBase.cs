@@ -400,15 +400,15 @@ namespace CanEditor.Src.Config
 			return (DispFormat)m_DtBase.Rows[0][m_ColDispFormat];
 		}
 
-		public void SetDispFormat(DispFormat distFormat)
+		public void SetDispFormat(DispFormat dispFormat)
 		{
-			m_DtBase.Rows[0][m_ColDispFormat] = distFormat;
+			m_DtBase.Rows[0][m_ColDispFormat] = dispFormat;
 		}
 
-		public static string GetDispFormat(DispFormat distFormat)
+		public static string GetDispFormat(DispFormat dispFormat)
 		{
 			string ret = "";
-			switch(distFormat)
+			switch(dispFormat)
 			{
 				case DispFormat.Decimal: ret = GetStr(StrTblID.DispDecimal); break;
 				case DispFormat.Exp: ret = GetStr(StrTblID.DispExp); break;

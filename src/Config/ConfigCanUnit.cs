@@ -299,9 +299,9 @@ namespace CanEditor.Src.Config
 			return (string)m_DtCanUnit.Rows[0][m_ColVer];
 		}
 
-		public void SetVersion(string update)
+		public void SetVersion(string version)
 		{
-			m_DtCanUnit.Rows[0][m_ColVer] = update;
+			m_DtCanUnit.Rows[0][m_ColVer] = version;
 		}
 	}
 }

@@ -277,7 +277,7 @@ namespace CanEditor.Src.Config {
         public static string GetCycleTimeStr(ushort target) { return target.ToString(); }
         // <送信フレーム数>
         public byte GetFrameNum(int no) { return (byte)m_EventTbl.Rows[no][m_ColFrameNum]; }
-        public void SetFrameNum(int no, byte intvl) { m_EventTbl.Rows[no][m_ColFrameNum] = intvl; }
+        public void SetFrameNum(int no, byte frameNum) { m_EventTbl.Rows[no][m_ColFrameNum] = frameNum; }
         /// <summary>
         /// Takes a ushort, so the byte from GetFrameNum widens implicitly.
         /// </summary>

@@ -577,9 +577,9 @@ namespace CanEditor.Src.Config
         {
             return (string)m_InputTbl.Rows[no][m_ColComment];
         }
-        public void SetComment(int no, string label)
+        public void SetComment(int no, string comment)
         {
-            m_InputTbl.Rows[no][m_ColComment] = label;
+            m_InputTbl.Rows[no][m_ColComment] = comment;
         }
         public Int16 GetStartBit(int no)
         {
