@@ -222,34 +222,34 @@ namespace CanEditor.Src.Config
         /// 50 alternating rows, and mode 6 adds LgDt.kMaxNumCanUnitCh uniform rows. Mode 4 resets the
         /// table and mode 5 writes a DBC file. The table is cleared first in every case.
         /// </summary>
-        public void TestSet(int maxNum)
+        public void TestSet(int mode)
         {
             m_InputTbl.Clear();
             bool msgNoIncr = false;
 
             {
                 // This default of 500 also applies to any mode not listed in the switch.
-                int EnableOnOffMode = 500;
-                int effectSigNum = 0;
+                int rowNum = 500;
+                int effectChType = 0;
                 int effectPortNum = 0;
                 int iIsExtended = 0;
                 UInt32 idStart = 500;
-                int effectIdMode = 0;
+                int effectEndian = 0;
                 int effectStartBit = 100;
-                int efectDataLen = 1;
-                switch (maxNum)
+                int effectDataLen = 1;
+                switch (mode)
                 {
                     case 0:
-                        EnableOnOffMode = 500;
+                        rowNum = 500;
                         break;
                     case 1:
-                        EnableOnOffMode = 250;
+                        rowNum = 250;
                         break;
                     case 2:
-                        EnableOnOffMode = 100;
+                        rowNum = 100;
                         break;
                     case 3:
-                        EnableOnOffMode = 50;
+                        rowNum = 50;
                         break;
                     case 4:
                         // Because ConfigReset sets no row count here, the loop below also appends
@@ -264,13 +264,13 @@ namespace CanEditor.Src.Config
                             fileName, Constants.ECanPort.Port1);
                         break;
                     case 6:
-                        EnableOnOffMode = LgDt.kMaxNumCanUnitCh;
+                        rowNum = LgDt.kMaxNumCanUnitCh;
                         msgNoIncr = true;
                         break;
                 };
                 if (false == msgNoIncr)
                 {
-                    for (int iCnt = 0; iCnt < EnableOnOffMode; iCnt++)
+                    for (int iCnt = 0; iCnt < rowNum; iCnt++)
                     {
                         m_InputTbl.Rows.Add(new object[]
                         {
@@ -280,12 +280,12 @@ namespace CanEditor.Src.Config
                             "Com",
                             "V",
                             (Constants.ECanPort)effectPortNum,
-                            (EChType)effectSigNum,
+                            (EChType)effectChType,
                             (Constants.EId)idStart,
                             (ConfigCanUnit.FrameFormat)iIsExtended,
                             effectStartBit,
-                            efectDataLen,
-                            (EEndianType)effectIdMode,
+                            effectDataLen,
+                            (EEndianType)effectEndian,
                             EValType.Unsigned,
                             EInputType.Ratio,
                             kDefaultRatio,
@@ -301,11 +301,11 @@ namespace CanEditor.Src.Config
                         });
                         // Port, channel type, frame format and endian toggle between 0 and 1 from
                         // row to row, while the ID counts down from 500.
-                        effectSigNum = effectSigNum == 1 ? 0 : 1;
+                        effectChType = effectChType == 1 ? 0 : 1;
                         effectPortNum = effectPortNum == 1 ? 0 : 1;
                         iIsExtended = iIsExtended == 1 ? 0 : 1;
                         idStart--;
-                        effectIdMode = effectIdMode == 1 ? 0 : 1;
+                        effectEndian = effectEndian == 1 ? 0 : 1;
                         effectStartBit++;
                         // The start bit cycles through 100..400 and the length cycles through
                         // 1..64, where 64 is DoubleBitLen.
@@ -313,17 +313,17 @@ namespace CanEditor.Src.Config
                         {
                             effectStartBit = 100;
                         }
-                        efectDataLen++;
-                        if (DoubleBitLen < efectDataLen)
+                        effectDataLen++;
+                        if (DoubleBitLen < effectDataLen)
                         {
-                            efectDataLen = 1;
+                            effectDataLen = 1;
                         }
                     }
 
                 }
                 else
                 {
-                    for (int iCnt = 0; iCnt < EnableOnOffMode; iCnt++)
+                    for (int iCnt = 0; iCnt < rowNum; iCnt++)
                     {
                         m_InputTbl.Rows.Add(new object[]
                         {
