@@ -851,7 +851,7 @@ namespace CanEditor.Src.Config
             switch (type)
             {
                 case EValType.Unsigned://Unsigned
-                    pow = Math.Pow(2.0, (double)bitLen);
+                    pow = Math.Pow(2.0, bitLen);
                     wkFactor = factor;
                     wkMin = offset;
                     // The raw value covers 0..2^bitLen-1, so the physical range runs from offset
@@ -860,7 +860,7 @@ namespace CanEditor.Src.Config
                     wkMax = wkMin + (pow - 1) * wkFactor;
                     break;
                 case EValType.Signed://Signed
-                    pow = Math.Pow(2.0, (double)bitLen);
+                    pow = Math.Pow(2.0, bitLen);
                     wkFactor = factor;
                     // The raw value covers -2^(bitLen-1)..2^(bitLen-1)-1. For example, bitLen=8,
                     // factor=1 and offset=0 give min -128 and max 127.
@@ -898,7 +898,7 @@ namespace CanEditor.Src.Config
             switch (type)
             {
                 case EValType.Unsigned://Unsigned
-                    pow = Math.Pow(2.0, (double)bitLen);
+                    pow = Math.Pow(2.0, bitLen);
                     // This inverts the Unsigned branch of FactorOffsetToMaxMin. For example, max
                     // 137.5, min 10 and bitLen 8 give factor 127.5/255=0.5 and offset 10, so the
                     // pair round-trips. When max equals min, factor is 0.
@@ -906,7 +906,7 @@ namespace CanEditor.Src.Config
                     wkOffset = min;
                     break;
                 case EValType.Signed://Signed
-                    pow = Math.Pow(2.0, (double)bitLen);
+                    pow = Math.Pow(2.0, bitLen);
                     wkFactor = (max - min) / (pow - 1);
                     // This inverts the Signed branch. For example, max 127, min -128 and bitLen 8
                     // give factor 255/255=1 and offset -128+1*128=0.

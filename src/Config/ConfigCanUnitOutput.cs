@@ -143,7 +143,7 @@ namespace CanEditor.Src.Config
         }
         public void SetPort(int no, Constants.ECanPort port)
         {
-            m_OutputTbl.Rows[no][m_ColPort] = (Constants.ECanPort)port;
+            m_OutputTbl.Rows[no][m_ColPort] = port;
         }
         /// <summary>
         /// Ports other than Port1 and Port2 give an empty string.
