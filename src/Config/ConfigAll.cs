@@ -211,7 +211,6 @@ namespace CanEditor.Src.Config
 		public static void DeleteFromDt(int unit, ref DataTable dt, ref MetroGrid grid)
 		{
 			// 更新前に同一キーが入っていることを回避するために論理削除から更新
-			int al = dt.Rows.Count;
 			// int直接指定すると警告するため回避
 			DataGridViewCheckBoxCell cell;
 			int i;

@@ -940,9 +940,7 @@ namespace CanEditor.Src.Config
         }
         public static string GetTcStr(int ch)
         {
-            var ret = "";
-
-            return ret;
+            return "";
         }
 
 
@@ -958,8 +956,7 @@ namespace CanEditor.Src.Config
 
         public static string GetPtStr(int ch)
         {
-            string ret = "";
-            return ret;
+            return "";
         }
 
         public EScale GetScale(int ch)
@@ -1003,9 +1000,7 @@ namespace CanEditor.Src.Config
 
         public static string GetScaleRatioStr(double target)
         {
-            string ret = "";
-            ret = target.ToString();
-            return ret;
+            return target.ToString();
         }
 
         public double GetScaleOffset(int ch)
@@ -1020,9 +1015,7 @@ namespace CanEditor.Src.Config
 
         public static string GetScaleOffsetStr(double target)
         {
-            string ret = "";
-            ret = target.ToString();
-            return ret;
+            return target.ToString();
         }
 
         /// <summary>
