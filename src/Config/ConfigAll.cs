@@ -22,10 +22,10 @@ namespace CanEditor.Src.Config
 		ConfigLr8450Base m_Lr8450 = new ConfigLr8450Base();
 		ConfigLr8100Base m_Lr8100 = new ConfigLr8100Base();
 		/// <summary>
-		/// The LR8450s unit count of 12 is repeated as a literal in the constructor and in every
-		/// reset loop, so all of them must change together.
+		/// The LR8450s unit count, LgDt.kMaxNumUnit (12), sizes this array and bounds the
+		/// constructor and every reset loop.
 		/// </summary>
-		ConfigCanUnit[] m_CanUnitLR8450 = new ConfigCanUnit[12];
+		ConfigCanUnit[] m_CanUnitLR8450 = new ConfigCanUnit[LgDt.kMaxNumUnit];
 		/// <summary>
 		/// Only the LR8100s unit passes its series on; the twelve LR8450s units take the
 		/// constructor default.
@@ -44,7 +44,7 @@ namespace CanEditor.Src.Config
 		{
 			// Every slot is filled here, so the reset loops and GetCanUnitP never see a null
 			// element.
-			for(int i=0; i<12; i++) 
+			for(int i=0; i<LgDt.kMaxNumUnit; i++) 
 			{
 				m_CanUnitLR8450[i] = new ConfigCanUnit();
 			}
@@ -64,7 +64,7 @@ namespace CanEditor.Src.Config
 			m_Lr8450.ConfigReset(true);
 			m_Lr8100.ConfigReset(true);
 			m_CanUnitLR8100.ConfigReset();
-			for(int i=0; i<12; i++) 
+			for(int i=0; i<LgDt.kMaxNumUnit; i++) 
 			{
 				m_CanUnitLR8450[i].ConfigReset();
 			}
@@ -83,7 +83,7 @@ namespace CanEditor.Src.Config
 			m_Lr8450.ConfigReset(false);
 			m_Lr8100.ConfigReset(false);
 			m_CanUnitLR8100.ConfigReset();
-			for(int i=0; i<12; i++) 
+			for(int i=0; i<LgDt.kMaxNumUnit; i++) 
 			{
 				m_CanUnitLR8450[i].ConfigReset();
 			}
@@ -99,7 +99,7 @@ namespace CanEditor.Src.Config
 			// Only output tables and output messages are cleared; the default file, modes, ports,
 			// input and event tables are kept.
 			m_CanUnitLR8100.OutputConfigReset();
-			for(int i=0; i<12; i++) 
+			for(int i=0; i<LgDt.kMaxNumUnit; i++) 
 			{
 				m_CanUnitLR8450[i].OutputConfigReset();
 			}

@@ -511,7 +511,7 @@ namespace CanEditor.Src.Config
             var ret = "";
             // Each unit covers 30 channels, and integer division picks the unit. For example, ch
             // 45 gives unit 1, and ch 29 gives unit 0.
-            var unitNo = ch / 30;
+            var unitNo = ch / LgDt.kMaxNumUnitCh;
             var kind = MainForm.GetConfP().GetLr8450P().GetUnitP().GetKind(unitNo);
             var mode = MainForm.GetConfP().GetLr8450P().GetChP().GetMode(ch);
             // The same byte mode is read through a different enum depending on the unit kind. For
@@ -621,7 +621,7 @@ namespace CanEditor.Src.Config
         public string GetRangeStr(int ch)
         {
             var ret = "";
-            var unitNo = ch / 30;
+            var unitNo = ch / LgDt.kMaxNumUnitCh;
             var kind = MainForm.GetConfP().GetLr8450P().GetUnitP().GetKind(unitNo);
             var mode = MainForm.GetConfP().GetLr8450P().GetChP().GetMode(ch);
             var range = MainForm.GetConfP().GetLr8450P().GetChP().GetRange(ch);
