@@ -174,7 +174,7 @@ namespace CanEditor.Src.Config
 
 		public enum Format : sbyte
 		{
-			Format_OFF,   // #3398
+			Format_OFF,
 			Binary,
 			Text,
 			Num,
@@ -324,27 +324,27 @@ namespace CanEditor.Src.Config
 			Zero,								// ゼロにした
 			Normalizes,							// 設定を規定値に変更した
 			NormalizesInterval,					// 間隔を規定値に変更した	
-			NormalizesExtIOforSync,				// #4972 Sync設定時の外部IOをNoneに変更した
-			NormalizesExtIOforTrigger,			// #6678 繰り返し中の外部IOがトリガのためOffに変更した	
+			NormalizesExtIOforSync,				// Sync設定時の外部IOをNoneに変更した
+			NormalizesExtIOforTrigger,			// 繰り返し中の外部IOがトリガのためOffに変更した	
 			NormalizesRecTime,					// 記録時間を規定値に変更した
 			NormalizesFileSplitTime,			// ファイル分割時間 
 			NormalizesCalcSplitTime,			// 演算ファイル分割を変更した
 			NormalizesPreTriggerTime,			// プリトリガ時間を規定値に変更した
 			NormalizesHorizontalAxis,			// 時間軸を規定値に変更した
-			NormalizesUnitUpdateRate,			// 記録間隔を変更した #4090
+			NormalizesUnitUpdateRate,			// 記録間隔を変更した
 			NormalizesAutoSaveFormat,			// 記録データ形式をバイナリに変更した
-			NormalizesRepeat,					// 繰り返し記録回数を変更した #4564
+			NormalizesRepeat,					// 繰り返し記録回数を変更した
 			NormalizesIntervalTrigger,			// 繰り返し間隔を１分に変更した
 			NormalizesXY,						// XYレコーダ仕様を変更した
 			NormalizesTextFormat,				// テキストフォーマットを変更した
-			NormalizesCanUnit,					// Unit設定のCan設定を変更した #4204
+			NormalizesCanUnit,					// Unit設定のCan設定を変更した
 			CanNotChangeTcBurnOut,				// TC電池切れ検出を変更できない
 			CanNotSetScaling,					// スケーリングを転送出来ない
 			CanNotSetInterval,					// 測定周期を転送出来ない
 			CannotSetInterval1ms,				// テキスト形式記録時、1mSによる転送不可
 			CanNotSetTextFormat,				// テキストフォーマットを転送出来ない
-			CannotSetTextNeedInterval20ms,		// #7174 テキスト形式記録時の20msを要求（32ch以上:3500）
-			CannotSetTextNeedInterval10ms,		// #7174 テキスト形式記録時の10msを要求（16ch以上:3500）
+			CannotSetTextNeedInterval20ms,		// テキスト形式記録時の20msを要求（32ch以上:3500）
+			CannotSetTextNeedInterval10ms,		// テキスト形式記録時の10msを要求（16ch以上:3500）
 			StorageOff,							// ファイル記録未設定
 			UnitNotMatch,						// ユニット構成が一致しない
 			FileViewOff,						// 保存ファイル確認時メディアが未設定

@@ -415,8 +415,8 @@ namespace CanEditor.Src.Config
             ,CanNotLoad  =32                       /** 1度も通信したことが無いユニットが構成に含まれているため、ロードできません。*/
             ,CannotLoadByDiffDirectUnit =33        /** 続してロードデータの異なるユニットと通信することができません。Setupを行ってください。*/
             ,CannotLoadByDiffWlanUnit = 34        /** 無線LANロードを組合せ構成の異なるユニットと連続して行うことはできません。Setupを行ってください */
-            ,RegisterWlanUnit = 35  /** 同時通信できるワイヤレスユニット数の上限数を超えています。イーサネット環境でSetupを行ってください(#13474対応) */
-            ,ProhibitedCharacter = 36  /** ファイル名に使用できない文字が入っています、記録ができません、ファイル名を変更ください(#13759対応) */
+            ,RegisterWlanUnit = 35  /** 同時通信できるワイヤレスユニット数の上限数を超えています。イーサネット環境でSetupを行ってください */
+            ,ProhibitedCharacter = 36  /** ファイル名に使用できない文字が入っています、記録ができません、ファイル名を変更ください */
 			,CanNotCopy = 37
 			,Num							/** エラーコードの総数										*/
 			,Min = NoError
