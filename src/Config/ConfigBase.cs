@@ -197,7 +197,7 @@ namespace CanEditor.Src.Config
 								OnOff.Off, // 取り込み件数を表示しない 
 								DispFormat.Decimal, // 表示形式 
 								NumDigits.Default, // 小数点桁数 
-								(ushort)90, // 送信数上限 
+								(ushort)ConfigCanUnitOutput.ESendUpper.Default, // 送信数上限 
 								OnOff.On,
 								OnOff.Off,
 								DbcCode.SJIS,
