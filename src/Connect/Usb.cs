@@ -29,7 +29,7 @@ namespace CanEditor.Src.Connect
         private Boolean isRecieveFile = false;
         int statusCount = 0;
         byte[] setFile = { };
-        int curernt = 0;
+        int current = 0;
         int fileSize = 0;
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace CanEditor.Src.Connect
                 {
                     RecieveSetFile(readBuff, ret);
 
-                    if (!isRecieveFile && curernt == fileSize)
+                    if (!isRecieveFile && current == fileSize)
                     {
                         //CESファイルが一時フォルダに作成されるので、それを本体にロードさせる
                         LoadConfig conf = new LoadConfig();
@@ -374,18 +374,18 @@ namespace CanEditor.Src.Connect
                             if (byteSize > splitText[0].Length + 2)
                             {
                                 int dataLen = byteSize - (splitText[0].Length + 2);
-                                bool hasEtx = dataLen > fileSize - curernt && message[byteSize - 1] == 0x03;//etx
+                                bool hasEtx = dataLen > fileSize - current && message[byteSize - 1] == 0x03;//etx
                                 if (hasEtx)
                                 {
                                     dataLen--;
                                 }
-                                if (dataLen > fileSize - curernt)
+                                if (dataLen > fileSize - current)
                                 {
                                     return false;
                                 }
-                                Array.Copy(message, splitText[0].Length + 2, setFile, curernt, dataLen);
-                                curernt += dataLen;
-                                DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                                Array.Copy(message, splitText[0].Length + 2, setFile, current, dataLen);
+                                current += dataLen;
+                                DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
                                 if (hasEtx)
                                 {
                                     isRecieveFile = false;
@@ -406,38 +406,38 @@ namespace CanEditor.Src.Connect
                     {
                         if(byteSize > 1)
                         {
-                            if (byteSize - 1 > fileSize - curernt)
+                            if (byteSize - 1 > fileSize - current)
                             {
                                 return false;
                             }
-                            Array.Copy(message, 1, setFile, curernt, byteSize - 1);
-                            curernt += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                            Array.Copy(message, 1, setFile, current, byteSize - 1);
+                            current += byteSize - 1;
+                            DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
                         }
                         statusCount++;
                         return true;
                     }
                     return false;
                 case 2:
-                    if(curernt + byteSize > fileSize)//最後のバイト数
+                    if(current + byteSize > fileSize)//最後のバイト数
                     {
                         if (message[byteSize-1] .Equals( new byte[] { 0x03 }[0]))//etx
                         {
-                            if (byteSize - 1 > fileSize - curernt)
+                            if (byteSize - 1 > fileSize - current)
                             {
                                 return false;
                             }
-                            Array.Copy(message, 0, setFile, curernt, byteSize - 1);
-                            curernt += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                            Array.Copy(message, 0, setFile, current, byteSize - 1);
+                            current += byteSize - 1;
+                            DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
                             isRecieveFile = false;
                             return true;
                         }
                     }else
                     {
-                        Array.Copy(message, 0, setFile, curernt, byteSize);
-                        curernt += byteSize;
-                        DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                        Array.Copy(message, 0, setFile, current, byteSize);
+                        current += byteSize;
+                        DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
                         return true;
                     }
                     return false;
@@ -450,7 +450,7 @@ namespace CanEditor.Src.Connect
         {
             isRecieveFile = true;
             statusCount = 0;
-            curernt = 0;
+            current = 0;
         }
     }
 }
