@@ -38,7 +38,7 @@ namespace CanEditor.Src.Connect
         /// <summary>
         /// 戻り値用バッファ取得
         /// </summary>
-        public Byte[] GerRcvBuff()
+        public Byte[] GetRcvBuff()
         {
             return m_RcvBuffer;
         }
@@ -48,7 +48,7 @@ namespace CanEditor.Src.Connect
         /// </summary>
         public string GetRcvLine()
         {
-            string buf = Encoding.GetEncoding("shift-jis").GetString(GerRcvBuff());
+            string buf = Encoding.GetEncoding("shift-jis").GetString(GetRcvBuff());
             if (buf.Contains("\n"))//dcolon
             {
                 string buf2 = buf.Split('\n')[0];
