@@ -517,7 +517,7 @@ namespace CanEditor
         }
 
         // 設定内容読み込み処理
-        private void readConfigFile(String filePath, Boolean isRecieve)
+        private void readConfigFile(String filePath, Boolean isReceive)
         {
             // An empty path returns silently, with no warning.
             if (filePath.Equals(""))
@@ -531,7 +531,7 @@ namespace CanEditor
             if (loadConfig.IsLoadable(filePath))
             {
                 // オープンがあるかないかを調査
-                SelectLoadType selectLoadType = new SelectLoadType(filePath, isRecieve);   
+                SelectLoadType selectLoadType = new SelectLoadType(filePath, isReceive);   
 
                 // オープンするならオープン
                 if (selectLoadType.ShowDialog(this) != DialogResult.OK)

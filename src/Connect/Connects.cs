@@ -232,8 +232,8 @@ namespace CanEditor.Src.Connect
                             {
                                 DataExchange dataExc = new DataExchange();
                                 // After a successful receive, the connection is left open here. It
-                                // is closed only when RecieveSet fails.
-                                if (!dataExc.RecieveSet())
+                                // is closed only when ReceiveSet fails.
+                                if (!dataExc.ReceiveSet())
                                 {
                                     MainForm.g_Connect.ExecDisconnect();
                                     DataExchange.SetProgressMax();
@@ -663,15 +663,15 @@ namespace CanEditor.Src.Connect
             isSettingResult = settingResult;
         }
 
-        public void setIsRecieve()
+        public void setIsReceive()
         {
             switch (m_IfType)
             {
                 case ConfigBase.EIfTypes.LAN:
-                    m_Lan.setIsRecieve();
+                    m_Lan.setIsReceive();
                     break;
                 case ConfigBase.EIfTypes.USB:
-                    m_Usb.setIsRecieve();
+                    m_Usb.setIsReceive();
                     break;
                 default:
                     break;

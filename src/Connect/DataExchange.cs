@@ -97,7 +97,7 @@ namespace CanEditor.Src.Connect
         /// LR8450からの設定情報受信処理
         /// </summary>
         /// <returns></returns>
-        public bool RecieveSet()
+        public bool ReceiveSet()
         {
             //バージョンチェック
             if (!checkLoggerVer())
@@ -123,7 +123,7 @@ namespace CanEditor.Src.Connect
             //測定状況でパソコンのコンフィグデータをLR8450へ送信
             byte[] buf = new UTF8Encoding().GetBytes(":rem:req:set?\r\n");
             Connects.SetStatus(Connects.EStatus.DataRcving);
-            con.setIsRecieve();
+            con.setIsReceive();
             con.ExecSend(buf, buf.Length);
 
             return true;

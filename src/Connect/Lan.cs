@@ -21,7 +21,7 @@ namespace CanEditor.Src.Connect
         private byte[] m_RcvBuffer { get; }            //受信バッファ
 
         //設定送信管理
-        private Boolean isRecieveFile = false;
+        private Boolean isReceiveFile = false;
         int statusCount = 0;
         byte[] setFile= { };
         int current = 0;
@@ -83,11 +83,11 @@ namespace CanEditor.Src.Connect
             //データがあるか確認
             if (size > 0)
             {
-                if (isRecieveFile)
+                if (isReceiveFile)
                 {
-                    RecieveSetFile(size);
+                    ReceiveSetFile(size);
 
-                    if (!isRecieveFile && current == fileSize)
+                    if (!isReceiveFile && current == fileSize)
                     {
                         //CESファイルが一時フォルダに作成されるので、それを本体にロードさせる
                         LoadConfig conf = new LoadConfig();
@@ -268,7 +268,7 @@ namespace CanEditor.Src.Connect
         /// 設定ファイル受信
         /// 4byte以上取得時はファイルのサイズが分かるので設定ファイル保存
         /// </summary>
-        private bool RecieveSetFile(int byteSize)
+        private bool ReceiveSetFile(int byteSize)
         {
             switch (statusCount)
             {
@@ -309,7 +309,7 @@ namespace CanEditor.Src.Connect
                                 DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
                                 if (hasEtx)
                                 {
-                                    isRecieveFile = false;
+                                    isReceiveFile = false;
                                 }
                             }
                             statusCount = 2;
@@ -350,7 +350,7 @@ namespace CanEditor.Src.Connect
                             Array.Copy(m_RcvBuffer, 0, setFile, current, byteSize - 1);
                             current += byteSize - 1;
                             DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
-                            isRecieveFile = false;
+                            isReceiveFile = false;
                             return true;
                         }
                     }
@@ -367,9 +367,9 @@ namespace CanEditor.Src.Connect
             }
         }
 
-        public void setIsRecieve()
+        public void setIsReceive()
         {
-            isRecieveFile = true;
+            isReceiveFile = true;
             statusCount = 0;
             current = 0;
         }

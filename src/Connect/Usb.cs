@@ -26,7 +26,7 @@ namespace CanEditor.Src.Connect
         private Int32 m_RcvSum;
         private Int32 m_RcvRemaining;
         //設定送信管理
-        private Boolean isRecieveFile = false;
+        private Boolean isReceiveFile = false;
         int statusCount = 0;
         byte[] setFile = { };
         int current = 0;
@@ -61,11 +61,11 @@ namespace CanEditor.Src.Connect
 
             if (ret > 0)
             {
-                if (isRecieveFile)
+                if (isReceiveFile)
                 {
-                    RecieveSetFile(readBuff, ret);
+                    ReceiveSetFile(readBuff, ret);
 
-                    if (!isRecieveFile && current == fileSize)
+                    if (!isReceiveFile && current == fileSize)
                     {
                         //CESファイルが一時フォルダに作成されるので、それを本体にロードさせる
                         LoadConfig conf = new LoadConfig();
@@ -346,7 +346,7 @@ namespace CanEditor.Src.Connect
         /// 設定ファイル受信
         /// 4byte以上取得時はファイルのサイズが分かるので設定ファイル保存
         /// </summary>
-        private bool RecieveSetFile(byte[] message,int byteSize)
+        private bool ReceiveSetFile(byte[] message,int byteSize)
         {
             switch (statusCount)
             {
@@ -388,7 +388,7 @@ namespace CanEditor.Src.Connect
                                 DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
                                 if (hasEtx)
                                 {
-                                    isRecieveFile = false;
+                                    isReceiveFile = false;
                                     return true;
                                 }
                             }
@@ -430,7 +430,7 @@ namespace CanEditor.Src.Connect
                             Array.Copy(message, 0, setFile, current, byteSize - 1);
                             current += byteSize - 1;
                             DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
-                            isRecieveFile = false;
+                            isReceiveFile = false;
                             return true;
                         }
                     }else
@@ -446,9 +446,9 @@ namespace CanEditor.Src.Connect
             }
         }
 
-        public void setIsRecieve()
+        public void setIsReceive()
         {
-            isRecieveFile = true;
+            isReceiveFile = true;
             statusCount = 0;
             current = 0;
         }
