@@ -343,7 +343,7 @@ namespace CanEditor.Src.Controls
                 ConfigCanUnitOutput output = GetCanUnit((int)UnitListControl.g_UnitNo).GetCanOutput();
                 output.SetOutput(no, item.GetOutput());
                 output.SetPort(no, item.GetPort());
-                output.SetFormat(no, item.GetExpantion() ? ConfigCanUnit.FrameFormat.ExtendedID : ConfigCanUnit.FrameFormat.StandardID);
+                output.SetFormat(no, item.GetExpansion() ? ConfigCanUnit.FrameFormat.ExtendedID : ConfigCanUnit.FrameFormat.StandardID);
                 output.SetId(no, item.GetID());
                 output.SetSigName(no, item.GetSigName());
                 UpdateItem();

@@ -13,18 +13,18 @@ namespace CanEditor.Src.Items
         private Constants.ECanPort m_Port;
         private UInt32 m_ID;
         private string m_SigName;
-        private bool m_expantion;
+        private bool m_expansion;
 
 
         public OutputItem(string comment, bool output, Constants.ECanPort port, 
-            UInt32 ID, string sigName, bool expantion)
+            UInt32 ID, string sigName, bool expansion)
         {
             m_Comment = comment;
             m_Output = output;
             m_Port = port;
             m_ID = ID;
             m_SigName = sigName;
-            m_expantion = expantion;
+            m_expansion = expansion;
         }
 
         public string GetComment()
@@ -47,9 +47,9 @@ namespace CanEditor.Src.Items
         {
             return m_SigName;
         }
-        public bool GetExpantion()
+        public bool GetExpansion()
         {
-            return m_expantion;
+            return m_expansion;
         }
 
     }
