@@ -964,7 +964,7 @@ BA_ ""BusType"" ""CAN FD"";
 
             double factor = 1.0;
             double offset = 0.0;
-            double max = AmpInfoLR8100.GetPowerUppwer(no);
+            double max = AmpInfoLR8100.GetPowerUpper(no);
             double min = AmpInfoLR8100.GetPowerLower(no);
 
             string modChar = "";

@@ -89,7 +89,7 @@ namespace CanEditor.Src.Lib
             return "CH" + (pos0 + 1).ToString("D2");
         }
 
-        public static double GetPowerUppwer(int no)
+        public static double GetPowerUpper(int no)
         {
             return 0;
         }
