@@ -545,7 +545,7 @@ namespace CanEditor.Src.Controls
             }
             else
             {
-                labelSize.BackColor = LibControl.GetAlartColor();
+                labelSize.BackColor = LibControl.GetAlertColor();
             }
         }
 
@@ -698,7 +698,7 @@ namespace CanEditor.Src.Controls
                 {
                     // 格納時はアラート
                     e.CellStyle.BackColor = (true == dataInput.GetStore(e.RowIndex)) ?
-                        LibControl.GetAlartColor() : Color.White;
+                        LibControl.GetAlertColor() : Color.White;
                 }
                 else
                 {

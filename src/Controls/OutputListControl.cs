@@ -132,7 +132,7 @@ namespace CanEditor.Src.Controls
             labelP1Load.Text = StrLib.GetStr(StrTblID.Outp1F) + " : " + m_Load[0].ToString("F1") + "%";
             labelP2Load.Text = StrLib.GetStr(StrTblID.Outp2F) + " : " + m_Load[1].ToString("F1") + "%";
             labelStatus.Text = (err == "") ? StrLib.GetStr(StrTblID.OutNone) : err;
-            labelStatus.ForeColor = (err == "") ? System.Drawing.Color.Black : LibControl.GetAlartColor();
+            labelStatus.ForeColor = (err == "") ? System.Drawing.Color.Black : LibControl.GetAlertColor();
         }
 
         /// <summary>

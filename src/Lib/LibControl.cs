@@ -14,7 +14,7 @@ namespace CanEditor.Src.Lib
     {
         private const string kIdFooter = "h";
 
-        public static Color GetAlartColor()
+        public static Color GetAlertColor()
         {
             return Color.FromArgb(238, 136, 136);
         }
@@ -33,7 +33,7 @@ namespace CanEditor.Src.Lib
             }
             else
             {
-                txtBox.BackColor = GetAlartColor();
+                txtBox.BackColor = GetAlertColor();
                 return false;
             }
         }
@@ -51,7 +51,7 @@ namespace CanEditor.Src.Lib
             }
             else
             {
-                txtBox.BackColor = GetAlartColor();
+                txtBox.BackColor = GetAlertColor();
                 return false;
             }
         }
@@ -65,7 +65,7 @@ namespace CanEditor.Src.Lib
             }
             else
             {
-                label.BackColor = GetAlartColor();
+                label.BackColor = GetAlertColor();
                 return false;
             }
         }

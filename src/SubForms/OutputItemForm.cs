@@ -139,7 +139,7 @@ namespace CanEditor.Src.SubForms
         {
             // Start every check in the alert state with isSet cleared, so that only the in-range
             // paths below can turn the box white and allow OK.
-            textBoxID.BackColor = LibControl.GetAlartColor();
+            textBoxID.BackColor = LibControl.GetAlertColor();
             isSet = false;
 
             // An empty box is left invalid and only shows the range hint for the selected frame

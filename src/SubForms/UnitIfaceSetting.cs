@@ -203,7 +203,7 @@ namespace CanEditor.Src.SubForms
                 }
                 else
                 {
-                    m_Optimal[p].ForeColor = LibControl.GetAlartColor();
+                    m_Optimal[p].ForeColor = LibControl.GetAlertColor();
                     m_Optimal[p].Text = StrLib.GetStr(StrTblID.NonConfCombination);
                 }
             }

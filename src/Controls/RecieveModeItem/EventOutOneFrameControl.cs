@@ -133,7 +133,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 //	エラー判定のflag
                 bool isAlm = false;
 
-                Color alart = LibControl.GetAlartColor();
+                Color alart = LibControl.GetAlertColor();
 
                 // Parsing can succeed while a field is still out of range. The range checks mark
                 // such fields with the alert colour, and that colour alone blocks saving here.

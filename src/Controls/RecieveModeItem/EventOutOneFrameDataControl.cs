@@ -235,7 +235,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // Invalid entries are found only by comparing background colours. The result therefore
             // depends on each box's TextChanged range check having set the alert colour, and
             // disabled boxes are counted too.
-            System.Drawing.Color target_color = LibControl.GetAlartColor();
+            System.Drawing.Color target_color = LibControl.GetAlertColor();
 
             // テキストボックスがどれか一つでも禁止色なら
             if (textBoxData1.BackColor == target_color ||

@@ -83,7 +83,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             SetColorComboBox();
 
             // 警告色設定
-            labelErr.BackColor = LibControl.GetAlartColor();
+            labelErr.BackColor = LibControl.GetAlertColor();
 
             // 表示項目の更新
             UpdateItem();
@@ -804,7 +804,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             if (false == isInRange)
             {
-                StartBitTextBox.BackColor = isInRange ? m_BackColor : LibControl.GetAlartColor();
+                StartBitTextBox.BackColor = isInRange ? m_BackColor : LibControl.GetAlertColor();
 
                 if (isErrStartBit)
                 {
@@ -815,7 +815,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     labelStartBitRange.Text = StrLib.GetStr(StrTblID.StartBitRange);
                 }
 
-                StartBitTextBox.BackColor = isInRange ? m_BackColor : LibControl.GetAlartColor();
+                StartBitTextBox.BackColor = isInRange ? m_BackColor : LibControl.GetAlertColor();
             }
         }
 
@@ -905,7 +905,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             if (isErrTxt == false || isErrDigit == false)
             {
-                tBox.BackColor = LibControl.GetAlartColor();
+                tBox.BackColor = LibControl.GetAlertColor();
             }
             else
             {
@@ -969,8 +969,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // Equal upper and lower values mark both boxes, for example 0 and 0.
                     if (maxVal == minVal)
                     {
-                        tBox.BackColor = LibControl.GetAlartColor();
-                        tBoxOther.BackColor = LibControl.GetAlartColor();
+                        tBox.BackColor = LibControl.GetAlertColor();
+                        tBoxOther.BackColor = LibControl.GetAlertColor();
                         labelErr.Visible = true;
                         labelErr.Text = StrLib.GetStr(StrTblID.InvalidUpperLower);
                     }
@@ -978,7 +978,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     {
                         tBox.BackColor = m_BackColor;
                         // The other box keeps its alert colour if it has an error of its own.
-                        if (tBoxOther.BackColor != LibControl.GetAlartColor())
+                        if (tBoxOther.BackColor != LibControl.GetAlertColor())
                         {
                             tBoxOther.BackColor = m_BackColor;
                         }
@@ -1070,7 +1070,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     {
                         labelErr.Visible = true;
                         labelErr.Text = itemStr + " : " + StrLib.GetStr(StrTblID.InvalidFactor);
-                        RateTextBox.BackColor = LibControl.GetAlartColor();
+                        RateTextBox.BackColor = LibControl.GetAlertColor();
                     }
                 }
             }

@@ -318,7 +318,7 @@ namespace CanEditor.Src.Controls.ReciveMode
             isOk = isOk ? ushort.TryParse(textBoxSendIntvl.Text, out intvl) : false;
             frameNum = (byte)(comboBoxFrameNum.SelectedIndex + 1);
 
-            if (isOk && textBoxSendIntvl.BackColor == Lib.LibControl.GetAlartColor())
+            if (isOk && textBoxSendIntvl.BackColor == Lib.LibControl.GetAlertColor())
             {
                 isOk = false;
             }
