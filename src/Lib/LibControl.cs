@@ -291,7 +291,7 @@ namespace CanEditor.Src.Lib
         /// adds the byte's base position. For example, with kBitSize 8 and sttBit 10, the offset is
         /// 2 and remain is 6, so bytePos is 8 + 6 = 14 and dataLen may be at most 14.
         /// </summary>
-        private static bool CheckBitPosBit(int dataLen, int sttBit)
+        private static bool CheckBitPosBig(int dataLen, int sttBit)
         {
             var ok = false;
             var bitOfs = sttBit % ConfigBase.kBitSize;
@@ -313,7 +313,7 @@ namespace CanEditor.Src.Lib
             }
             else
             {
-                ok = CheckBitPosBit(dataLen, sttBit);
+                ok = CheckBitPosBig(dataLen, sttBit);
             }
             return ok;
         }
