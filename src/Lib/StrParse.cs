@@ -52,9 +52,9 @@ namespace CanEditor.Src.Lib
                                     break;
                                 }
                             }
-                            var serchBuf = new byte[mid];
-                            Array.Copy(rd, serchBuf, mid);
-                            str = Encoding.Unicode.GetString(serchBuf);
+                            var searchBuf = new byte[mid];
+                            Array.Copy(rd, searchBuf, mid);
+                            str = Encoding.Unicode.GetString(searchBuf);
                             break;
                         }
                     case "SJIS":
@@ -111,11 +111,11 @@ namespace CanEditor.Src.Lib
             for (int ch = 0; ch < num; ch++)
             {
                 var cStr = src.Substring(ch, 1);
-                var uniTixt = Encoding.Unicode.GetBytes(cStr);
-                if(1 < uniTixt.Length)
+                var uniText = Encoding.Unicode.GetBytes(cStr);
+                if(1 < uniText.Length)
                 {
                     // Rebuilds the UTF-16 code unit from its little-endian bytes.
-                    var chr = (ushort)((uniTixt[1] << 8) | uniTixt[0]);
+                    var chr = (ushort)((uniText[1] << 8) | uniText[0]);
                     if( 
                         kHalfSpace <= chr && chr <= kHalfTilde || 
                         kHalfPhrasePoint <= chr && chr <= kHalfCloudPoint ||
