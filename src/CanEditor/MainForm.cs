@@ -241,7 +241,7 @@ namespace CanEditor
 
         // データ送受信
         // isAct・・・true:送信 false:受信
-        private void ExecDataExchante(Boolean isAct)
+        private void ExecDataExchange(Boolean isAct)
         {
             if (g_Connect.ExecExchangeData(isAct, this) == false)
             {
@@ -310,7 +310,7 @@ namespace CanEditor
             // If nothing sets configPath during the exchange, readConfigFile returns at once on
             // the empty path.
             configPath = "";
-            ExecDataExchante(false);
+            ExecDataExchange(false);
             this.readConfigFile(configPath, true);
             UpdateItems();
             m_ClickCheck = true;
@@ -336,7 +336,7 @@ namespace CanEditor
                     m_ClickCheck = true;                    
                     return;
                 }
-                ExecDataExchante(true);
+                ExecDataExchange(true);
             }
             else
             { 
@@ -352,7 +352,7 @@ namespace CanEditor
                         return;
                     }
                 }
-                ExecDataExchante(true);
+                ExecDataExchange(true);
             }
             m_ClickCheck = true;
         }
@@ -482,7 +482,7 @@ namespace CanEditor
             {
                 case 0:     //情報取得(INIT)   
                     configPath = "";
-                    ExecDataExchante(false);
+                    ExecDataExchange(false);
                     this.readConfigFile(configPath, true);
                     break;
                 case 1:     //ファイルオープン
