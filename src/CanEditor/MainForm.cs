@@ -620,11 +620,11 @@ namespace CanEditor
             int left = -1;
             int width = -1;
             int height = -1;
-            int pdfExp = -1;
-            int reportType = -1;
+            int language = -1;
+            int loggerSeries = -1;
 
             LoadConfig.ExecLoadIni(ref status, ref top, ref left, ref width, ref height,
-                        ref pdfExp, ref reportType);
+                        ref language, ref loggerSeries);
 
 
             // Holding Shift at startup skips restoring the saved window position and size.

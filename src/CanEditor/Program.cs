@@ -89,14 +89,14 @@ namespace CanEditor
         private static void CheckOsLang()
         {
             // Each value stays -1 unless ExecLoadIni overwrites it through its ref argument.
-            int baud = -1, sample = -1, moji = -1, start = -1, auto = -1, osLang = -1, mlsLogger = -1;
+            int status = -1, top = -1, left = -1, width = -1, height = -1, osLang = -1, mlsLogger = -1;
 
             LoadConfig.ExecLoadIni(
-                      ref baud,
-                      ref sample,
-                      ref moji,
-                      ref start,
-                      ref auto,
+                      ref status,
+                      ref top,
+                      ref left,
+                      ref width,
+                      ref height,
                       ref osLang,
                       ref mlsLogger);
 
