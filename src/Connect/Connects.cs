@@ -134,8 +134,8 @@ namespace CanEditor.Src.Connect
             // LF, l ends at the last bare LF. Example: "AB\r\n" gives l = 2.
             int k = data.Length - 1;
             int l = 0;
-            string str;
-            string limit;
+            string prefixLr8450;
+            string prefixLr8102;
             string[] idnName = new string[(int)EIdnQuery.Num];
             for (j = 0; j < k; j++)
             {
@@ -149,17 +149,17 @@ namespace CanEditor.Src.Connect
                     l = j + 1;
                 }
             }
-            str = ":IDN BRILAVEL,LR8450";
-            limit = ":IDN BRILAVEL,LR8102";
+            prefixLr8450 = ":IDN BRILAVEL,LR8450";
+            prefixLr8102 = ":IDN BRILAVEL,LR8102";
             // The line must be longer than the 20-character prefix. If no terminator is found, l
             // stays 0 and no row is added.
-            if (str.Length < l)
+            if (prefixLr8450.Length < l)
             {
                 byte[] tmpdata = new byte[l];
                 Array.Copy(data, tmpdata, l);
                 UTF8Encoding utf8 = new UTF8Encoding();
                 string val = utf8.GetString(tmpdata);
-                if (val.StartsWith(str) || val.StartsWith(limit))
+                if (val.StartsWith(prefixLr8450) || val.StartsWith(prefixLr8102))
                 {
                     // Each pass needs a comma in the remaining text, so the line must hold at
                     // least Num (8) commas. Otherwise IndexOf returns -1 and Substring throws
