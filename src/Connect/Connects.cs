@@ -679,19 +679,19 @@ namespace CanEditor.Src.Connect
 
         }
 
-        bool status;
+        bool lastIsExchange;
         long checkTime;
         private const int interval = 500;
         /// <summary>
         /// インターバル時間が過ぎているかを判断します。
         /// </summary>
-        bool IsOverInterval(bool b)
+        bool IsOverInterval(bool isExchange)
         {
             DateTimeOffset datetime = new DateTimeOffset(DateTime.Now);
             long currentTime = datetime.ToUnixTimeMilliseconds();
-            // The status flag holds the kind of the last job that passed. A job of the same kind
+            // lastIsExchange holds the kind of the last job that passed. A job of the same kind
             // passes at once and refreshes checkTime.
-            if (status == b)
+            if (lastIsExchange == isExchange)
             {
                 checkTime = currentTime;
                 return true;
@@ -704,7 +704,7 @@ namespace CanEditor.Src.Connect
                 if ((currentTime - checkTime) > (long)interval)
                 {
                     checkTime = currentTime;
-                    status = b;
+                    lastIsExchange = isExchange;
                     return true;
                 }
             }
