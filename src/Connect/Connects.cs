@@ -701,7 +701,7 @@ namespace CanEditor.Src.Connect
                 Console.WriteLine(currentTime - checkTime);
                 // Switching kind needs more than 500 ms since the last pass. Example: a search
                 // passes at t=800, so an exchange is refused until t=1301.
-                if ((currentTime - checkTime) > (long)interval)
+                if ((currentTime - checkTime) > interval)
                 {
                     checkTime = currentTime;
                     lastIsExchange = isExchange;

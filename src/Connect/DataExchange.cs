@@ -226,7 +226,7 @@ namespace CanEditor.Src.Connect
             {
                 dn = setdata.Skip(current).Take(sendSize).ToArray();
                 con.ExecSend(dn, dn.Length);
-                DataExchange.s_Progress = (int)(((double)current / (double)fSize) * 100);
+                DataExchange.s_Progress = (int)(((double)current / fSize) * 100);
                 current += sendSize;
                 if (current == fSize)
                 {

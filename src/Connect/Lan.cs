@@ -91,7 +91,7 @@ namespace CanEditor.Src.Connect
                     {
                         //CESファイルが一時フォルダに作成されるので、それを本体にロードさせる
                         LoadConfig conf = new LoadConfig();
-                        MainForm.configPath = (string)conf.getConfigPath(setFile);
+                        MainForm.configPath = conf.getConfigPath(setFile);
                         Connects.SetStatus(Connects.EStatus.Idle);//切断
                         MainForm.g_Connect.ExecDisconnect();
                         Connects.setResult(true);
@@ -306,7 +306,7 @@ namespace CanEditor.Src.Connect
                                 }
                                 Array.Copy(m_RcvBuffer, splitText[0].Length + 2, setFile, current, dataLen);
                                 current += dataLen;
-                                DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
+                                DataExchange.SetProgress((int)((double)current / fileSize * 100));
                                 if (hasEtx)
                                 {
                                     isReceiveFile = false;
@@ -332,7 +332,7 @@ namespace CanEditor.Src.Connect
                             }
                             Array.Copy(m_RcvBuffer, 1, setFile, current, byteSize - 1);
                             current += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
+                            DataExchange.SetProgress((int)((double)current / fileSize * 100));
                         }
                         statusCount++;
                         return true;
@@ -349,7 +349,7 @@ namespace CanEditor.Src.Connect
                             }
                             Array.Copy(m_RcvBuffer, 0, setFile, current, byteSize - 1);
                             current += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
+                            DataExchange.SetProgress((int)((double)current / fileSize * 100));
                             isReceiveFile = false;
                             return true;
                         }
@@ -358,7 +358,7 @@ namespace CanEditor.Src.Connect
                     {
                         Array.Copy(m_RcvBuffer, 0, setFile, current, byteSize);
                         current += byteSize;
-                        DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
+                        DataExchange.SetProgress((int)((double)current / fileSize * 100));
                         return true;
                     }
                     return false;

@@ -69,7 +69,7 @@ namespace CanEditor.Src.Connect
                     {
                         //CESファイルが一時フォルダに作成されるので、それを本体にロードさせる
                         LoadConfig conf = new LoadConfig();
-                        MainForm.configPath = (string)conf.getConfigPath(setFile);
+                        MainForm.configPath = conf.getConfigPath(setFile);
                         Connects.SetStatus(Connects.EStatus.Idle);//切断
                         MainForm.g_Connect.ExecDisconnect();
                         Connects.setResult(true);
@@ -90,7 +90,7 @@ namespace CanEditor.Src.Connect
                     else if (total >= 5 && (m_RcvBuffer[0] == 0x02) && (m_RcvBuffer[1] == 0x01) && (m_RcvBuffer[2] == 0x55))
                     {
                         //受信サイズを計算
-                        Int32 sum = (Int32)(((m_RcvBuffer[3] << 8) & 0xFF00) | (m_RcvBuffer[4] & 0x00FF));
+                        Int32 sum = ((m_RcvBuffer[3] << 8) & 0xFF00) | (m_RcvBuffer[4] & 0x00FF);
                         m_RcvRemaining = sum - (total - 5); //只，第一回目の受信にはheaderが含まれるので, 5byte分をマイナスする
                     }
                     else if (m_RcvSum > 0)
@@ -385,7 +385,7 @@ namespace CanEditor.Src.Connect
                                 }
                                 Array.Copy(message, splitText[0].Length + 2, setFile, current, dataLen);
                                 current += dataLen;
-                                DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
+                                DataExchange.SetProgress((int)((double)current / fileSize * 100));
                                 if (hasEtx)
                                 {
                                     isReceiveFile = false;
@@ -412,7 +412,7 @@ namespace CanEditor.Src.Connect
                             }
                             Array.Copy(message, 1, setFile, current, byteSize - 1);
                             current += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
+                            DataExchange.SetProgress((int)((double)current / fileSize * 100));
                         }
                         statusCount++;
                         return true;
@@ -429,7 +429,7 @@ namespace CanEditor.Src.Connect
                             }
                             Array.Copy(message, 0, setFile, current, byteSize - 1);
                             current += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
+                            DataExchange.SetProgress((int)((double)current / fileSize * 100));
                             isReceiveFile = false;
                             return true;
                         }
@@ -437,7 +437,7 @@ namespace CanEditor.Src.Connect
                     {
                         Array.Copy(message, 0, setFile, current, byteSize);
                         current += byteSize;
-                        DataExchange.SetProgress((int)((double)current / (double)fileSize * 100));
+                        DataExchange.SetProgress((int)((double)current / fileSize * 100));
                         return true;
                     }
                     return false;
