@@ -990,7 +990,7 @@ namespace CanEditor.Src.Lib
         private double GetLsbStrain(ConfigLoggerCh.EInputStrain mode, int rangeIdx)
         {
             double retVal = 0;
-            switch ((ConfigLoggerCh.EInputStrain)mode)
+            switch (mode)
             {
                 case ConfigLoggerCh.EInputStrain.Voltage:
                     if (IsRangeIn(rangeIdx, 0, 7))

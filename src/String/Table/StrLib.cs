@@ -20,7 +20,7 @@ namespace CanEditor.Src.String.Table
 
         public static CanEditor.Src.Config.ConfigBase.ELanguage GetLanguage()
         {
-            return (CanEditor.Src.Config.ConfigBase.ELanguage)((byte)m_TableLanguage);
+            return (CanEditor.Src.Config.ConfigBase.ELanguage)m_TableLanguage;
         }
 
         public static string GetStr(StrTblID strId)
