@@ -154,8 +154,7 @@ namespace CanEditor.Src.Connect
         private bool Connect(ushort port)
         {
             bool retVal;
-            ushort uPort = port;
-            string portNo = "COM" + uPort.ToString();
+            string portNo = "COM" + port.ToString();
             m_port.PortName = portNo;
             m_port.BaudRate = 256000;
             m_port.Parity = Parity.None;

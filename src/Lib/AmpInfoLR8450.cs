@@ -1067,9 +1067,7 @@ namespace CanEditor.Src.Lib
             byte[] bytearr = new byte[2];
             bytearr[0] = (byte)(data & 0xFF);
             bytearr[1] = (byte)((data >> 8) & 0xFF);
-            string retStr = Encoding.Unicode.GetString(bytearr);
-
-            return retStr;
+            return Encoding.Unicode.GetString(bytearr);
         }
         /////////////////////////////////////////////////////////////////////////////
         //

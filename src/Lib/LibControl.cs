@@ -262,8 +262,7 @@ namespace CanEditor.Src.Lib
         public static string GetHexFooter(uint id)
         {
             // Upper-case hex with no padding. For example, 419 gives "1A3h".
-            var footerStr = id.ToString("X") + kIdFooter;
-            return footerStr;
+            return id.ToString("X") + kIdFooter;
         }
 
 

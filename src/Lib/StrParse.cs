@@ -172,8 +172,7 @@ namespace CanEditor.Src.Lib
         private static string TransSeparator(string s)
         {
             var sep = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-            var new_txt = s.Replace(".", sep).Replace(",", sep).Replace("'", sep);
-            return new_txt;
+            return s.Replace(".", sep).Replace(",", sep).Replace("'", sep);
         }
         /// <summary>
         /// Calls T's static TryParse(string, NumberStyles, IFormatProvider, out T) by reflection,
