@@ -526,12 +526,12 @@ namespace CanEditor.Src.Connect
                 {
                     reStr = reStr.Replace(":CSTATUS ", "");     //応答の':CSTATUS'を先頭から省く
                 }
-                if (!UInt32.TryParse(reStr, out iCStatus) || (iCStatus & 0x00000001) != 0)  //busyフラグが立っていればコンフィグ設定中
+                if (!UInt32.TryParse(reStr, out iCStatus) || (iCStatus & (uint)StatusFlag.BUSY) != 0)  //busyフラグが立っていればコンフィグ設定中
                 {
                     continue;
                 }
 
-                if ((iCStatus & 0x00000002) != 0)//reqorderフラグが立っていれば条件最適化中
+                if ((iCStatus & (uint)StatusFlag.REC_OPT) != 0)//reqorderフラグが立っていれば条件最適化中
                 {
                     Connects.setResult(false);
                     Connects.setErrKind(StrTblIDErr.RequiresOptimization);//optimization
@@ -551,7 +551,7 @@ namespace CanEditor.Src.Connect
                 }
                 if (UInt32.TryParse(reStr, out iCStatus))
                 {
-                    if ((iCStatus & 0x00000002) != 0)//reqorderフラグが立っていれば条件最適化中
+                    if ((iCStatus & (uint)StatusFlag.REC_OPT) != 0)//reqorderフラグが立っていれば条件最適化中
                     {
                         Connects.setResult(false);
                         Connects.setErrKind(StrTblIDErr.RequiresOptimization);//optimization
