@@ -75,7 +75,7 @@ namespace CanEditor.Src.Connect
                 return false;
             }
             //LR8450信号発生リリースソフトのバージョンチェック
-            if ((SByte)MainForm.GetConfP().GetBaseP().GetLoggerSeries() == 0)
+            if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8450s)
             {
                 Console.WriteLine(retVal[3]);
                 float newVer;
@@ -155,7 +155,7 @@ namespace CanEditor.Src.Connect
             }
 
             //ユニットに合わせて無駄に波形データが保存されていないかチェック
-            if ((SByte)MainForm.GetConfP().GetBaseP().GetLoggerSeries() == 0)
+            if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8450s)
             {
                 if (!unitConfigCheck(isHeader))
                 {
@@ -253,7 +253,7 @@ namespace CanEditor.Src.Connect
                 return;
             }
 
-            if ((SByte)MainForm.GetConfP().GetBaseP().GetLoggerSeries() == 0)
+            if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8450s)
             {
                 //成功確認
                 Connects.setSettingResult(false);
