@@ -310,8 +310,8 @@ namespace CanEditor.Src.Connect
         private bool unitConfigCheck_lr8100(bool isHeader)
         {
             //コンフィグからユニット構成を取得
-            SByte[] unitConfig = new SByte[10];
-            for (int i = 0; i < 10; i++)
+            SByte[] unitConfig = new SByte[LgDtLR8100.kMaxNumUnit];
+            for (int i = 0; i < LgDtLR8100.kMaxNumUnit; i++)
             {
                 var kind = MainForm.GetConfP().GetLr8100P().GetUnitP().GetKind(i);
                 unitConfig[i] = (SByte)kind;
@@ -325,7 +325,7 @@ namespace CanEditor.Src.Connect
             }
             var strAry = retStr.Split(',');
             Int32 val = 0;
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < LgDtLR8100.kMaxNumUnit; i++)
             {
                 if (Int32.TryParse(strAry[i], out val))
                 {
@@ -352,12 +352,12 @@ namespace CanEditor.Src.Connect
         private bool unitConfigCheck(bool isHeader)
         {
             bool bSend = true;
-            SByte[] unitConfig = new SByte[11];
-            for (int i = 0; i < 11; i++)
+            SByte[] unitConfig = new SByte[LgDt.kMaxNumUnitUsed];
+            for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
             {
                 if (MainForm.GetConfP().GetCanUnitP(i).GetUseCan() == LgDt.OnOff.On)
                 {
-                    if (i < 4)
+                    if (i < LgDt.kMaxNumWiredUnit)
                     {
                         unitConfig[i] = 0x0b;
                     }
@@ -375,7 +375,7 @@ namespace CanEditor.Src.Connect
                     }
                     else if (kind == ConfigLoggerUnit.EKind.U8556 || kind == ConfigLoggerUnit.EKind.LR8536)
                     {
-                        if (i < 4)
+                        if (i < LgDt.kMaxNumWiredUnit)
                         {
                             unitConfig[i] = 0x0d;
                         }
@@ -404,7 +404,7 @@ namespace CanEditor.Src.Connect
             }
             var strAry = retStr.Split(',');
             int val = 0;
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
             {
                 if (Int32.TryParse(strAry[i].Replace("\r", ""), out val))
                 {
