@@ -177,7 +177,7 @@ namespace CanEditor.Src.Connect
                     // constructor (Kind, Comment, Serial, Interface, Address, LanPort, UsbPort).
                     // The model goes into the Kind column.
                     tbl.Rows.Add(idnName[(int)EIdnQuery.Model], idnName[(int)EIdnQuery.Comment],
-                        idnName[(int)EIdnQuery.Serial], ifType == 0 ? "LAN" : "USB",
+                        idnName[(int)EIdnQuery.Serial], ifType == ConfigBase.EIfTypes.LAN ? "LAN" : "USB",
                         idnName[(int)EIdnQuery.IpAddr], port, usbPort);
                 }
             }
@@ -565,7 +565,7 @@ namespace CanEditor.Src.Connect
                     lr8450.SetName("LR8450");
                     // The third comma field is the serial. A reply with fewer than three fields
                     // throws IndexOutOfRangeException.
-                    lr8450.SetSerial(s.Split(',')[2]);
+                    lr8450.SetSerial(s.Split(',')[(int)EIdnQuery.Serial]);
                     //機器のタイトル取得
                     data = utf8.GetBytes(":comm:titl?\r\n");
                     s = ExecSendReturnValue(data, data.Length);
@@ -584,7 +584,7 @@ namespace CanEditor.Src.Connect
                     //カンマ区切りの3番目のデータは機器シリアル
                     var lr8100 = MainForm.GetConfP().GetLr8100P();
                     lr8100.SetName("LR8102");
-                    lr8100.SetSerial(s.Split(',')[2]);
+                    lr8100.SetSerial(s.Split(',')[(int)EIdnQuery.Serial]);
                     //機器のタイトル取得
                     data = utf8.GetBytes(":comm:titl?\r\n");
                     s = ExecSendReturnValue(data, data.Length);

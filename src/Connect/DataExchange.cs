@@ -77,9 +77,9 @@ namespace CanEditor.Src.Connect
             //LR8450信号発生リリースソフトのバージョンチェック
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8450s)
             {
-                Console.WriteLine(retVal[3]);
+                Console.WriteLine(retVal[(int)Connects.EIdnQuery.Version]);
                 float newVer;
-                if (float.TryParse(retVal[3].Remove(0, 1), out newVer))//先頭にVが入っているので除去して変換する
+                if (float.TryParse(retVal[(int)Connects.EIdnQuery.Version].Remove(0, 1), out newVer))//先頭にVが入っているので除去して変換する
                 {
                     if (newVer < 2)
                     {
