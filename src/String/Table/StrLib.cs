@@ -28,7 +28,7 @@ namespace CanEditor.Src.String.Table
             string str = "";
             int index = (int)strId;
             // IDs from 427 up are not looked up and return an empty string.
-            if (index < 427)
+            if (index < (int)StrTblID.MaxStrTblNum)
             {
                 str =
                     CanEditor.Src.String.Table.StrTbl.StringData
@@ -55,7 +55,7 @@ namespace CanEditor.Src.String.Table
 
             int index = (int)strID;
 
-            if (index < 50)
+            if (index < (int)StrTblIDErr.MaxStrTblNum)
             {
                 id = CanEditor.Src.String.Table.StrTblErr.StringData.ElementAt(index).ID;
             }
@@ -69,7 +69,7 @@ namespace CanEditor.Src.String.Table
 
             int index = (int)strID;
 
-            if (index < 50)
+            if (index < (int)StrTblIDErr.MaxStrTblNum)
             {
                 type = CanEditor.Src.String.Table.StrTblErr.StringData.ElementAt(index).type;
             }
@@ -85,7 +85,7 @@ namespace CanEditor.Src.String.Table
 
             int index = (int)strID;
 
-            if (index < 50)
+            if (index < (int)StrTblIDErr.MaxStrTblNum)
             {
                 str =
                     CanEditor.Src.String.Table.StrTblErr.StringData
