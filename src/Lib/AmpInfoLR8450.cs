@@ -479,7 +479,7 @@ namespace CanEditor.Src.Lib
             AmpInfoLR8450 a = new AmpInfoLR8450();
 
             /* ユニット基板情報 取得 */
-            CanEditor.Src.Config.ConfigLoggerUnit.EKind kind = MainForm.GetConfP().GetLr8450P().GetUnitP().GetKind(chIdx / 30);
+            CanEditor.Src.Config.ConfigLoggerUnit.EKind kind = MainForm.GetConfP().GetLr8450P().GetUnitP().GetKind(chIdx / LgDt.kMaxNumUnitCh);
             /* モード設定値 取得 */
             byte modeRangeVal = MainForm.GetConfP().GetLr8450P().GetChP().GetMode(chIdx);
             /* レンジ設定値 取得 */
@@ -531,7 +531,7 @@ namespace CanEditor.Src.Lib
             AmpInfoLR8450 a = new AmpInfoLR8450();
 
             /* ユニット基板情報 取得 */
-            int unitIdx = chIdx / 30;
+            int unitIdx = chIdx / LgDt.kMaxNumUnitCh;
             CanEditor.Src.Config.ConfigLoggerUnit.EKind kind = MainForm.GetConfP().GetLr8450P().GetUnitP().GetKind(unitIdx);      /* ユニット種別 取得 */
 
             /* チャンネル設定値 取得 */
@@ -585,7 +585,7 @@ namespace CanEditor.Src.Lib
             AmpInfoLR8450 a = new AmpInfoLR8450();
 
             /* ユニット基板情報 取得 */
-            int unitIdx = chIdx / 30;
+            int unitIdx = chIdx / LgDt.kMaxNumUnitCh;
             CanEditor.Src.Config.ConfigLoggerUnit.EKind kind = MainForm.GetConfP().GetLr8450P().GetUnitP().GetKind(unitIdx);      /* ユニット種別 取得 */
 
             /* チャンネル設定値 取得 */
@@ -637,7 +637,7 @@ namespace CanEditor.Src.Lib
             string retVal = "";
 
             /* ユニット基板情報 取得 */
-            int unitIdx = chIdx / 30;
+            int unitIdx = chIdx / LgDt.kMaxNumUnitCh;
             CanEditor.Src.Config.ConfigLoggerUnit.EKind kind =
                 MainForm.GetConfP().GetLr8450P().GetUnitP().GetKind(unitIdx);      /* ユニット種別 取得 */
 
@@ -1017,7 +1017,7 @@ namespace CanEditor.Src.Lib
             double retVal = 0.0;
             // Bounds checks keep the two-dimensional lookup from throwing on out-of-range
             // settings; row 49 (END) is never used.
-            if (IsRangeIn((int)sensor, 0, 48) &&
+            if (IsRangeIn((int)sensor, 0, (int)ConfigLoggerCh.ESensor.Max) &&
                 IsRangeIn(rangeIdx, 0, 2))
             {
                 retVal = kCurrentRangeLsbTbl[(int)sensor, rangeIdx];
@@ -1028,7 +1028,7 @@ namespace CanEditor.Src.Lib
             int rangeIdx)
         {
             double retVal = 0.0;
-            if (IsRangeIn((int)sensor, 0, 48) &&
+            if (IsRangeIn((int)sensor, 0, (int)ConfigLoggerCh.ESensor.Max) &&
                 IsRangeIn(rangeIdx, 0, 2))
             {
                 retVal = kCurrentRangeMaxLsbTbl[(int)sensor, rangeIdx];
@@ -1041,7 +1041,7 @@ namespace CanEditor.Src.Lib
         ConfigLoggerCh.EDataType type)
         {
             double retVal = 0;
-            if (IsRangeIn((int)sensor, 0, 48) &&
+            if (IsRangeIn((int)sensor, 0, (int)ConfigLoggerCh.ESensor.Max) &&
                 IsRangeIn(rangeIdx, 0, 2))
             {
                 // RMS values are never negative, so the minimum is 0 whatever the table says.
