@@ -217,13 +217,13 @@ namespace CanEditor.Src.Lib
         {
             var str = "";
             // 0-3 is Primary 4-7 is Recieve
-            if (unit < 4)
+            if (unit < LgDt.kMaxNumWiredUnit)
             {
                 str = "U" + (unit +1) + "-" + (ch + 1);
             }
             else
             {
-                str = "R" + (unit - 4 + 1) + "-" + (ch + 1);
+                str = "R" + (unit - LgDt.kMaxNumWiredUnit + 1) + "-" + (ch + 1);
             }
 
             return str;
