@@ -342,7 +342,7 @@ namespace CanEditor
             { 
                 // All 11 units are checked, but only units in Send mode with a non-zero output
                 // status block the send.
-                for (int i = 0; i < 11; i++)
+                for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
                 {
                     if ((GetConfP().GetCanUnitP(i).GetMode() == ConfigCanUnit.EMode.Send) && unitTabControl2.getOutputStatus(i) != 0)
                     {
@@ -502,7 +502,7 @@ namespace CanEditor
                     bool[] checkList = startForm.getCheckList();
                     // checkList must have at least 11 entries, one per unit. UpdateItems runs
                     // again at the end so the tabs reflect the flags set here.
-                    for (int t = 0; t < 11; t++)
+                    for (int t = 0; t < LgDt.kMaxNumUnitUsed; t++)
                     {
                         if (checkList[t])
                         {
