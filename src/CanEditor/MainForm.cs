@@ -581,7 +581,7 @@ namespace CanEditor
             // Values 0 to 2 pick that language directly. Anything else, such as -1, follows the OS
             // culture. "zh" covers every Chinese culture, and any unlisted language falls back to
             // English.
-            if ((lang >= 0) && (lang <= 2))
+            if ((lang >= (int)ConfigBase.ELanguage.Min) && (lang <= (int)ConfigBase.ELanguage.Max))
             {
                 StrLib.SetLanguage((ConfigBase.ELanguage)lang);
                 return;
