@@ -543,18 +543,18 @@ namespace CanEditor.Src.Connect
             {
                 string s;
                 UTF8Encoding utf8 = new UTF8Encoding();
-                bool isLR8450 = false;
-                // isLR8450 only records whether the :HEAD? reply contained "ON". It decides
+                bool isHeader = false;
+                // isHeader only records whether the :HEAD? reply contained "ON". It decides
                 // whether the reply prefixes are stripped below.
                 byte[] data = utf8.GetBytes(":HEAD?\r\n");
                 s = ExecSendReturnValue(data, data.Length);
                 if (s.Contains("ON"))
                 {
-                    isLR8450 = true;
+                    isHeader = true;
                 }
                 data = utf8.GetBytes("*idn?\r\n");
                 s = ExecSendReturnValue(data, data.Length);
-                if (isLR8450)
+                if (isHeader)
                 {
                     s = s.Replace("*IDN ", "");
                 }
@@ -569,7 +569,7 @@ namespace CanEditor.Src.Connect
                     //機器のタイトル取得
                     data = utf8.GetBytes(":comm:titl?\r\n");
                     s = ExecSendReturnValue(data, data.Length);
-                    if (isLR8450)
+                    if (isHeader)
                     {
                         s = s.Replace(":COMMENT:TITLE ", "");
                     }
@@ -588,7 +588,7 @@ namespace CanEditor.Src.Connect
                     //機器のタイトル取得
                     data = utf8.GetBytes(":comm:titl?\r\n");
                     s = ExecSendReturnValue(data, data.Length);
-                    if (isLR8450)
+                    if (isHeader)
                     {
                         s = s.Replace(":COMMENT:TITLE ", "");
                     }
