@@ -351,7 +351,7 @@ namespace CanEditor.Src.Connect
         /// </summary>
         private bool unitConfigCheck(bool isHeader)
         {
-            bool bSend = true;
+            bool bNoSendUnit = true;
             SByte[] unitConfig = new SByte[LgDt.kMaxNumUnitUsed];
             for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
             {
@@ -392,7 +392,7 @@ namespace CanEditor.Src.Connect
 
                 if (MainForm.GetConfP().GetCanUnitP(i).GetMode() == ConfigCanUnit.EMode.Send)
                 {
-                    bSend = false;
+                    bNoSendUnit = false;
                 }
             }
 
@@ -408,7 +408,7 @@ namespace CanEditor.Src.Connect
             {
                 if (Int32.TryParse(strAry[i].Replace("\r", ""), out val))
                 {
-                    if ((unitConfig[i] == 0x0b || unitConfig[i] == 0x0c || val == 0x0b || val == 0x0c || !bSend) && val != unitConfig[i])//CANユニットが少しでも存在していれば、信号発生のみでCANが書いてあれば対象
+                    if ((unitConfig[i] == 0x0b || unitConfig[i] == 0x0c || val == 0x0b || val == 0x0c || !bNoSendUnit) && val != unitConfig[i])//CANユニットが少しでも存在していれば、信号発生のみでCANが書いてあれば対象
                     {
                         Connects.setResult(false);
                         Connects.setErrKind(StrTblIDErr.ConfigMismatch);//設定コードが一致しない
