@@ -241,7 +241,7 @@ namespace CanEditor
 
         // データ送受信
         // isAct・・・true:送信 false:受信
-        private void ExecDataExchante(Boolean isAct)
+        private void ExecDataExchange(Boolean isAct)
         {
             if (g_Connect.ExecExchangeData(isAct, this) == false)
             {
@@ -310,7 +310,7 @@ namespace CanEditor
             // If nothing sets configPath during the exchange, readConfigFile returns at once on
             // the empty path.
             configPath = "";
-            ExecDataExchante(false);
+            ExecDataExchange(false);
             this.readConfigFile(configPath, true);
             UpdateItems();
             m_ClickCheck = true;
@@ -336,13 +336,13 @@ namespace CanEditor
                     m_ClickCheck = true;                    
                     return;
                 }
-                ExecDataExchante(true);
+                ExecDataExchange(true);
             }
             else
             { 
                 // All 11 units are checked, but only units in Send mode with a non-zero output
                 // status block the send.
-                for (int i = 0; i < 11; i++)
+                for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
                 {
                     if ((GetConfP().GetCanUnitP(i).GetMode() == ConfigCanUnit.EMode.Send) && unitTabControl2.getOutputStatus(i) != 0)
                     {
@@ -352,7 +352,7 @@ namespace CanEditor
                         return;
                     }
                 }
-                ExecDataExchante(true);
+                ExecDataExchange(true);
             }
             m_ClickCheck = true;
         }
@@ -482,7 +482,7 @@ namespace CanEditor
             {
                 case 0:     //情報取得(INIT)   
                     configPath = "";
-                    ExecDataExchante(false);
+                    ExecDataExchange(false);
                     this.readConfigFile(configPath, true);
                     break;
                 case 1:     //ファイルオープン
@@ -502,7 +502,7 @@ namespace CanEditor
                     bool[] checkList = startForm.getCheckList();
                     // checkList must have at least 11 entries, one per unit. UpdateItems runs
                     // again at the end so the tabs reflect the flags set here.
-                    for (int t = 0; t < 11; t++)
+                    for (int t = 0; t < LgDt.kMaxNumUnitUsed; t++)
                     {
                         if (checkList[t])
                         {
@@ -517,7 +517,7 @@ namespace CanEditor
         }
 
         // 設定内容読み込み処理
-        private void readConfigFile(String filePath, Boolean isRecieve)
+        private void readConfigFile(String filePath, Boolean isReceive)
         {
             // An empty path returns silently, with no warning.
             if (filePath.Equals(""))
@@ -531,7 +531,7 @@ namespace CanEditor
             if (loadConfig.IsLoadable(filePath))
             {
                 // オープンがあるかないかを調査
-                SelectLoadType selectLoadType = new SelectLoadType(filePath, isRecieve);   
+                SelectLoadType selectLoadType = new SelectLoadType(filePath, isReceive);   
 
                 // オープンするならオープン
                 if (selectLoadType.ShowDialog(this) != DialogResult.OK)
@@ -581,7 +581,7 @@ namespace CanEditor
             // Values 0 to 2 pick that language directly. Anything else, such as -1, follows the OS
             // culture. "zh" covers every Chinese culture, and any unlisted language falls back to
             // English.
-            if ((lang >= 0) && (lang <= 2))
+            if ((lang >= (int)ConfigBase.ELanguage.Min) && (lang <= (int)ConfigBase.ELanguage.Max))
             {
                 StrLib.SetLanguage((ConfigBase.ELanguage)lang);
                 return;
@@ -620,11 +620,11 @@ namespace CanEditor
             int left = -1;
             int width = -1;
             int height = -1;
-            int pdfExp = -1;
-            int reportType = -1;
+            int language = -1;
+            int loggerSeries = -1;
 
             LoadConfig.ExecLoadIni(ref status, ref top, ref left, ref width, ref height,
-                        ref pdfExp, ref reportType);
+                        ref language, ref loggerSeries);
 
 
             // Holding Shift at startup skips restoring the saved window position and size.

@@ -134,8 +134,8 @@ namespace CanEditor.Src.Connect
             // LF, l ends at the last bare LF. Example: "AB\r\n" gives l = 2.
             int k = data.Length - 1;
             int l = 0;
-            string str;
-            string limit;
+            string prefixLr8450;
+            string prefixLr8102;
             string[] idnName = new string[(int)EIdnQuery.Num];
             for (j = 0; j < k; j++)
             {
@@ -149,17 +149,17 @@ namespace CanEditor.Src.Connect
                     l = j + 1;
                 }
             }
-            str = ":IDN BRILAVEL,LR8450";
-            limit = ":IDN BRILAVEL,LR8102";
+            prefixLr8450 = ":IDN BRILAVEL,LR8450";
+            prefixLr8102 = ":IDN BRILAVEL,LR8102";
             // The line must be longer than the 20-character prefix. If no terminator is found, l
             // stays 0 and no row is added.
-            if (str.Length < l)
+            if (prefixLr8450.Length < l)
             {
                 byte[] tmpdata = new byte[l];
                 Array.Copy(data, tmpdata, l);
                 UTF8Encoding utf8 = new UTF8Encoding();
                 string val = utf8.GetString(tmpdata);
-                if (val.StartsWith(str) || val.StartsWith(limit))
+                if (val.StartsWith(prefixLr8450) || val.StartsWith(prefixLr8102))
                 {
                     // Each pass needs a comma in the remaining text, so the line must hold at
                     // least Num (8) commas. Otherwise IndexOf returns -1 and Substring throws
@@ -177,7 +177,7 @@ namespace CanEditor.Src.Connect
                     // constructor (Kind, Comment, Serial, Interface, Address, LanPort, UsbPort).
                     // The model goes into the Kind column.
                     tbl.Rows.Add(idnName[(int)EIdnQuery.Model], idnName[(int)EIdnQuery.Comment],
-                        idnName[(int)EIdnQuery.Serial], ifType == 0 ? "LAN" : "USB",
+                        idnName[(int)EIdnQuery.Serial], ifType == ConfigBase.EIfTypes.LAN ? "LAN" : "USB",
                         idnName[(int)EIdnQuery.IpAddr], port, usbPort);
                 }
             }
@@ -232,8 +232,8 @@ namespace CanEditor.Src.Connect
                             {
                                 DataExchange dataExc = new DataExchange();
                                 // After a successful receive, the connection is left open here. It
-                                // is closed only when RecieveSet fails.
-                                if (!dataExc.RecieveSet())
+                                // is closed only when ReceiveSet fails.
+                                if (!dataExc.ReceiveSet())
                                 {
                                     MainForm.g_Connect.ExecDisconnect();
                                     DataExchange.SetProgressMax();
@@ -543,18 +543,18 @@ namespace CanEditor.Src.Connect
             {
                 string s;
                 UTF8Encoding utf8 = new UTF8Encoding();
-                bool isLR8450 = false;
-                // isLR8450 only records whether the :HEAD? reply contained "ON". It decides
+                bool isHeader = false;
+                // isHeader only records whether the :HEAD? reply contained "ON". It decides
                 // whether the reply prefixes are stripped below.
                 byte[] data = utf8.GetBytes(":HEAD?\r\n");
                 s = ExecSendReturnValue(data, data.Length);
                 if (s.Contains("ON"))
                 {
-                    isLR8450 = true;
+                    isHeader = true;
                 }
                 data = utf8.GetBytes("*idn?\r\n");
                 s = ExecSendReturnValue(data, data.Length);
-                if (isLR8450)
+                if (isHeader)
                 {
                     s = s.Replace("*IDN ", "");
                 }
@@ -565,11 +565,11 @@ namespace CanEditor.Src.Connect
                     lr8450.SetName("LR8450");
                     // The third comma field is the serial. A reply with fewer than three fields
                     // throws IndexOutOfRangeException.
-                    lr8450.SetSerial(s.Split(',')[2]);
+                    lr8450.SetSerial(s.Split(',')[(int)EIdnQuery.Serial]);
                     //機器のタイトル取得
                     data = utf8.GetBytes(":comm:titl?\r\n");
                     s = ExecSendReturnValue(data, data.Length);
-                    if (isLR8450)
+                    if (isHeader)
                     {
                         s = s.Replace(":COMMENT:TITLE ", "");
                     }
@@ -584,11 +584,11 @@ namespace CanEditor.Src.Connect
                     //カンマ区切りの3番目のデータは機器シリアル
                     var lr8100 = MainForm.GetConfP().GetLr8100P();
                     lr8100.SetName("LR8102");
-                    lr8100.SetSerial(s.Split(',')[2]);
+                    lr8100.SetSerial(s.Split(',')[(int)EIdnQuery.Serial]);
                     //機器のタイトル取得
                     data = utf8.GetBytes(":comm:titl?\r\n");
                     s = ExecSendReturnValue(data, data.Length);
-                    if (isLR8450)
+                    if (isHeader)
                     {
                         s = s.Replace(":COMMENT:TITLE ", "");
                     }
@@ -663,15 +663,15 @@ namespace CanEditor.Src.Connect
             isSettingResult = settingResult;
         }
 
-        public void setIsRecieve()
+        public void setIsReceive()
         {
             switch (m_IfType)
             {
                 case ConfigBase.EIfTypes.LAN:
-                    m_Lan.setIsRecieve();
+                    m_Lan.setIsReceive();
                     break;
                 case ConfigBase.EIfTypes.USB:
-                    m_Usb.setIsRecieve();
+                    m_Usb.setIsReceive();
                     break;
                 default:
                     break;
@@ -679,19 +679,19 @@ namespace CanEditor.Src.Connect
 
         }
 
-        bool status;
+        bool lastIsExchange;
         long checkTime;
         private const int interval = 500;
         /// <summary>
         /// インターバル時間が過ぎているかを判断します。
         /// </summary>
-        bool IsOverInterval(bool b)
+        bool IsOverInterval(bool isExchange)
         {
             DateTimeOffset datetime = new DateTimeOffset(DateTime.Now);
             long currentTime = datetime.ToUnixTimeMilliseconds();
-            // The status flag holds the kind of the last job that passed. A job of the same kind
+            // lastIsExchange holds the kind of the last job that passed. A job of the same kind
             // passes at once and refreshes checkTime.
-            if (status == b)
+            if (lastIsExchange == isExchange)
             {
                 checkTime = currentTime;
                 return true;
@@ -701,10 +701,10 @@ namespace CanEditor.Src.Connect
                 Console.WriteLine(currentTime - checkTime);
                 // Switching kind needs more than 500 ms since the last pass. Example: a search
                 // passes at t=800, so an exchange is refused until t=1301.
-                if ((currentTime - checkTime) > (long)interval)
+                if ((currentTime - checkTime) > interval)
                 {
                     checkTime = currentTime;
-                    status = b;
+                    lastIsExchange = isExchange;
                     return true;
                 }
             }

@@ -75,11 +75,11 @@ namespace CanEditor.Src.Connect
                 return false;
             }
             //LR8450信号発生リリースソフトのバージョンチェック
-            if ((SByte)MainForm.GetConfP().GetBaseP().GetLoggerSeries() == 0)
+            if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8450s)
             {
-                Console.WriteLine(retVal[3]);
+                Console.WriteLine(retVal[(int)Connects.EIdnQuery.Version]);
                 float newVer;
-                if (float.TryParse(retVal[3].Remove(0, 1), out newVer))//先頭にVが入っているので除去して変換する
+                if (float.TryParse(retVal[(int)Connects.EIdnQuery.Version].Remove(0, 1), out newVer))//先頭にVが入っているので除去して変換する
                 {
                     if (newVer < 2)
                     {
@@ -97,7 +97,7 @@ namespace CanEditor.Src.Connect
         /// LR8450からの設定情報受信処理
         /// </summary>
         /// <returns></returns>
-        public bool RecieveSet()
+        public bool ReceiveSet()
         {
             //バージョンチェック
             if (!checkLoggerVer())
@@ -123,7 +123,7 @@ namespace CanEditor.Src.Connect
             //測定状況でパソコンのコンフィグデータをLR8450へ送信
             byte[] buf = new UTF8Encoding().GetBytes(":rem:req:set?\r\n");
             Connects.SetStatus(Connects.EStatus.DataRcving);
-            con.setIsRecieve();
+            con.setIsReceive();
             con.ExecSend(buf, buf.Length);
 
             return true;
@@ -155,7 +155,7 @@ namespace CanEditor.Src.Connect
             }
 
             //ユニットに合わせて無駄に波形データが保存されていないかチェック
-            if ((SByte)MainForm.GetConfP().GetBaseP().GetLoggerSeries() == 0)
+            if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8450s)
             {
                 if (!unitConfigCheck(isHeader))
                 {
@@ -226,7 +226,7 @@ namespace CanEditor.Src.Connect
             {
                 dn = setdata.Skip(current).Take(sendSize).ToArray();
                 con.ExecSend(dn, dn.Length);
-                DataExchange.s_Progress = (int)(((double)current / (double)fSize) * 100);
+                DataExchange.s_Progress = (int)(((double)current / fSize) * 100);
                 current += sendSize;
                 if (current == fSize)
                 {
@@ -253,7 +253,7 @@ namespace CanEditor.Src.Connect
                 return;
             }
 
-            if ((SByte)MainForm.GetConfP().GetBaseP().GetLoggerSeries() == 0)
+            if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8450s)
             {
                 //成功確認
                 Connects.setSettingResult(false);
@@ -310,8 +310,8 @@ namespace CanEditor.Src.Connect
         private bool unitConfigCheck_lr8100(bool isHeader)
         {
             //コンフィグからユニット構成を取得
-            SByte[] unitConfig = new SByte[10];
-            for (int i = 0; i < 10; i++)
+            SByte[] unitConfig = new SByte[LgDtLR8100.kMaxNumUnit];
+            for (int i = 0; i < LgDtLR8100.kMaxNumUnit; i++)
             {
                 var kind = MainForm.GetConfP().GetLr8100P().GetUnitP().GetKind(i);
                 unitConfig[i] = (SByte)kind;
@@ -325,7 +325,7 @@ namespace CanEditor.Src.Connect
             }
             var strAry = retStr.Split(',');
             Int32 val = 0;
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < LgDtLR8100.kMaxNumUnit; i++)
             {
                 if (Int32.TryParse(strAry[i], out val))
                 {
@@ -351,13 +351,13 @@ namespace CanEditor.Src.Connect
         /// </summary>
         private bool unitConfigCheck(bool isHeader)
         {
-            bool bSend = true;
-            SByte[] unitConfig = new SByte[11];
-            for (int i = 0; i < 11; i++)
+            bool bNoSendUnit = true;
+            SByte[] unitConfig = new SByte[LgDt.kMaxNumUnitUsed];
+            for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
             {
                 if (MainForm.GetConfP().GetCanUnitP(i).GetUseCan() == LgDt.OnOff.On)
                 {
-                    if (i < 4)
+                    if (i < LgDt.kMaxNumWiredUnit)
                     {
                         unitConfig[i] = 0x0b;
                     }
@@ -375,7 +375,7 @@ namespace CanEditor.Src.Connect
                     }
                     else if (kind == ConfigLoggerUnit.EKind.U8556 || kind == ConfigLoggerUnit.EKind.LR8536)
                     {
-                        if (i < 4)
+                        if (i < LgDt.kMaxNumWiredUnit)
                         {
                             unitConfig[i] = 0x0d;
                         }
@@ -392,7 +392,7 @@ namespace CanEditor.Src.Connect
 
                 if (MainForm.GetConfP().GetCanUnitP(i).GetMode() == ConfigCanUnit.EMode.Send)
                 {
-                    bSend = false;
+                    bNoSendUnit = false;
                 }
             }
 
@@ -404,11 +404,11 @@ namespace CanEditor.Src.Connect
             }
             var strAry = retStr.Split(',');
             int val = 0;
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
             {
                 if (Int32.TryParse(strAry[i].Replace("\r", ""), out val))
                 {
-                    if ((unitConfig[i] == 0x0b || unitConfig[i] == 0x0c || val == 0x0b || val == 0x0c || !bSend) && val != unitConfig[i])//CANユニットが少しでも存在していれば、信号発生のみでCANが書いてあれば対象
+                    if ((unitConfig[i] == 0x0b || unitConfig[i] == 0x0c || val == 0x0b || val == 0x0c || !bNoSendUnit) && val != unitConfig[i])//CANユニットが少しでも存在していれば、信号発生のみでCANが書いてあれば対象
                     {
                         Connects.setResult(false);
                         Connects.setErrKind(StrTblIDErr.ConfigMismatch);//設定コードが一致しない
@@ -526,12 +526,12 @@ namespace CanEditor.Src.Connect
                 {
                     reStr = reStr.Replace(":CSTATUS ", "");     //応答の':CSTATUS'を先頭から省く
                 }
-                if (!UInt32.TryParse(reStr, out iCStatus) || (iCStatus & 0x00000001) != 0)  //busyフラグが立っていればコンフィグ設定中
+                if (!UInt32.TryParse(reStr, out iCStatus) || (iCStatus & (uint)StatusFlag.BUSY) != 0)  //busyフラグが立っていればコンフィグ設定中
                 {
                     continue;
                 }
 
-                if ((iCStatus & 0x00000002) != 0)//reqorderフラグが立っていれば条件最適化中
+                if ((iCStatus & (uint)StatusFlag.REC_OPT) != 0)//reqorderフラグが立っていれば条件最適化中
                 {
                     Connects.setResult(false);
                     Connects.setErrKind(StrTblIDErr.RequiresOptimization);//optimization
@@ -551,7 +551,7 @@ namespace CanEditor.Src.Connect
                 }
                 if (UInt32.TryParse(reStr, out iCStatus))
                 {
-                    if ((iCStatus & 0x00000002) != 0)//reqorderフラグが立っていれば条件最適化中
+                    if ((iCStatus & (uint)StatusFlag.REC_OPT) != 0)//reqorderフラグが立っていれば条件最適化中
                     {
                         Connects.setResult(false);
                         Connects.setErrKind(StrTblIDErr.RequiresOptimization);//optimization

@@ -21,10 +21,10 @@ namespace CanEditor.Src.Connect
         private byte[] m_RcvBuffer { get; }            //受信バッファ
 
         //設定送信管理
-        private Boolean isRecieveFile = false;
+        private Boolean isReceiveFile = false;
         int statusCount = 0;
         byte[] setFile= { };
-        int curernt = 0;
+        int current = 0;
         int fileSize = 0;
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace CanEditor.Src.Connect
         /// <summary>
         /// 戻り値用バッファ取得
         /// </summary>
-        public Byte[] GerRcvBuff()
+        public Byte[] GetRcvBuff()
         {
             return m_RcvBuffer;
         }
@@ -48,7 +48,7 @@ namespace CanEditor.Src.Connect
         /// </summary>
         public string GetRcvLine()
         {
-            string buf = Encoding.GetEncoding("shift-jis").GetString(GerRcvBuff());
+            string buf = Encoding.GetEncoding("shift-jis").GetString(GetRcvBuff());
             if (buf.Contains("\n"))//dcolon
             {
                 string buf2 = buf.Split('\n')[0];
@@ -83,15 +83,15 @@ namespace CanEditor.Src.Connect
             //データがあるか確認
             if (size > 0)
             {
-                if (isRecieveFile)
+                if (isReceiveFile)
                 {
-                    RecieveSetFile(size);
+                    ReceiveSetFile(size);
 
-                    if (!isRecieveFile && curernt == fileSize)
+                    if (!isReceiveFile && current == fileSize)
                     {
                         //CESファイルが一時フォルダに作成されるので、それを本体にロードさせる
                         LoadConfig conf = new LoadConfig();
-                        MainForm.configPath = (string)conf.getConfigPath(setFile);
+                        MainForm.configPath = conf.getConfigPath(setFile);
                         Connects.SetStatus(Connects.EStatus.Idle);//切断
                         MainForm.g_Connect.ExecDisconnect();
                         Connects.setResult(true);
@@ -268,7 +268,7 @@ namespace CanEditor.Src.Connect
         /// 設定ファイル受信
         /// 4byte以上取得時はファイルのサイズが分かるので設定ファイル保存
         /// </summary>
-        private bool RecieveSetFile(int byteSize)
+        private bool ReceiveSetFile(int byteSize)
         {
             switch (statusCount)
             {
@@ -295,21 +295,21 @@ namespace CanEditor.Src.Connect
                             if (byteSize > splitText[0].Length + 2)
                             {
                                 int dataLen = byteSize - (splitText[0].Length + 2);
-                                bool hasEtx = dataLen > fileSize - curernt && m_RcvBuffer[byteSize - 1].Equals(new byte[] { 0x03 }[0]);//etx
+                                bool hasEtx = dataLen > fileSize - current && m_RcvBuffer[byteSize - 1].Equals(new byte[] { 0x03 }[0]);//etx
                                 if (hasEtx)
                                 {
                                     dataLen--;
                                 }
-                                if (dataLen > fileSize - curernt)
+                                if (dataLen > fileSize - current)
                                 {
                                     return false;
                                 }
-                                Array.Copy(m_RcvBuffer, splitText[0].Length + 2, setFile, curernt, dataLen);
-                                curernt += dataLen;
-                                DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                                Array.Copy(m_RcvBuffer, splitText[0].Length + 2, setFile, current, dataLen);
+                                current += dataLen;
+                                DataExchange.SetProgress((int)((double)current / fileSize * 100));
                                 if (hasEtx)
                                 {
-                                    isRecieveFile = false;
+                                    isReceiveFile = false;
                                 }
                             }
                             statusCount = 2;
@@ -326,39 +326,39 @@ namespace CanEditor.Src.Connect
                     {
                         if (byteSize > 1)
                         {
-                            if (byteSize - 1 > fileSize - curernt)
+                            if (byteSize - 1 > fileSize - current)
                             {
                                 return false;
                             }
-                            Array.Copy(m_RcvBuffer, 1, setFile, curernt, byteSize - 1);
-                            curernt += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                            Array.Copy(m_RcvBuffer, 1, setFile, current, byteSize - 1);
+                            current += byteSize - 1;
+                            DataExchange.SetProgress((int)((double)current / fileSize * 100));
                         }
                         statusCount++;
                         return true;
                     }
                     return false;
                 case 2:
-                    if (curernt + byteSize > fileSize)//最後のバイト数
+                    if (current + byteSize > fileSize)//最後のバイト数
                     {
                         if (m_RcvBuffer[byteSize - 1].Equals(new byte[] { 0x03 }[0]))//etx
                         {
-                            if (byteSize - 1 > fileSize - curernt)
+                            if (byteSize - 1 > fileSize - current)
                             {
                                 return false;
                             }
-                            Array.Copy(m_RcvBuffer, 0, setFile, curernt, byteSize - 1);
-                            curernt += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
-                            isRecieveFile = false;
+                            Array.Copy(m_RcvBuffer, 0, setFile, current, byteSize - 1);
+                            current += byteSize - 1;
+                            DataExchange.SetProgress((int)((double)current / fileSize * 100));
+                            isReceiveFile = false;
                             return true;
                         }
                     }
                     else
                     {
-                        Array.Copy(m_RcvBuffer, 0, setFile, curernt, byteSize);
-                        curernt += byteSize;
-                        DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                        Array.Copy(m_RcvBuffer, 0, setFile, current, byteSize);
+                        current += byteSize;
+                        DataExchange.SetProgress((int)((double)current / fileSize * 100));
                         return true;
                     }
                     return false;
@@ -367,11 +367,11 @@ namespace CanEditor.Src.Connect
             }
         }
 
-        public void setIsRecieve()
+        public void setIsReceive()
         {
-            isRecieveFile = true;
+            isReceiveFile = true;
             statusCount = 0;
-            curernt = 0;
+            current = 0;
         }
     }
 }

@@ -26,10 +26,10 @@ namespace CanEditor.Src.Connect
         private Int32 m_RcvSum;
         private Int32 m_RcvRemaining;
         //設定送信管理
-        private Boolean isRecieveFile = false;
+        private Boolean isReceiveFile = false;
         int statusCount = 0;
         byte[] setFile = { };
-        int curernt = 0;
+        int current = 0;
         int fileSize = 0;
 
         /// <summary>
@@ -61,15 +61,15 @@ namespace CanEditor.Src.Connect
 
             if (ret > 0)
             {
-                if (isRecieveFile)
+                if (isReceiveFile)
                 {
-                    RecieveSetFile(readBuff, ret);
+                    ReceiveSetFile(readBuff, ret);
 
-                    if (!isRecieveFile && curernt == fileSize)
+                    if (!isReceiveFile && current == fileSize)
                     {
                         //CESファイルが一時フォルダに作成されるので、それを本体にロードさせる
                         LoadConfig conf = new LoadConfig();
-                        MainForm.configPath = (string)conf.getConfigPath(setFile);
+                        MainForm.configPath = conf.getConfigPath(setFile);
                         Connects.SetStatus(Connects.EStatus.Idle);//切断
                         MainForm.g_Connect.ExecDisconnect();
                         Connects.setResult(true);
@@ -90,7 +90,7 @@ namespace CanEditor.Src.Connect
                     else if (total >= 5 && (m_RcvBuffer[0] == 0x02) && (m_RcvBuffer[1] == 0x01) && (m_RcvBuffer[2] == 0x55))
                     {
                         //受信サイズを計算
-                        Int32 sum = (Int32)(((m_RcvBuffer[3] << 8) & 0xFF00) | (m_RcvBuffer[4] & 0x00FF));
+                        Int32 sum = ((m_RcvBuffer[3] << 8) & 0xFF00) | (m_RcvBuffer[4] & 0x00FF);
                         m_RcvRemaining = sum - (total - 5); //只，第一回目の受信にはheaderが含まれるので, 5byte分をマイナスする
                     }
                     else if (m_RcvSum > 0)
@@ -154,8 +154,7 @@ namespace CanEditor.Src.Connect
         private bool Connect(ushort port)
         {
             bool retVal;
-            ushort uPort = port;
-            string portNo = "COM" + uPort.ToString();
+            string portNo = "COM" + port.ToString();
             m_port.PortName = portNo;
             m_port.BaudRate = 256000;
             m_port.Parity = Parity.None;
@@ -346,7 +345,7 @@ namespace CanEditor.Src.Connect
         /// 設定ファイル受信
         /// 4byte以上取得時はファイルのサイズが分かるので設定ファイル保存
         /// </summary>
-        private bool RecieveSetFile(byte[] message,int byteSize)
+        private bool ReceiveSetFile(byte[] message,int byteSize)
         {
             switch (statusCount)
             {
@@ -374,21 +373,21 @@ namespace CanEditor.Src.Connect
                             if (byteSize > splitText[0].Length + 2)
                             {
                                 int dataLen = byteSize - (splitText[0].Length + 2);
-                                bool hasEtx = dataLen > fileSize - curernt && message[byteSize - 1] == 0x03;//etx
+                                bool hasEtx = dataLen > fileSize - current && message[byteSize - 1] == 0x03;//etx
                                 if (hasEtx)
                                 {
                                     dataLen--;
                                 }
-                                if (dataLen > fileSize - curernt)
+                                if (dataLen > fileSize - current)
                                 {
                                     return false;
                                 }
-                                Array.Copy(message, splitText[0].Length + 2, setFile, curernt, dataLen);
-                                curernt += dataLen;
-                                DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                                Array.Copy(message, splitText[0].Length + 2, setFile, current, dataLen);
+                                current += dataLen;
+                                DataExchange.SetProgress((int)((double)current / fileSize * 100));
                                 if (hasEtx)
                                 {
-                                    isRecieveFile = false;
+                                    isReceiveFile = false;
                                     return true;
                                 }
                             }
@@ -406,38 +405,38 @@ namespace CanEditor.Src.Connect
                     {
                         if(byteSize > 1)
                         {
-                            if (byteSize - 1 > fileSize - curernt)
+                            if (byteSize - 1 > fileSize - current)
                             {
                                 return false;
                             }
-                            Array.Copy(message, 1, setFile, curernt, byteSize - 1);
-                            curernt += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                            Array.Copy(message, 1, setFile, current, byteSize - 1);
+                            current += byteSize - 1;
+                            DataExchange.SetProgress((int)((double)current / fileSize * 100));
                         }
                         statusCount++;
                         return true;
                     }
                     return false;
                 case 2:
-                    if(curernt + byteSize > fileSize)//最後のバイト数
+                    if(current + byteSize > fileSize)//最後のバイト数
                     {
                         if (message[byteSize-1] .Equals( new byte[] { 0x03 }[0]))//etx
                         {
-                            if (byteSize - 1 > fileSize - curernt)
+                            if (byteSize - 1 > fileSize - current)
                             {
                                 return false;
                             }
-                            Array.Copy(message, 0, setFile, curernt, byteSize - 1);
-                            curernt += byteSize - 1;
-                            DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
-                            isRecieveFile = false;
+                            Array.Copy(message, 0, setFile, current, byteSize - 1);
+                            current += byteSize - 1;
+                            DataExchange.SetProgress((int)((double)current / fileSize * 100));
+                            isReceiveFile = false;
                             return true;
                         }
                     }else
                     {
-                        Array.Copy(message, 0, setFile, curernt, byteSize);
-                        curernt += byteSize;
-                        DataExchange.SetProgress((int)((double)curernt / (double)fileSize * 100));
+                        Array.Copy(message, 0, setFile, current, byteSize);
+                        current += byteSize;
+                        DataExchange.SetProgress((int)((double)current / fileSize * 100));
                         return true;
                     }
                     return false;
@@ -446,11 +445,11 @@ namespace CanEditor.Src.Connect
             }
         }
 
-        public void setIsRecieve()
+        public void setIsReceive()
         {
-            isRecieveFile = true;
+            isReceiveFile = true;
             statusCount = 0;
-            curernt = 0;
+            current = 0;
         }
     }
 }

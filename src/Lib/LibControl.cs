@@ -14,7 +14,7 @@ namespace CanEditor.Src.Lib
     {
         private const string kIdFooter = "h";
 
-        public static Color GetAlartColor()
+        public static Color GetAlertColor()
         {
             return Color.FromArgb(238, 136, 136);
         }
@@ -33,7 +33,7 @@ namespace CanEditor.Src.Lib
             }
             else
             {
-                txtBox.BackColor = GetAlartColor();
+                txtBox.BackColor = GetAlertColor();
                 return false;
             }
         }
@@ -51,7 +51,7 @@ namespace CanEditor.Src.Lib
             }
             else
             {
-                txtBox.BackColor = GetAlartColor();
+                txtBox.BackColor = GetAlertColor();
                 return false;
             }
         }
@@ -65,7 +65,7 @@ namespace CanEditor.Src.Lib
             }
             else
             {
-                label.BackColor = GetAlartColor();
+                label.BackColor = GetAlertColor();
                 return false;
             }
         }
@@ -217,13 +217,13 @@ namespace CanEditor.Src.Lib
         {
             var str = "";
             // 0-3 is Primary 4-7 is Recieve
-            if (unit < 4)
+            if (unit < LgDt.kMaxNumWiredUnit)
             {
                 str = "U" + (unit +1) + "-" + (ch + 1);
             }
             else
             {
-                str = "R" + (unit - 4 + 1) + "-" + (ch + 1);
+                str = "R" + (unit - LgDt.kMaxNumWiredUnit + 1) + "-" + (ch + 1);
             }
 
             return str;
@@ -262,8 +262,7 @@ namespace CanEditor.Src.Lib
         public static string GetHexFooter(uint id)
         {
             // Upper-case hex with no padding. For example, 419 gives "1A3h".
-            var footerStr = id.ToString("X") + kIdFooter;
-            return footerStr;
+            return id.ToString("X") + kIdFooter;
         }
 
 
@@ -291,7 +290,7 @@ namespace CanEditor.Src.Lib
         /// adds the byte's base position. For example, with kBitSize 8 and sttBit 10, the offset is
         /// 2 and remain is 6, so bytePos is 8 + 6 = 14 and dataLen may be at most 14.
         /// </summary>
-        private static bool CheckBitPosBit(int dataLen, int sttBit)
+        private static bool CheckBitPosBig(int dataLen, int sttBit)
         {
             var ok = false;
             var bitOfs = sttBit % ConfigBase.kBitSize;
@@ -313,7 +312,7 @@ namespace CanEditor.Src.Lib
             }
             else
             {
-                ok = CheckBitPosBit(dataLen, sttBit);
+                ok = CheckBitPosBig(dataLen, sttBit);
             }
             return ok;
         }
