@@ -59,7 +59,7 @@ namespace CanEditor.Src.Config
 		{
 			// The language is read from the global config before the reset, so a full reset keeps
 			// the language the user chose and does not fall back to English.
-			FileIo.DelateDefault();
+			FileIo.DeleteDefault();
 			m_Base.ConfigReset(MainForm.GetConfP().GetBaseP().GetLanguage());
 			m_Lr8450.ConfigReset(true);
 			m_Lr8100.ConfigReset(true);
@@ -79,7 +79,7 @@ namespace CanEditor.Src.Config
 		{
 			// Unlike the full reset, this leaves ConfigBase untouched, so language, connection,
 			// display and filter options survive.
-			FileIo.DelateDefault();
+			FileIo.DeleteDefault();
 			m_Lr8450.ConfigReset(false);
 			m_Lr8100.ConfigReset(false);
 			m_CanUnitLR8100.ConfigReset();

@@ -67,7 +67,7 @@ namespace CanEditor.Src.File
         /// <summary>
         /// 前回終了時の設定ファイルを削除する
         /// </summary>
-        public static void DelateDefault()
+        public static void DeleteDefault()
         {
             string path = GetDefaultCesFullPath(true);
             if (System.IO.File.Exists(path))

@@ -126,7 +126,7 @@ namespace CanEditor.Tests
             }
             finally
             {
-                FileIo.DelateDefault();
+                FileIo.DeleteDefault();
             }
         }
 
