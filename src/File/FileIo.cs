@@ -54,7 +54,7 @@ namespace CanEditor.Src.File
             return Path.Combine(GetFolder(), isAll ? kDefaultCesAllFile : kDefaultCesFile);
         }
 
-        public static string GetDefaultDbcFIleFullPath()
+        public static string GetDefaultDbcFileFullPath()
         {
             return Path.Combine(GetFolder(), kDefaultDbcFile);
         }

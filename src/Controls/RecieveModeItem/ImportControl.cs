@@ -1115,7 +1115,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
 
             //Shift-JISのファイルを作成
-            string dbcPath_Shift_Jis = FileIo.GetDefaultDbcFIleFullPath();
+            string dbcPath_Shift_Jis = FileIo.GetDefaultDbcFileFullPath();
             // The converter reads this Shift_JIS copy, never the file the user picked.
             CheckDBCFileCode(openFileDialog1.FileName, dbcPath_Shift_Jis);
             
