@@ -254,7 +254,7 @@ namespace CanEditor.Src.File
         /// Resets all state first, so a failed earlier check leaves nothing behind. Any error bit
         /// set along the way makes the result false, even when sections were found.
         /// </summary>
-        public bool IsLoadable(string fullPath, bool isSaveSeries = false)
+        public bool IsLoadable(string fullPath, bool isSameSeries = false)
         {
             bool ok = false;
 
@@ -268,7 +268,7 @@ namespace CanEditor.Src.File
                 }
                 else
                 {
-                    if (CheckFileHeader(fullPath, isSaveSeries) &&
+                    if (CheckFileHeader(fullPath, isSameSeries) &&
                         CheckFileData())
                     {
                         ok = true;
@@ -312,7 +312,7 @@ namespace CanEditor.Src.File
         }
 
 
-        private bool CheckFileHeader(string fullPath, bool isSaveSeries = false)
+        private bool CheckFileHeader(string fullPath, bool isSameSeries = false)
         {
             var ok = false;
 
@@ -326,7 +326,7 @@ namespace CanEditor.Src.File
                 m_FileType = cesR == 0 ?
                     EFileType.Ces : EFileType.Unknown;
 
-                if (CheckFiles(fullPath, isSaveSeries))
+                if (CheckFiles(fullPath, isSameSeries))
                 {
                     ok = true;
                 }
