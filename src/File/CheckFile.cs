@@ -448,8 +448,8 @@ namespace CanEditor.Src.File
             // before the check fails.
             if (isSameSeries && kCommonHeadSize < m_FileData.Length)
             {
-                var fileData = GetLoggerSInData();
-                if (fileData != MainForm.GetConfP().GetBaseP().GetLoggerSeries())
+                var fileSeries = GetLoggerSInData();
+                if (fileSeries != MainForm.GetConfP().GetBaseP().GetLoggerSeries())
                 {
                     System.IO.File.Delete(fullPath);
                     return false;
@@ -488,8 +488,8 @@ namespace CanEditor.Src.File
 
         private void SetLoggerS()
         {
-            var loggerEd = GetLoggerSInData();
-            MainForm.GetConfP().GetBaseP().SetLoggerSeries(loggerEd);
+            var series = GetLoggerSInData();
+            MainForm.GetConfP().GetBaseP().SetLoggerSeries(series);
         }
 
         /// <summary>
