@@ -70,8 +70,8 @@ namespace CanEditor.Src.File
             m_ErrBit = 0;
             m_FileType = EFileType.Unknown;
             m_ExistUnitKind = false;
-            // 12 must match the array sizes set in the constructor.
-            for(var id= 0; id < 12; id++)
+            // kMaxNumUnit must match the array sizes set in the constructor.
+            for(var id= 0; id < kMaxNumUnit; id++)
             {
                 m_UseCan[id] = OnOff.Off;
                 m_UnitKind[id] = EKind.Unknown;
@@ -80,8 +80,8 @@ namespace CanEditor.Src.File
         }
         public CheckFile()
         {
-            m_UseCan = new OnOff[12];
-            m_UnitKind = new EKind[12];
+            m_UseCan = new OnOff[kMaxNumUnit];
+            m_UnitKind = new EKind[kMaxNumUnit];
             InitCheckFile();
         }
 
