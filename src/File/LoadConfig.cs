@@ -143,7 +143,7 @@ namespace CanEditor.Src.File
             }
             for (var id = 0; id < unitNum && isSend; id++)
             {
-                if ((sbyte)m_CheckFile.GetUnitKind(id) != (sbyte)unit.GetKind(id))
+                if (m_CheckFile.GetUnitKind(id) != unit.GetKind(id))
                 {
                     return false;
                 }
