@@ -90,11 +90,10 @@ namespace CanEditor.Src.File {
 
         private unsafe void LoadCanMain(ref byte[] fileData, bool existApp, LoadConfig.ELoadItem loadItem = LoadConfig.ELoadItem.All) {
             if ((loadItem & LoadConfig.ELoadItem.CanMain) != 0) {
-                byte[] format = fileData;
                 // The size is the maximum of the LR8450 and LR8100 struct sizes, because the
                 // series is only chosen after the buffer is filled.
                 int structSize = Math.Max(Marshal.SizeOf(typeof(FormCanMain)), Marshal.SizeOf(typeof(DataForm.CanMainLR8100.FormCanMain)));
-                IntPtr buff = AllocSectionBuffer(format, structSize);
+                IntPtr buff = AllocSectionBuffer(fileData, structSize);
                 if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
                     FileToDtLR8100 file2DtLR8100 = new FileToDtLR8100();
                     // The buffer is cast to the LR8450 FormCanMain pointer type even on this path,
@@ -114,9 +113,8 @@ namespace CanEditor.Src.File {
         /// loadItem is passed on to the converter instead.
         /// </summary>
         private unsafe void LoadCanApp(ref byte[] fileData, LoadConfig.ELoadItem loadItem = LoadConfig.ELoadItem.All) {
-            byte[] format = fileData;
             int structSize = Math.Max(DtToCes.GetCanAppOfs(false)[5], DtToCes.GetCanAppOfs(true)[5]);
-            IntPtr buff = AllocSectionBuffer(format, structSize);
+            IntPtr buff = AllocSectionBuffer(fileData, structSize);
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
                 FileToDtLR8100 file2DtLR8100 = new FileToDtLR8100();
                 file2DtLR8100.ConvCanAppData((FormCanApp*)buff, loadItem);
@@ -130,9 +128,8 @@ namespace CanEditor.Src.File {
 
         private unsafe void LoadDtMain(ref byte[] fileData, LoadConfig.ELoadItem loadItem = LoadConfig.ELoadItem.All) {
             if ((loadItem & LoadConfig.ELoadItem.DtMain) != 0) {
-                byte[] format = fileData;
                 int structSize = Math.Max(Marshal.SizeOf(typeof(FormDtMain)), Marshal.SizeOf(typeof(DataForm.DtMainLR8100.FormDtMain)));
-                IntPtr buff = AllocSectionBuffer(format, structSize);
+                IntPtr buff = AllocSectionBuffer(fileData, structSize);
                 // DtMain always goes through the LR8450 converter, whatever the logger series.
                 FileToDt file2Dt = new FileToDt();
                 file2Dt.ConvDtMainData((FormDtMain*)buff);
