@@ -121,7 +121,6 @@ namespace CanEditor.Src.File.ConvertFile
         private unsafe int IsExistCanData(int unit, bool isAll, byte* pUnit)
         {
             int exist = -1;
-            byte* pTmpUnit = pUnit;
             int unitSize = Marshal.SizeOf(typeof(FormCanMain.CanUnitOne));
             if (isAll)
             {
@@ -141,7 +140,7 @@ namespace CanEditor.Src.File.ConvertFile
                 {
                     for (int i = 0; i < 4; i++)
                     {
-                        FormCanMain.CanUnitOne* pCanUnit = (FormCanMain.CanUnitOne*)(pTmpUnit + i * unitSize);
+                        FormCanMain.CanUnitOne* pCanUnit = (FormCanMain.CanUnitOne*)(pUnit + i * unitSize);
                         if (unit + 1 == pCanUnit->m_registerUnitNo)
                         {
                             exist = i;
@@ -173,8 +172,7 @@ namespace CanEditor.Src.File.ConvertFile
                 if (ret != -1)
                 {
                     // CANユニットの情報
-                    byte* pTmpUnit = pUnit;
-                    ConvCanUnit(u, ret, (FormCanMain.CanUnitOne*)(pTmpUnit + ret * unitSize));
+                    ConvCanUnit(u, ret, (FormCanMain.CanUnitOne*)(pUnit + ret * unitSize));
                     // CAN UERフレーム
                     ConvCanUserFrame(u, ret, (FormCanMain.CanUserFrame*)pUserFrame);
                     // CAN MAIN区間
