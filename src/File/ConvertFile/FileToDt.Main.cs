@@ -142,7 +142,7 @@ namespace CanEditor.Src.File.ConvertFile
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() != ConfigBase.ELoggerSeries.LR8100s)
             {
                 ConfigLoggerUnit lgUnit = MainForm.GetConfP().GetLr8450P().GetUnitP();
-                lgUnit.SetUpdateRate(unitNo, (ConfigLoggerUnit.EUpdateRate)(sbyte)pUnit->m_updateRate);
+                lgUnit.SetUpdateRate(unitNo, (ConfigLoggerUnit.EUpdateRate)pUnit->m_updateRate);
                 lgUnit.SetIdentifier(unitNo, GetStr16(pUnit->m_identifier, LgDt.kMaxStrIdentifierPNull));
             }
         }
@@ -231,7 +231,7 @@ namespace CanEditor.Src.File.ConvertFile
             for (int u = 0; u < unitNum; u++)
             {
                 lgUnit.SetKind(u, (ConfigLoggerUnit.EKind)pUnit[u].m_kind);
-                lgUnit.SetUpdateRate(u, (ConfigLoggerUnit.EUpdateRate)(sbyte)pUnit[u].m_updateRate);
+                lgUnit.SetUpdateRate(u, (ConfigLoggerUnit.EUpdateRate)pUnit[u].m_updateRate);
                 lgUnit.SetIdentifier(u, GetStr16(pUnit[u].m_identifier, LgDt.kMaxStrIdentifierPNull));
             }
         }

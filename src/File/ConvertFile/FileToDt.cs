@@ -22,12 +22,12 @@ namespace CanEditor.Src.File.ConvertFile
         private unsafe void ConvPort(int portNo, ref ConfigCanUnit canUnit, FormCanMain.CanPort* pPort)
         {
             ConfigCanUnitPort canPort = canUnit.GetPort();
-            Constants.ECanPort port = (Constants.ECanPort)(Int16)portNo;
-            canPort.SetInterface(port, (ConfigCanUnitPort.EInterface)(SByte)pPort->m_interface);
+            Constants.ECanPort port = (Constants.ECanPort)portNo;
+            canPort.SetInterface(port, (ConfigCanUnitPort.EInterface)pPort->m_interface);
             // Any nonzero terminator byte counts as on, but ACK response is on only when the byte
             // is exactly 1.
             canPort.SetTerminator(port, (pPort->m_terminator != 0));
-            canPort.SetRetry(port, (ConfigCanUnitPort.ERetry)(SByte)pPort->m_sendRetry);
+            canPort.SetRetry(port, (ConfigCanUnitPort.ERetry)pPort->m_sendRetry);
             canPort.SetAckRes(port, (pPort->m_ack == 1));
             canPort.SetBitrate(port, (ConfigCanUnitPort.EBitrate)pPort->m_CanIF.m_baudRate);
             canPort.SetSampPoint(port, pPort->m_CanIF.m_samplingPoint);
@@ -43,7 +43,7 @@ namespace CanEditor.Src.File.ConvertFile
 
         private unsafe void ConvDispChannel(ref CanUnitInput cIn, int unitNo, int ch, FormCanMain.CanChDisplay* pCanDisp)
         {
-            cIn.SetInputType(ch, (CanUnitInput.EInputType)(SByte)pCanDisp->m_setting);
+            cIn.SetInputType(ch, (CanUnitInput.EInputType)pCanDisp->m_setting);
             cIn.SetDigit(ch, pCanDisp->m_numDigits);
             // The same m_setting byte feeds both the input type and the display format.
             cIn.SetDispFormat(ch, (ConfigBase.DispFormat)pCanDisp->m_setting);

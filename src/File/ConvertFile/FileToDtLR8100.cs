@@ -23,10 +23,10 @@ namespace CanEditor.Src.File.ConvertFile
         private unsafe void ConvPort(int portNo, ref ConfigCanUnit canUnit, FormCanMain.CanPort* pPort)
         {
             ConfigCanUnitPort canPort = canUnit.GetPort();
-            Constants.ECanPort port = (Constants.ECanPort)(Int16)portNo;
-            canPort.SetInterface(port, (ConfigCanUnitPort.EInterface)(SByte)pPort->m_interface);
+            Constants.ECanPort port = (Constants.ECanPort)portNo;
+            canPort.SetInterface(port, (ConfigCanUnitPort.EInterface)pPort->m_interface);
             canPort.SetTerminator(port, (pPort->m_terminator != 0));
-            canPort.SetRetry(port, (ConfigCanUnitPort.ERetry)(SByte)pPort->m_sendRetry);
+            canPort.SetRetry(port, (ConfigCanUnitPort.ERetry)pPort->m_sendRetry);
             canPort.SetAckRes(port, (pPort->m_ack == 1));
             canPort.SetBitrate(port, (ConfigCanUnitPort.EBitrate)pPort->m_CanIF.m_baudRate);
             canPort.SetSampPoint(port, pPort->m_CanIF.m_samplingPoint);
@@ -42,7 +42,7 @@ namespace CanEditor.Src.File.ConvertFile
 
         private unsafe void ConvDispChannel(ref CanUnitInput cIn, int unitNo, int ch, FormCanMain.CanChDisplay* pCanDisp)
         {
-            cIn.SetInputType(ch, (CanUnitInput.EInputType)(SByte)pCanDisp->m_setting);
+            cIn.SetInputType(ch, (CanUnitInput.EInputType)pCanDisp->m_setting);
             cIn.SetDigit(ch, pCanDisp->m_numDigits);
             cIn.SetDispFormat(ch, (ConfigBase.DispFormat)pCanDisp->m_setting);
             cIn.SetDispMax(ch, pCanDisp->m_upperLimit);
@@ -242,12 +242,12 @@ namespace CanEditor.Src.File.ConvertFile
         {
             ConfigLoggerUnit lgUnitP = MainForm.GetConfP().GetLr8100P().GetUnitP();
 
-            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.U, (ConfigLoggerUnit.EHarmCh)(SByte)pUnit->m_dtModule.m_uHarmCh);
-            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.U, (ConfigLoggerUnit.EHarmType)(SByte)pUnit->m_dtModule.m_uHarmType);
-            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.I, (ConfigLoggerUnit.EHarmCh)(SByte)pUnit->m_dtModule.m_iHarmCh);
-            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.I, (ConfigLoggerUnit.EHarmType)(SByte)pUnit->m_dtModule.m_iHarmType);
-            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.P, (ConfigLoggerUnit.EHarmCh)(SByte)pUnit->m_dtModule.m_pHarmCh);
-            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.P, (ConfigLoggerUnit.EHarmType)(SByte)pUnit->m_dtModule.m_pHarmType);
+            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.U, (ConfigLoggerUnit.EHarmCh)pUnit->m_dtModule.m_uHarmCh);
+            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.U, (ConfigLoggerUnit.EHarmType)pUnit->m_dtModule.m_uHarmType);
+            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.I, (ConfigLoggerUnit.EHarmCh)pUnit->m_dtModule.m_iHarmCh);
+            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.I, (ConfigLoggerUnit.EHarmType)pUnit->m_dtModule.m_iHarmType);
+            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.P, (ConfigLoggerUnit.EHarmCh)pUnit->m_dtModule.m_pHarmCh);
+            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.P, (ConfigLoggerUnit.EHarmType)pUnit->m_dtModule.m_pHarmType);
         }
 
         /// <summary>
