@@ -781,7 +781,7 @@ BA_ ""BusType"" ""CAN FD"";
             int ofs = 0;
 
             LgDtLR8100.ModuleTypeIndex unit = (LgDtLR8100.ModuleTypeIndex)msg.GetSrc(port, no);
-            switch ((LgDtLR8100.ModuleTypeIndex)unit) {
+            switch (unit) {
             case LgDtLR8100.ModuleTypeIndex.Pulse:
                 if(2 == MainForm.GetConfP().GetLr8100P().GetPlsChP().GetMode(0)) {
                     // Logic mode is 2. A logic message is 1 bit narrower at the top, and a pulse
