@@ -552,7 +552,7 @@ BA_ ""BusType"" ""CAN FD"";
 
         private int CountChOffsetStrgLR8100(ref ConfigCanUnitOutput conf, ref ConfigCanUnitOutMsg msg, int no, Constants.ECanPort port)
         {
-            int ofset = 0;
+            int offset = 0;
 
             int src = msg.GetSrc(port, no);
             // Source indexes below 10 are channel units. A U8553 unit takes a 500-wide stride and
@@ -560,17 +560,17 @@ BA_ ""BusType"" ""CAN FD"";
             if(src < 10) {
                 // CH
                 if(MainForm.GetConfP().GetLr8100P().GetUnitP().GetKind(src) == ConfigLoggerUnit.EKind.U8553) {
-                    ofset = (src * 500);
+                    offset = (src * 500);
                 } else {
-                    ofset = (src * 30);
+                    offset = (src * 30);
                 }
             } else if (16 == src)
 	        {
-                ofset = 5100;
+                offset = 5100;
             }
 
 
-            return ofset;
+            return offset;
         }
 
         private void CreateSignalLR8100AnalogPls(ref ConfigCanUnitOutput conf, string strID, int chSize, int chOfs, string chBits, int offset, int ofsEdt, int chBitLen, bool isPls)
