@@ -709,21 +709,21 @@ BA_ ""BusType"" ""CAN FD"";
 
             // chOfs runs in steps of 500 per U8553 unit, so chOfs / 500 gives the module number.
             // Signal names then run in steps of 400 per module: module 1, channel 5 uses name 405.
-            int model = (chOfs / 500);
+            int moduleNo = (chOfs / 500);
 
             int finds = 499;
             for (int i = finds; 0 <= i; i--) {
                 string disp = chBits.Substring((finds - i), 1);
                 if (disp.Equals("1")) {
-                    int lenghNo = i + (model * 400);
-                    sigName = conf.GetSigName(lenghNo);
+                    int chNo = i + (moduleNo * 400);
+                    sigName = conf.GetSigName(chNo);
                     // Status channels are unsigned integers. All other power channels are signed
                     // floats.
                     if (IsStatusCh(i)) {
-                        this.Append(" SG_ " + sigName + " : " + offset.ToString() + "|" + chBitLen.ToString() + "@0+ " + GetPowerChInfoStr(i, model) + " Vector__XXX");
+                        this.Append(" SG_ " + sigName + " : " + offset.ToString() + "|" + chBitLen.ToString() + "@0+ " + GetPowerChInfoStr(i, moduleNo) + " Vector__XXX");
                         offset -= chBitLen;
                     } else {
-                        this.Append(" SG_ " + sigName + " : " + offset.ToString() + "|" + chBitLen.ToString() + "@0- " + GetPowerChInfoStr(i, model) + " Vector__XXX");
+                        this.Append(" SG_ " + sigName + " : " + offset.ToString() + "|" + chBitLen.ToString() + "@0- " + GetPowerChInfoStr(i, moduleNo) + " Vector__XXX");
                         offset -= chBitLen;
                         AppendSigType("SIG_VALTYPE_ " + strID + " " + sigName + ": 1;");
                     }
@@ -733,9 +733,9 @@ BA_ ""BusType"" ""CAN FD"";
             for (int i = finds; 0 <= i; i--) {
                 string disp = chBits.Substring((finds - i), 1);
                 if (disp.Equals("1")) {
-                    int lenghNo = i + (model * 400);
-                    sigName = conf.GetSigName(lenghNo);
-                    AppendComment("CM_ SG_ " + strID + " " + sigName + " \"" + MainForm.GetConfP().GetLr8100P().GetExpChP().GetComment(lenghNo) + "\";");
+                    int chNo = i + (moduleNo * 400);
+                    sigName = conf.GetSigName(chNo);
+                    AppendComment("CM_ SG_ " + strID + " " + sigName + " \"" + MainForm.GetConfP().GetLr8100P().GetExpChP().GetComment(chNo) + "\";");
                     offset -= chSize;
                 }
             }
