@@ -828,7 +828,7 @@ BA_ ""BusType"" ""CAN FD"";
             if (360 < ofs) {
                 CreateSignalTime(ref conf);
             } else {
-                int strID;
+                int chNo;
                 uint id = msg.GetId(port, no);
                 id = ((ConfigCanUnit.FrameFormat.ExtendedID == msg.GetFormat(port, no)) ? (id | 0x80000000) : id);
                 string sID = id.ToString();
@@ -842,10 +842,10 @@ BA_ ""BusType"" ""CAN FD"";
                 // i runs from 30 down to 0. Bit 30 is tested as well, while the other scans stop
                 // at 29.
                 for (int i = 30; 0 <= i; i--) {
-                    strID = ofs + i;
+                    chNo = ofs + i;
                     if ((1 << i & dstCh) != 0) {
-                        name = conf.GetSigName(strID);
-                        this.Append(" SG_ " + name + " : " + bitOffset.ToString() + "|16@0+ " + GetChInfoStr(strID, 5) + " Vector__XXX");
+                        name = conf.GetSigName(chNo);
+                        this.Append(" SG_ " + name + " : " + bitOffset.ToString() + "|16@0+ " + GetChInfoStr(chNo, 5) + " Vector__XXX");
                         bitOffset -= chBitSize;
                     }
                 }
@@ -853,10 +853,10 @@ BA_ ""BusType"" ""CAN FD"";
                 ofs = msg.GetSrc(port, no) * 30;
 
                 for (int i = 0; i < 30; i++) {
-                    strID = ofs + i;
+                    chNo = ofs + i;
                     if ((1 << i & dstCh) != 0) {
-                        name = conf.GetSigName(strID);
-                        AppendComment("CM_ SG_ " + sID + " " + name + " \"" + GetChP().GetComment(strID) + "\";");
+                        name = conf.GetSigName(chNo);
+                        AppendComment("CM_ SG_ " + sID + " " + name + " \"" + GetChP().GetComment(chNo) + "\";");
                         bitOffset -= chSize;
                     }
                 }
