@@ -358,8 +358,8 @@ BA_ ""BusType"" ""CAN FD"";
 
             string dstChs = msg.GetDstChString(port, no);
 
-            int asbPos = -1;
-            int reaPos = -1;
+            int startPos = -1;
+            int endPos = -1;
 
             int finds = 499;
             for (int i = finds; 0 <= i; i--) {
@@ -371,17 +371,17 @@ BA_ ""BusType"" ""CAN FD"";
                     // The first hit while counting down is the highest channel (the end of the
                     // range) and the last hit is the lowest (the start), so each name spans from
                     // the lowest to the highest selected channel.
-                    if (-1 == reaPos) {
-                        reaPos = i;
+                    if (-1 == endPos) {
+                        endPos = i;
 
                     }
-                    asbPos = i;
+                    startPos = i;
                 }
             }
             // The positions become 1-based for the names: channel bits 0 and 3 give
             // "CH01toU..CH04". With no bit set, both stay at 0.
-            asbPos++;
-            reaPos++;
+            startPos++;
+            endPos++;
 
             string msgName = "";
             switch ((LgDtLR8100.ModuleTypeIndex)src) {
@@ -393,9 +393,9 @@ BA_ ""BusType"" ""CAN FD"";
                 break;
             case LgDtLR8100.ModuleTypeIndex.WCalc:
                 // D2 pads to two digits, for example W05. Positions of 100 or more print in full.
-                msgName = ("LR8102WCALC_W" + asbPos.ToString("D2") );
-                if(asbPos != reaPos) {
-                    msgName += ("toW" + reaPos.ToString("D2"));
+                msgName = ("LR8102WCALC_W" + startPos.ToString("D2") );
+                if(startPos != endPos) {
+                    msgName += ("toW" + endPos.ToString("D2"));
                 }
                 break;
             case LgDtLR8100.ModuleTypeIndex.Time:
@@ -407,14 +407,14 @@ BA_ ""BusType"" ""CAN FD"";
                     if(ConfigLoggerUnit.EKindLR8100.M7103 == MainForm.GetConfP().GetLr8100P().GetUnitP().GetKindLR8100(src)) {
                         // GetPowerCalcName takes a 0-based position, hence the -1 after the
                         // 1-based adjustment above.
-                        msgName = (kind + "_U" + srcNo + AmpInfoLR8100.GetPowerCalcName(src, asbPos- 1));
-                        if (asbPos != reaPos) {
-                            msgName += ("toU" + srcNo + AmpInfoLR8100.GetPowerCalcName(src, reaPos - 1));
+                        msgName = (kind + "_U" + srcNo + AmpInfoLR8100.GetPowerCalcName(src, startPos- 1));
+                        if (startPos != endPos) {
+                            msgName += ("toU" + srcNo + AmpInfoLR8100.GetPowerCalcName(src, endPos - 1));
                         }
                     } else {
-                        msgName = (kind + "_U" + srcNo + "CH" + (asbPos).ToString("D2"));
-                        if (asbPos != reaPos) {
-                            msgName += ("toU" + srcNo + "CH" + (reaPos).ToString("D2"));
+                        msgName = (kind + "_U" + srcNo + "CH" + (startPos).ToString("D2"));
+                        if (startPos != endPos) {
+                            msgName += ("toU" + srcNo + "CH" + (endPos).ToString("D2"));
                         }
                     }
                 }
@@ -442,22 +442,22 @@ BA_ ""BusType"" ""CAN FD"";
 
             uint dstCh = msg.GetDstCh(port, no);
 
-            int asbPos = -1;
-            int reaPos = -1;
-            // Only bits 0 to 29 are scanned, so at most 30 channels per source. asbPos is the
-            // lowest set bit and reaPos the highest.
+            int startPos = -1;
+            int endPos = -1;
+            // Only bits 0 to 29 are scanned, so at most 30 channels per source. startPos is the
+            // lowest set bit and endPos the highest.
             for (int i = 0; i < 30; i++) {
                 if ((1 << i & dstCh) != 0) {
-                    if (asbPos == -1) {
-                        asbPos = i;
+                    if (startPos == -1) {
+                        startPos = i;
                     }
-                    if (reaPos < i) {
-                        reaPos = i;
+                    if (endPos < i) {
+                        endPos = i;
                     }
                 }
             }
-            asbPos++;
-            reaPos++;
+            startPos++;
+            endPos++;
 
             string msgName;
             // A source index above 12 is taken as the time stamp message. Indices 0 to 12 are
@@ -466,9 +466,9 @@ BA_ ""BusType"" ""CAN FD"";
                 msgName = ("TIME_STAMP");
             } else {
                 string kind = GetUnitKind(src);
-                msgName = (kind + "_U" + srcNo + "CH" + (asbPos).ToString("D2"));
-                if(asbPos != reaPos) {
-                    msgName += ("toU" + srcNo + "CH" + (reaPos).ToString("D2"));
+                msgName = (kind + "_U" + srcNo + "CH" + (startPos).ToString("D2"));
+                if(startPos != endPos) {
+                    msgName += ("toU" + srcNo + "CH" + (endPos).ToString("D2"));
                 }
             }
 
