@@ -533,9 +533,9 @@ BA_ ""BusType"" ""CAN FD"";
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
                 // Start index of the seven time stamp signal names in the output config for each
                 // series.
-                top = 2215;
+                top = LgDtLR8100.kPosTimeStamp;
             } else {
-                top = 493;
+                top = LgDt.kPosTimeStamp;
             }
 
             for (int i = bitLen.Length -1; 0 <= i; i--) {
@@ -787,19 +787,19 @@ BA_ ""BusType"" ""CAN FD"";
                     // Logic mode is 2. A logic message is 1 bit narrower at the top, and a pulse
                     // message 25 bits narrower.
                     bitOffset--;
-                    CreateSignalLR8100AnalogLogic(ref conf, strID, chSize, 300, dstChs, bitOffset, 2214, chBitLen);
+                    CreateSignalLR8100AnalogLogic(ref conf, strID, chSize, 300, dstChs, bitOffset, LgDtLR8100.kTopPulseEdit, chBitLen);
                 } else {
                     bitOffset -= 25;
-                    CreateSignalLR8100AnalogPls(ref conf, strID, chSize, 300, dstChs, bitOffset, 2214, chBitLen, true);
+                    CreateSignalLR8100AnalogPls(ref conf, strID, chSize, 300, dstChs, bitOffset, LgDtLR8100.kTopPulseEdit, chBitLen, true);
                 }
                 break;
             case LgDtLR8100.ModuleTypeIndex.Alarm:
                 bitOffset -= 1;
-                CreateSignalLR8100Alarm(ref conf, strID, chSize, ofsEdt, dstChs, bitOffset, 2210, chBitLen);
+                CreateSignalLR8100Alarm(ref conf, strID, chSize, ofsEdt, dstChs, bitOffset, LgDtLR8100.kTopAlmEdit, chBitLen);
                 break;
             case LgDtLR8100.ModuleTypeIndex.WCalc:
                 bitOffset -= 57;
-                CreateSignalLR8100WCalc(ref conf, strID, chSize, ofsEdt, dstChs, bitOffset, 2180, chBitLen);
+                CreateSignalLR8100WCalc(ref conf, strID, chSize, ofsEdt, dstChs, bitOffset, LgDtLR8100.kTopWCalcEdit, chBitLen);
                 break;
             case LgDtLR8100.ModuleTypeIndex.Time:
                 CreateSignalTime(ref conf);
