@@ -787,10 +787,10 @@ BA_ ""BusType"" ""CAN FD"";
                     // Logic mode is 2. A logic message is 1 bit narrower at the top, and a pulse
                     // message 25 bits narrower.
                     bitOffset--;
-                    CreateSignalLR8100AnalogLogic(ref conf, strID, chSize, 300, dstChs, bitOffset, LgDtLR8100.kTopPulseEdit, chBitLen);
+                    CreateSignalLR8100AnalogLogic(ref conf, strID, chSize, LgDtLR8100.kMaxNumAnalog, dstChs, bitOffset, LgDtLR8100.kTopPulseEdit, chBitLen);
                 } else {
                     bitOffset -= 25;
-                    CreateSignalLR8100AnalogPls(ref conf, strID, chSize, 300, dstChs, bitOffset, LgDtLR8100.kTopPulseEdit, chBitLen, true);
+                    CreateSignalLR8100AnalogPls(ref conf, strID, chSize, LgDtLR8100.kMaxNumAnalog, dstChs, bitOffset, LgDtLR8100.kTopPulseEdit, chBitLen, true);
                 }
                 break;
             case LgDtLR8100.ModuleTypeIndex.Alarm:
@@ -1065,7 +1065,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             double value = 0.0f;
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
-                if (300 > no) {
+                if (LgDtLR8100.kMaxNumAnalog > no) {
                     // LR8100 analog channels (below 300) are treated as signed 32-bit values
                     // centred at 2^31, so offset = -factor * 2147483648. LR8450 uses 16 bits
                     // centred at 32768. Pulse channels have no offset.
@@ -1108,7 +1108,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             double value = 0.0f;
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
-                if (no < 300) {
+                if (no < LgDtLR8100.kMaxNumAnalog) {
                     value = AmpInfoLR8100.GetMax(ref conf, no);
                 } else {
                     // Channel numbers from 300 up are pulse channels with a fixed range of 0 to
@@ -1127,7 +1127,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             double value = 0.0f;
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
-                if (no < 300) {
+                if (no < LgDtLR8100.kMaxNumAnalog) {
                     value = AmpInfoLR8100.GetMin(ref conf, no);
                 } else {
                     value = 0;
