@@ -247,7 +247,7 @@ BA_ ""BusType"" ""CAN FD"";
                 unit = 0;
             } else {
                 // Only the first of the four units that is enabled and in Send mode is exported.
-                for (int no = 0; no < 4; no++) {
+                for (int no = 0; no < LgDt.kMaxNumCanUnit; no++) {
                     ConfigCanUnit canUnit = GetCanUnit(no);
 
                     if (OnOff.On == canUnit.GetUseCan() && ConfigCanUnit.EMode.Send == canUnit.GetMode()) {
