@@ -1141,12 +1141,12 @@ BA_ ""BusType"" ""CAN FD"";
 
         private int GetMaxSendNum()
         {
-            int num = 500;
+            int num = LgDt.kMaxNumCanMeasOutput;
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
                 // Upper bound of message slots scanned per port for each series.
-                num = 2222;
+                num = LgDtLR8100.kMaxNumCanMeasOutputEdit;
             } else {
-                num = 500;
+                num = LgDt.kMaxNumCanMeasOutput;
             }
 
             return num;
