@@ -446,7 +446,7 @@ BA_ ""BusType"" ""CAN FD"";
             int endPos = -1;
             // Only bits 0 to 29 are scanned, so at most 30 channels per source. startPos is the
             // lowest set bit and endPos the highest.
-            for (int i = 0; i < 30; i++) {
+            for (int i = 0; i < LgDt.kMaxNumUnitCh; i++) {
                 if ((1 << i & dstCh) != 0) {
                     if (startPos == -1) {
                         startPos = i;
@@ -494,7 +494,7 @@ BA_ ""BusType"" ""CAN FD"";
         private int GetChNumInMsg(uint chBits)
         {
             int chNum = 0;
-            for (int i = 0; i < 30; i++) {
+            for (int i = 0; i < LgDt.kMaxNumUnitCh; i++) {
                 if ((1 << i & chBits) != 0) {
                     chNum++;
                 }
@@ -822,7 +822,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             string name;
             uint dstCh = msg.GetDstCh(port, no);
-            int ofs = msg.GetSrc(port, no) * 30;
+            int ofs = msg.GetSrc(port, no) * LgDt.kMaxNumUnitCh;
             // A source index times 30 above 360 (source 13 or higher) is taken as the time stamp
             // message.
             if (360 < ofs) {
@@ -850,9 +850,9 @@ BA_ ""BusType"" ""CAN FD"";
                     }
                 }
 
-                ofs = msg.GetSrc(port, no) * 30;
+                ofs = msg.GetSrc(port, no) * LgDt.kMaxNumUnitCh;
 
-                for (int i = 0; i < 30; i++) {
+                for (int i = 0; i < LgDt.kMaxNumUnitCh; i++) {
                     chNo = ofs + i;
                     if ((1 << i & dstCh) != 0) {
                         name = conf.GetSigName(chNo);
