@@ -62,7 +62,7 @@ namespace CanEditor.Src.File.ConvertFile
             int frameSize = Marshal.SizeOf(typeof(FormCanMain.UserFrame));
             pTmpUnit = pTmpUnit + unitSize * dataNo;
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < ConfigCanUnitEvent.kMaxNumUserFrame; i++)
             {
                 byte* pFrame = pTmpUnit + i * frameSize;
                 ConvUserFrame(i, unitNo, (FormCanMain.UserFrame*)pFrame);
@@ -108,9 +108,9 @@ namespace CanEditor.Src.File.ConvertFile
             int unitSize = MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s ? Marshal.SizeOf(typeof(DataForm.CanMainLR8100.FormCanMain.UnitMeasOutput)) : Marshal.SizeOf(typeof(DataForm.CanMain.FormCanMain.UnitMeasOutput));
             byte* pTmpUnit = (byte*)pOutput + unitSize * dataNo;
             int outputSize = Marshal.SizeOf(typeof(FormCanMain.MeasOutput));
-            byte* pTmpSig = pTmpUnit + outputSize * 500;
+            byte* pTmpSig = pTmpUnit + outputSize * LgDt.kMaxNumCanMeasOutput;
             int frameSize = MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s ? Marshal.SizeOf(typeof(DataForm.CanMainLR8100.FormCanMain.FrameMeasOutput)) : Marshal.SizeOf(typeof(FormCanMain.FrameMeasOutput));
-            for (int i = 0; i < 500; i++)
+            for (int i = 0; i < LgDt.kMaxNumCanMeasOutput; i++)
             {
                 byte* pSig = pTmpUnit + i * outputSize;
                 ConvCanMeasOutputOne(unitNo, i, (FormCanMain.MeasOutput*)pSig);
@@ -146,7 +146,7 @@ namespace CanEditor.Src.File.ConvertFile
                 }
                 else
                 {
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < LgDt.kMaxNumCanUnit; i++)
                     {
                         FormCanMain.CanUnitOne* pCanUnit = (FormCanMain.CanUnitOne*)(pUnit + i * unitSize);
                         if (unit + 1 == pCanUnit->m_registerUnitNo)
@@ -172,7 +172,7 @@ namespace CanEditor.Src.File.ConvertFile
             int unitChBaseSize = Marshal.SizeOf(typeof(FormCanMain.UnitChannel));
 
             // LR8100s has a single CAN unit; other series check eleven.
-            int unitNum = MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s ? 1 : 11;
+            int unitNum = MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s ? 1 : LgDt.kMaxNumUnitUsed;
             CanUnitInput cIn = GetCanUnitP(0).GetCanInput();
             for (int u = 0; u < unitNum; u++)
             {
@@ -189,7 +189,7 @@ namespace CanEditor.Src.File.ConvertFile
                     pTmpUnitCh = pTmpUnitCh + ret * unitChBaseSize;
                     cIn = GetCanUnitP(u).GetCanInput();
                     // Every unit is converted as exactly 500 channels.
-                    for (int ch = 0; ch < 500; ch++)
+                    for (int ch = 0; ch < LgDt.kMaxNumCanUnitCh; ch++)
                     {
                         ConvCanChannel(ref cIn, u, ch, (FormCanMain.CanChannelOne*)(pTmpUnitCh + ch * unitChSize));
                     }

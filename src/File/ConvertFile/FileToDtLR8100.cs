@@ -56,7 +56,7 @@ namespace CanEditor.Src.File.ConvertFile
             int frameSize = Marshal.SizeOf(typeof(FormCanMain.UserFrame));
             pTmpUnit = pTmpUnit + unitSize * dataNo;
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < ConfigCanUnitEvent.kMaxNumUserFrame; i++)
             {
                 byte* pFrame = pTmpUnit + i * frameSize;
                 ConvUserFrame(i, unitNo, (FormCanMain.UserFrame*)pFrame);
@@ -100,9 +100,9 @@ namespace CanEditor.Src.File.ConvertFile
             int unitSize = Marshal.SizeOf(typeof(DataForm.CanMainLR8100.FormCanMain.UnitMeasOutput));
             byte* pTmpUnit = (byte*)pOutput + unitSize * dataNo;
             int outputSize = Marshal.SizeOf(typeof(FormCanMain.MeasOutput));
-            byte* pTmpSig = pTmpUnit + outputSize * 5100;
+            byte* pTmpSig = pTmpUnit + outputSize * LgDtLR8100.kMaxNumCanMeasOutput;
             int frameSize = Marshal.SizeOf(typeof(DataForm.CanMainLR8100.FormCanMain.FrameMeasOutput));
-            for (int i = 0; i < 2222; i++)
+            for (int i = 0; i < LgDtLR8100.kMaxNumCanMeasOutputEdit; i++)
             {
                 byte* pSig = pTmpUnit + i * outputSize;
                 ConvCanMeasOutputOne(unitNo, i, (FormCanMain.MeasOutput*)pSig);
@@ -138,7 +138,7 @@ namespace CanEditor.Src.File.ConvertFile
                 }
                 else
                 {
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < LgDt.kMaxNumCanUnit; i++)
                     {
                         FormCanMain.CanUnitOne* pCanUnit = (FormCanMain.CanUnitOne*)(pUnit + i * unitSize);
                         if (unit + 1 == pCanUnit->m_registerUnitNo)
@@ -180,7 +180,7 @@ namespace CanEditor.Src.File.ConvertFile
                     pTmpUnitCh = pTmpUnitCh + ret * unitChBaseSize;
                     cIn = MainForm.GetConfP().GetCanUnitLR8100P().GetCanInput();
                     // Exactly 500 channels are converted for the unit.
-                    for (int ch = 0; ch < 500; ch++)
+                    for (int ch = 0; ch < LgDt.kMaxNumCanUnitCh; ch++)
                     {
                         ConvCanChannel(ref cIn, u, ch, (FormCanMain.CanChannelOne*)(pTmpUnitCh + ch * unitChSize));
                     }
