@@ -385,7 +385,7 @@ namespace CanEditor.Src.File.ConvertFile
         /// </summary>
         private static int GetMaxMeasOutput(bool isLR8100)
         {
-            return isLR8100 ? 5100 : LgDt.kMaxNumCanMeasOutput;
+            return isLR8100 ? LgDtLR8100.kMaxNumCanMeasOutput : LgDt.kMaxNumCanMeasOutput;
         }
 
         private static int GetFrameSize(bool isLR8100)
