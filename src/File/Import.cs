@@ -51,7 +51,7 @@ namespace CanEditor.Src.File
             // The channel block sits at the same place in the LR8450 and LR8100 CanMain.
             int unitChSize = Marshal.SizeOf(typeof(FormCanMain.UnitChannel));
             int chSize = Marshal.SizeOf(typeof(FormCanMain.CanChannelOne));
-            int unitNum = isLR8100 ? 1 : 4;
+            int unitNum = isLR8100 ? 1 : LgDt.kMaxNumCanUnit;
             if (!isLoadable || (null == info)
                 || (data.Length < info.GetOfs() + (int)Marshal.OffsetOf(typeof(FormCanMain), "m_channel") + unitNum * unitChSize))
             {
@@ -77,7 +77,7 @@ namespace CanEditor.Src.File
                             // number, else the slot), e.g. "U2".
                             FormCanMain.CanUnitOne* pUnitOne = (FormCanMain.CanUnitOne*)(pUnit + u * sizeof(FormCanMain.CanUnitOne));
                             string msg = "U" + (0 != pUnitOne->m_registerUnitNo ? pUnitOne->m_registerUnitNo : u + 1);
-                            for (int ch = 0; ch < 500; ch++)
+                            for (int ch = 0; ch < LgDt.kMaxNumCanUnitCh; ch++)
                             {
                                 FormCanMain.CanChannelOne* p = (FormCanMain.CanChannelOne*)(pCh + u * unitChSize + ch * chSize);
                                 if (0 != p->m_enable)
@@ -114,7 +114,7 @@ namespace CanEditor.Src.File
             int valueType = ((sbyte)ConfigCanUnitInput.EValType.Float <= valType) ? valType - 1 : 0;
 
             int nameLen = 0;
-            while (nameLen < 33 && 0 != p->m_signalName[nameLen])
+            while (nameLen < LgDt.kMaxStrSignalNamePNull && 0 != p->m_signalName[nameLen])
             {
                 nameLen++;
             }
@@ -122,7 +122,7 @@ namespace CanEditor.Src.File
 
             return string.Join(",", new string[] {
                 Quote(msg), "", Quote(""), id.ToString(),
-                Quote(name), Quote(GetUtf16Str(p->m_comment, 41)), Quote(GetUtf16Str(p->m_scaling.m_unit, 8)), Quote(""),
+                Quote(name), Quote(GetUtf16Str(p->m_comment, LgDt.kMaxStrCommentPNull)), Quote(GetUtf16Str(p->m_scaling.m_unit, LgDt.kMaxStrUnitPNull)), Quote(""),
                 p->m_startBit.ToString(), p->m_bitLength.ToString(), p->m_byteOrder.ToString(),
                 sign.ToString(), valueType.ToString(),
                 Num(p->m_scaling.m_convertFactor), Num(p->m_scaling.m_convertOffset),
