@@ -70,8 +70,8 @@ namespace CanEditor.Src.File
             m_ErrBit = 0;
             m_FileType = EFileType.Unknown;
             m_ExistUnitKind = false;
-            // 12 must match the array sizes set in the constructor.
-            for(var id= 0; id < 12; id++)
+            // kMaxNumUnit must match the array sizes set in the constructor.
+            for(var id= 0; id < kMaxNumUnit; id++)
             {
                 m_UseCan[id] = OnOff.Off;
                 m_UnitKind[id] = EKind.Unknown;
@@ -80,8 +80,8 @@ namespace CanEditor.Src.File
         }
         public CheckFile()
         {
-            m_UseCan = new OnOff[12];
-            m_UnitKind = new EKind[12];
+            m_UseCan = new OnOff[kMaxNumUnit];
+            m_UnitKind = new EKind[kMaxNumUnit];
             InitCheckFile();
         }
 
@@ -254,7 +254,7 @@ namespace CanEditor.Src.File
         /// Resets all state first, so a failed earlier check leaves nothing behind. Any error bit
         /// set along the way makes the result false, even when sections were found.
         /// </summary>
-        public bool IsLoadable(string fullPath, bool isSaveSeries = false)
+        public bool IsLoadable(string fullPath, bool isSameSeries = false)
         {
             bool ok = false;
 
@@ -268,7 +268,7 @@ namespace CanEditor.Src.File
                 }
                 else
                 {
-                    if (CheckFileHeader(fullPath, isSaveSeries) &&
+                    if (CheckFileHeader(fullPath, isSameSeries) &&
                         CheckFileData())
                     {
                         ok = true;
@@ -312,7 +312,7 @@ namespace CanEditor.Src.File
         }
 
 
-        private bool CheckFileHeader(string fullPath, bool isSaveSeries = false)
+        private bool CheckFileHeader(string fullPath, bool isSameSeries = false)
         {
             var ok = false;
 
@@ -326,7 +326,7 @@ namespace CanEditor.Src.File
                 m_FileType = cesR == 0 ?
                     EFileType.Ces : EFileType.Unknown;
 
-                if (CheckFiles(fullPath, isSaveSeries))
+                if (CheckFiles(fullPath, isSameSeries))
                 {
                     ok = true;
                 }
@@ -448,8 +448,8 @@ namespace CanEditor.Src.File
             // before the check fails.
             if (isSameSeries && kCommonHeadSize < m_FileData.Length)
             {
-                var fileData = GetLoggerSInData();
-                if (fileData != MainForm.GetConfP().GetBaseP().GetLoggerSeries())
+                var fileSeries = GetLoggerSInData();
+                if (fileSeries != MainForm.GetConfP().GetBaseP().GetLoggerSeries())
                 {
                     System.IO.File.Delete(fullPath);
                     return false;
@@ -488,8 +488,8 @@ namespace CanEditor.Src.File
 
         private void SetLoggerS()
         {
-            var loggerEd = GetLoggerSInData();
-            MainForm.GetConfP().GetBaseP().SetLoggerSeries(loggerEd);
+            var series = GetLoggerSInData();
+            MainForm.GetConfP().GetBaseP().SetLoggerSeries(series);
         }
 
         /// <summary>

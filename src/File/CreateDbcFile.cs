@@ -247,7 +247,7 @@ BA_ ""BusType"" ""CAN FD"";
                 unit = 0;
             } else {
                 // Only the first of the four units that is enabled and in Send mode is exported.
-                for (int no = 0; no < 4; no++) {
+                for (int no = 0; no < LgDt.kMaxNumCanUnit; no++) {
                     ConfigCanUnit canUnit = GetCanUnit(no);
 
                     if (OnOff.On == canUnit.GetUseCan() && ConfigCanUnit.EMode.Send == canUnit.GetMode()) {
@@ -358,8 +358,8 @@ BA_ ""BusType"" ""CAN FD"";
 
             string dstChs = msg.GetDstChString(port, no);
 
-            int asbPos = -1;
-            int reaPos = -1;
+            int startPos = -1;
+            int endPos = -1;
 
             int finds = 499;
             for (int i = finds; 0 <= i; i--) {
@@ -371,17 +371,17 @@ BA_ ""BusType"" ""CAN FD"";
                     // The first hit while counting down is the highest channel (the end of the
                     // range) and the last hit is the lowest (the start), so each name spans from
                     // the lowest to the highest selected channel.
-                    if (-1 == reaPos) {
-                        reaPos = i;
+                    if (-1 == endPos) {
+                        endPos = i;
 
                     }
-                    asbPos = i;
+                    startPos = i;
                 }
             }
             // The positions become 1-based for the names: channel bits 0 and 3 give
             // "CH01toU..CH04". With no bit set, both stay at 0.
-            asbPos++;
-            reaPos++;
+            startPos++;
+            endPos++;
 
             string msgName = "";
             switch ((LgDtLR8100.ModuleTypeIndex)src) {
@@ -393,9 +393,9 @@ BA_ ""BusType"" ""CAN FD"";
                 break;
             case LgDtLR8100.ModuleTypeIndex.WCalc:
                 // D2 pads to two digits, for example W05. Positions of 100 or more print in full.
-                msgName = ("LR8102WCALC_W" + asbPos.ToString("D2") );
-                if(asbPos != reaPos) {
-                    msgName += ("toW" + reaPos.ToString("D2"));
+                msgName = ("LR8102WCALC_W" + startPos.ToString("D2") );
+                if(startPos != endPos) {
+                    msgName += ("toW" + endPos.ToString("D2"));
                 }
                 break;
             case LgDtLR8100.ModuleTypeIndex.Time:
@@ -407,14 +407,14 @@ BA_ ""BusType"" ""CAN FD"";
                     if(ConfigLoggerUnit.EKindLR8100.M7103 == MainForm.GetConfP().GetLr8100P().GetUnitP().GetKindLR8100(src)) {
                         // GetPowerCalcName takes a 0-based position, hence the -1 after the
                         // 1-based adjustment above.
-                        msgName = (kind + "_U" + srcNo + AmpInfoLR8100.GetPowerCalcName(src, asbPos- 1));
-                        if (asbPos != reaPos) {
-                            msgName += ("toU" + srcNo + AmpInfoLR8100.GetPowerCalcName(src, reaPos - 1));
+                        msgName = (kind + "_U" + srcNo + AmpInfoLR8100.GetPowerCalcName(src, startPos- 1));
+                        if (startPos != endPos) {
+                            msgName += ("toU" + srcNo + AmpInfoLR8100.GetPowerCalcName(src, endPos - 1));
                         }
                     } else {
-                        msgName = (kind + "_U" + srcNo + "CH" + (asbPos).ToString("D2"));
-                        if (asbPos != reaPos) {
-                            msgName += ("toU" + srcNo + "CH" + (reaPos).ToString("D2"));
+                        msgName = (kind + "_U" + srcNo + "CH" + (startPos).ToString("D2"));
+                        if (startPos != endPos) {
+                            msgName += ("toU" + srcNo + "CH" + (endPos).ToString("D2"));
                         }
                     }
                 }
@@ -442,22 +442,22 @@ BA_ ""BusType"" ""CAN FD"";
 
             uint dstCh = msg.GetDstCh(port, no);
 
-            int asbPos = -1;
-            int reaPos = -1;
-            // Only bits 0 to 29 are scanned, so at most 30 channels per source. asbPos is the
-            // lowest set bit and reaPos the highest.
-            for (int i = 0; i < 30; i++) {
+            int startPos = -1;
+            int endPos = -1;
+            // Only bits 0 to 29 are scanned, so at most 30 channels per source. startPos is the
+            // lowest set bit and endPos the highest.
+            for (int i = 0; i < LgDt.kMaxNumUnitCh; i++) {
                 if ((1 << i & dstCh) != 0) {
-                    if (asbPos == -1) {
-                        asbPos = i;
+                    if (startPos == -1) {
+                        startPos = i;
                     }
-                    if (reaPos < i) {
-                        reaPos = i;
+                    if (endPos < i) {
+                        endPos = i;
                     }
                 }
             }
-            asbPos++;
-            reaPos++;
+            startPos++;
+            endPos++;
 
             string msgName;
             // A source index above 12 is taken as the time stamp message. Indices 0 to 12 are
@@ -466,9 +466,9 @@ BA_ ""BusType"" ""CAN FD"";
                 msgName = ("TIME_STAMP");
             } else {
                 string kind = GetUnitKind(src);
-                msgName = (kind + "_U" + srcNo + "CH" + (asbPos).ToString("D2"));
-                if(asbPos != reaPos) {
-                    msgName += ("toU" + srcNo + "CH" + (reaPos).ToString("D2"));
+                msgName = (kind + "_U" + srcNo + "CH" + (startPos).ToString("D2"));
+                if(startPos != endPos) {
+                    msgName += ("toU" + srcNo + "CH" + (endPos).ToString("D2"));
                 }
             }
 
@@ -494,7 +494,7 @@ BA_ ""BusType"" ""CAN FD"";
         private int GetChNumInMsg(uint chBits)
         {
             int chNum = 0;
-            for (int i = 0; i < 30; i++) {
+            for (int i = 0; i < LgDt.kMaxNumUnitCh; i++) {
                 if ((1 << i & chBits) != 0) {
                     chNum++;
                 }
@@ -533,9 +533,9 @@ BA_ ""BusType"" ""CAN FD"";
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
                 // Start index of the seven time stamp signal names in the output config for each
                 // series.
-                top = 2215;
+                top = LgDtLR8100.kPosTimeStamp;
             } else {
-                top = 493;
+                top = LgDt.kPosTimeStamp;
             }
 
             for (int i = bitLen.Length -1; 0 <= i; i--) {
@@ -552,7 +552,7 @@ BA_ ""BusType"" ""CAN FD"";
 
         private int CountChOffsetStrgLR8100(ref ConfigCanUnitOutput conf, ref ConfigCanUnitOutMsg msg, int no, Constants.ECanPort port)
         {
-            int ofset = 0;
+            int offset = 0;
 
             int src = msg.GetSrc(port, no);
             // Source indexes below 10 are channel units. A U8553 unit takes a 500-wide stride and
@@ -560,17 +560,17 @@ BA_ ""BusType"" ""CAN FD"";
             if(src < 10) {
                 // CH
                 if(MainForm.GetConfP().GetLr8100P().GetUnitP().GetKind(src) == ConfigLoggerUnit.EKind.U8553) {
-                    ofset = (src * 500);
+                    offset = (src * 500);
                 } else {
-                    ofset = (src * 30);
+                    offset = (src * 30);
                 }
             } else if (16 == src)
 	        {
-                ofset = 5100;
+                offset = 5100;
             }
 
 
-            return ofset;
+            return offset;
         }
 
         private void CreateSignalLR8100AnalogPls(ref ConfigCanUnitOutput conf, string strID, int chSize, int chOfs, string chBits, int offset, int ofsEdt, int chBitLen, bool isPls)
@@ -709,21 +709,21 @@ BA_ ""BusType"" ""CAN FD"";
 
             // chOfs runs in steps of 500 per U8553 unit, so chOfs / 500 gives the module number.
             // Signal names then run in steps of 400 per module: module 1, channel 5 uses name 405.
-            int model = (chOfs / 500);
+            int moduleNo = (chOfs / 500);
 
             int finds = 499;
             for (int i = finds; 0 <= i; i--) {
                 string disp = chBits.Substring((finds - i), 1);
                 if (disp.Equals("1")) {
-                    int lenghNo = i + (model * 400);
-                    sigName = conf.GetSigName(lenghNo);
+                    int chNo = i + (moduleNo * 400);
+                    sigName = conf.GetSigName(chNo);
                     // Status channels are unsigned integers. All other power channels are signed
                     // floats.
                     if (IsStatusCh(i)) {
-                        this.Append(" SG_ " + sigName + " : " + offset.ToString() + "|" + chBitLen.ToString() + "@0+ " + GetPowerChInfoStr(i, model) + " Vector__XXX");
+                        this.Append(" SG_ " + sigName + " : " + offset.ToString() + "|" + chBitLen.ToString() + "@0+ " + GetPowerChInfoStr(i, moduleNo) + " Vector__XXX");
                         offset -= chBitLen;
                     } else {
-                        this.Append(" SG_ " + sigName + " : " + offset.ToString() + "|" + chBitLen.ToString() + "@0- " + GetPowerChInfoStr(i, model) + " Vector__XXX");
+                        this.Append(" SG_ " + sigName + " : " + offset.ToString() + "|" + chBitLen.ToString() + "@0- " + GetPowerChInfoStr(i, moduleNo) + " Vector__XXX");
                         offset -= chBitLen;
                         AppendSigType("SIG_VALTYPE_ " + strID + " " + sigName + ": 1;");
                     }
@@ -733,9 +733,9 @@ BA_ ""BusType"" ""CAN FD"";
             for (int i = finds; 0 <= i; i--) {
                 string disp = chBits.Substring((finds - i), 1);
                 if (disp.Equals("1")) {
-                    int lenghNo = i + (model * 400);
-                    sigName = conf.GetSigName(lenghNo);
-                    AppendComment("CM_ SG_ " + strID + " " + sigName + " \"" + MainForm.GetConfP().GetLr8100P().GetExpChP().GetComment(lenghNo) + "\";");
+                    int chNo = i + (moduleNo * 400);
+                    sigName = conf.GetSigName(chNo);
+                    AppendComment("CM_ SG_ " + strID + " " + sigName + " \"" + MainForm.GetConfP().GetLr8100P().GetExpChP().GetComment(chNo) + "\";");
                     offset -= chSize;
                 }
             }
@@ -781,25 +781,25 @@ BA_ ""BusType"" ""CAN FD"";
             int ofs = 0;
 
             LgDtLR8100.ModuleTypeIndex unit = (LgDtLR8100.ModuleTypeIndex)msg.GetSrc(port, no);
-            switch ((LgDtLR8100.ModuleTypeIndex)unit) {
+            switch (unit) {
             case LgDtLR8100.ModuleTypeIndex.Pulse:
                 if(2 == MainForm.GetConfP().GetLr8100P().GetPlsChP().GetMode(0)) {
                     // Logic mode is 2. A logic message is 1 bit narrower at the top, and a pulse
                     // message 25 bits narrower.
                     bitOffset--;
-                    CreateSignalLR8100AnalogLogic(ref conf, strID, chSize, 300, dstChs, bitOffset, 2214, chBitLen);
+                    CreateSignalLR8100AnalogLogic(ref conf, strID, chSize, LgDtLR8100.kMaxNumAnalog, dstChs, bitOffset, LgDtLR8100.kTopPulseEdit, chBitLen);
                 } else {
                     bitOffset -= 25;
-                    CreateSignalLR8100AnalogPls(ref conf, strID, chSize, 300, dstChs, bitOffset, 2214, chBitLen, true);
+                    CreateSignalLR8100AnalogPls(ref conf, strID, chSize, LgDtLR8100.kMaxNumAnalog, dstChs, bitOffset, LgDtLR8100.kTopPulseEdit, chBitLen, true);
                 }
                 break;
             case LgDtLR8100.ModuleTypeIndex.Alarm:
                 bitOffset -= 1;
-                CreateSignalLR8100Alarm(ref conf, strID, chSize, ofsEdt, dstChs, bitOffset, 2210, chBitLen);
+                CreateSignalLR8100Alarm(ref conf, strID, chSize, ofsEdt, dstChs, bitOffset, LgDtLR8100.kTopAlmEdit, chBitLen);
                 break;
             case LgDtLR8100.ModuleTypeIndex.WCalc:
                 bitOffset -= 57;
-                CreateSignalLR8100WCalc(ref conf, strID, chSize, ofsEdt, dstChs, bitOffset, 2180, chBitLen);
+                CreateSignalLR8100WCalc(ref conf, strID, chSize, ofsEdt, dstChs, bitOffset, LgDtLR8100.kTopWCalcEdit, chBitLen);
                 break;
             case LgDtLR8100.ModuleTypeIndex.Time:
                 CreateSignalTime(ref conf);
@@ -822,13 +822,13 @@ BA_ ""BusType"" ""CAN FD"";
         {
             string name;
             uint dstCh = msg.GetDstCh(port, no);
-            int ofs = msg.GetSrc(port, no) * 30;
+            int ofs = msg.GetSrc(port, no) * LgDt.kMaxNumUnitCh;
             // A source index times 30 above 360 (source 13 or higher) is taken as the time stamp
             // message.
             if (360 < ofs) {
                 CreateSignalTime(ref conf);
             } else {
-                int strID;
+                int chNo;
                 uint id = msg.GetId(port, no);
                 id = ((ConfigCanUnit.FrameFormat.ExtendedID == msg.GetFormat(port, no)) ? (id | 0x80000000) : id);
                 string sID = id.ToString();
@@ -842,21 +842,21 @@ BA_ ""BusType"" ""CAN FD"";
                 // i runs from 30 down to 0. Bit 30 is tested as well, while the other scans stop
                 // at 29.
                 for (int i = 30; 0 <= i; i--) {
-                    strID = ofs + i;
+                    chNo = ofs + i;
                     if ((1 << i & dstCh) != 0) {
-                        name = conf.GetSigName(strID);
-                        this.Append(" SG_ " + name + " : " + bitOffset.ToString() + "|16@0+ " + GetChInfoStr(strID, 5) + " Vector__XXX");
+                        name = conf.GetSigName(chNo);
+                        this.Append(" SG_ " + name + " : " + bitOffset.ToString() + "|16@0+ " + GetChInfoStr(chNo, 5) + " Vector__XXX");
                         bitOffset -= chBitSize;
                     }
                 }
 
-                ofs = msg.GetSrc(port, no) * 30;
+                ofs = msg.GetSrc(port, no) * LgDt.kMaxNumUnitCh;
 
-                for (int i = 0; i < 30; i++) {
-                    strID = ofs + i;
+                for (int i = 0; i < LgDt.kMaxNumUnitCh; i++) {
+                    chNo = ofs + i;
                     if ((1 << i & dstCh) != 0) {
-                        name = conf.GetSigName(strID);
-                        AppendComment("CM_ SG_ " + sID + " " + name + " \"" + GetChP().GetComment(strID) + "\";");
+                        name = conf.GetSigName(chNo);
+                        AppendComment("CM_ SG_ " + sID + " " + name + " \"" + GetChP().GetComment(chNo) + "\";");
                         bitOffset -= chSize;
                     }
                 }
@@ -1065,7 +1065,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             double value = 0.0f;
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
-                if (300 > no) {
+                if (LgDtLR8100.kMaxNumAnalog > no) {
                     // LR8100 analog channels (below 300) are treated as signed 32-bit values
                     // centred at 2^31, so offset = -factor * 2147483648. LR8450 uses 16 bits
                     // centred at 32768. Pulse channels have no offset.
@@ -1108,7 +1108,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             double value = 0.0f;
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
-                if (no < 300) {
+                if (no < LgDtLR8100.kMaxNumAnalog) {
                     value = AmpInfoLR8100.GetMax(ref conf, no);
                 } else {
                     // Channel numbers from 300 up are pulse channels with a fixed range of 0 to
@@ -1127,7 +1127,7 @@ BA_ ""BusType"" ""CAN FD"";
         {
             double value = 0.0f;
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
-                if (no < 300) {
+                if (no < LgDtLR8100.kMaxNumAnalog) {
                     value = AmpInfoLR8100.GetMin(ref conf, no);
                 } else {
                     value = 0;
@@ -1141,12 +1141,12 @@ BA_ ""BusType"" ""CAN FD"";
 
         private int GetMaxSendNum()
         {
-            int num = 500;
+            int num = LgDt.kMaxNumCanMeasOutput;
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s) {
                 // Upper bound of message slots scanned per port for each series.
-                num = 2222;
+                num = LgDtLR8100.kMaxNumCanMeasOutputEdit;
             } else {
-                num = 500;
+                num = LgDt.kMaxNumCanMeasOutput;
             }
 
             return num;

@@ -22,12 +22,12 @@ namespace CanEditor.Src.File.ConvertFile
         private unsafe void ConvPort(int portNo, ref ConfigCanUnit canUnit, FormCanMain.CanPort* pPort)
         {
             ConfigCanUnitPort canPort = canUnit.GetPort();
-            Constants.ECanPort port = (Constants.ECanPort)(Int16)portNo;
-            canPort.SetInterface(port, (ConfigCanUnitPort.EInterface)(SByte)pPort->m_interface);
+            Constants.ECanPort port = (Constants.ECanPort)portNo;
+            canPort.SetInterface(port, (ConfigCanUnitPort.EInterface)pPort->m_interface);
             // Any nonzero terminator byte counts as on, but ACK response is on only when the byte
             // is exactly 1.
             canPort.SetTerminator(port, (pPort->m_terminator != 0));
-            canPort.SetRetry(port, (ConfigCanUnitPort.ERetry)(SByte)pPort->m_sendRetry);
+            canPort.SetRetry(port, (ConfigCanUnitPort.ERetry)pPort->m_sendRetry);
             canPort.SetAckRes(port, (pPort->m_ack == 1));
             canPort.SetBitrate(port, (ConfigCanUnitPort.EBitrate)pPort->m_CanIF.m_baudRate);
             canPort.SetSampPoint(port, pPort->m_CanIF.m_samplingPoint);
@@ -43,7 +43,7 @@ namespace CanEditor.Src.File.ConvertFile
 
         private unsafe void ConvDispChannel(ref CanUnitInput cIn, int unitNo, int ch, FormCanMain.CanChDisplay* pCanDisp)
         {
-            cIn.SetInputType(ch, (CanUnitInput.EInputType)(SByte)pCanDisp->m_setting);
+            cIn.SetInputType(ch, (CanUnitInput.EInputType)pCanDisp->m_setting);
             cIn.SetDigit(ch, pCanDisp->m_numDigits);
             // The same m_setting byte feeds both the input type and the display format.
             cIn.SetDispFormat(ch, (ConfigBase.DispFormat)pCanDisp->m_setting);
@@ -62,7 +62,7 @@ namespace CanEditor.Src.File.ConvertFile
             int frameSize = Marshal.SizeOf(typeof(FormCanMain.UserFrame));
             pTmpUnit = pTmpUnit + unitSize * dataNo;
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < ConfigCanUnitEvent.kMaxNumUserFrame; i++)
             {
                 byte* pFrame = pTmpUnit + i * frameSize;
                 ConvUserFrame(i, unitNo, (FormCanMain.UserFrame*)pFrame);
@@ -108,9 +108,9 @@ namespace CanEditor.Src.File.ConvertFile
             int unitSize = MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s ? Marshal.SizeOf(typeof(DataForm.CanMainLR8100.FormCanMain.UnitMeasOutput)) : Marshal.SizeOf(typeof(DataForm.CanMain.FormCanMain.UnitMeasOutput));
             byte* pTmpUnit = (byte*)pOutput + unitSize * dataNo;
             int outputSize = Marshal.SizeOf(typeof(FormCanMain.MeasOutput));
-            byte* pTmpSig = pTmpUnit + outputSize * 500;
+            byte* pTmpSig = pTmpUnit + outputSize * LgDt.kMaxNumCanMeasOutput;
             int frameSize = MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s ? Marshal.SizeOf(typeof(DataForm.CanMainLR8100.FormCanMain.FrameMeasOutput)) : Marshal.SizeOf(typeof(FormCanMain.FrameMeasOutput));
-            for (int i = 0; i < 500; i++)
+            for (int i = 0; i < LgDt.kMaxNumCanMeasOutput; i++)
             {
                 byte* pSig = pTmpUnit + i * outputSize;
                 ConvCanMeasOutputOne(unitNo, i, (FormCanMain.MeasOutput*)pSig);
@@ -129,7 +129,6 @@ namespace CanEditor.Src.File.ConvertFile
         private unsafe int IsExistCanData(int unit, bool isAll, byte* pUnit)
         {
             int exist = -1;
-            byte* pTmpUnit = pUnit;
             int unitSize = Marshal.SizeOf(typeof(FormCanMain.CanUnitOne));
             if (isAll)
             {
@@ -147,9 +146,9 @@ namespace CanEditor.Src.File.ConvertFile
                 }
                 else
                 {
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < LgDt.kMaxNumCanUnit; i++)
                     {
-                        FormCanMain.CanUnitOne* pCanUnit = (FormCanMain.CanUnitOne*)(pTmpUnit + i * unitSize);
+                        FormCanMain.CanUnitOne* pCanUnit = (FormCanMain.CanUnitOne*)(pUnit + i * unitSize);
                         if (unit + 1 == pCanUnit->m_registerUnitNo)
                         {
                             exist = i;
@@ -173,7 +172,7 @@ namespace CanEditor.Src.File.ConvertFile
             int unitChBaseSize = Marshal.SizeOf(typeof(FormCanMain.UnitChannel));
 
             // LR8100s has a single CAN unit; other series check eleven.
-            int unitNum = MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s ? 1 : 11;
+            int unitNum = MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s ? 1 : LgDt.kMaxNumUnitUsed;
             CanUnitInput cIn = GetCanUnitP(0).GetCanInput();
             for (int u = 0; u < unitNum; u++)
             {
@@ -182,8 +181,7 @@ namespace CanEditor.Src.File.ConvertFile
                 if (ret != -1)
                 {
                     // CANユニットの情報
-                    byte* pTmpUnit = pUnit;
-                    ConvCanUnit(u, ret, (FormCanMain.CanUnitOne*)(pTmpUnit + ret * unitSize));
+                    ConvCanUnit(u, ret, (FormCanMain.CanUnitOne*)(pUnit + ret * unitSize));
                     // CAN UERフレーム
                     ConvCanUserFrame(u, ret, (FormCanMain.CanUserFrame*)pUserFrame);
                     // CAN MAIN区間
@@ -191,7 +189,7 @@ namespace CanEditor.Src.File.ConvertFile
                     pTmpUnitCh = pTmpUnitCh + ret * unitChBaseSize;
                     cIn = GetCanUnitP(u).GetCanInput();
                     // Every unit is converted as exactly 500 channels.
-                    for (int ch = 0; ch < 500; ch++)
+                    for (int ch = 0; ch < LgDt.kMaxNumCanUnitCh; ch++)
                     {
                         ConvCanChannel(ref cIn, u, ch, (FormCanMain.CanChannelOne*)(pTmpUnitCh + ch * unitChSize));
                     }

@@ -23,10 +23,10 @@ namespace CanEditor.Src.File.ConvertFile
         private unsafe void ConvPort(int portNo, ref ConfigCanUnit canUnit, FormCanMain.CanPort* pPort)
         {
             ConfigCanUnitPort canPort = canUnit.GetPort();
-            Constants.ECanPort port = (Constants.ECanPort)(Int16)portNo;
-            canPort.SetInterface(port, (ConfigCanUnitPort.EInterface)(SByte)pPort->m_interface);
+            Constants.ECanPort port = (Constants.ECanPort)portNo;
+            canPort.SetInterface(port, (ConfigCanUnitPort.EInterface)pPort->m_interface);
             canPort.SetTerminator(port, (pPort->m_terminator != 0));
-            canPort.SetRetry(port, (ConfigCanUnitPort.ERetry)(SByte)pPort->m_sendRetry);
+            canPort.SetRetry(port, (ConfigCanUnitPort.ERetry)pPort->m_sendRetry);
             canPort.SetAckRes(port, (pPort->m_ack == 1));
             canPort.SetBitrate(port, (ConfigCanUnitPort.EBitrate)pPort->m_CanIF.m_baudRate);
             canPort.SetSampPoint(port, pPort->m_CanIF.m_samplingPoint);
@@ -42,7 +42,7 @@ namespace CanEditor.Src.File.ConvertFile
 
         private unsafe void ConvDispChannel(ref CanUnitInput cIn, int unitNo, int ch, FormCanMain.CanChDisplay* pCanDisp)
         {
-            cIn.SetInputType(ch, (CanUnitInput.EInputType)(SByte)pCanDisp->m_setting);
+            cIn.SetInputType(ch, (CanUnitInput.EInputType)pCanDisp->m_setting);
             cIn.SetDigit(ch, pCanDisp->m_numDigits);
             cIn.SetDispFormat(ch, (ConfigBase.DispFormat)pCanDisp->m_setting);
             cIn.SetDispMax(ch, pCanDisp->m_upperLimit);
@@ -56,7 +56,7 @@ namespace CanEditor.Src.File.ConvertFile
             int frameSize = Marshal.SizeOf(typeof(FormCanMain.UserFrame));
             pTmpUnit = pTmpUnit + unitSize * dataNo;
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < ConfigCanUnitEvent.kMaxNumUserFrame; i++)
             {
                 byte* pFrame = pTmpUnit + i * frameSize;
                 ConvUserFrame(i, unitNo, (FormCanMain.UserFrame*)pFrame);
@@ -100,9 +100,9 @@ namespace CanEditor.Src.File.ConvertFile
             int unitSize = Marshal.SizeOf(typeof(DataForm.CanMainLR8100.FormCanMain.UnitMeasOutput));
             byte* pTmpUnit = (byte*)pOutput + unitSize * dataNo;
             int outputSize = Marshal.SizeOf(typeof(FormCanMain.MeasOutput));
-            byte* pTmpSig = pTmpUnit + outputSize * 5100;
+            byte* pTmpSig = pTmpUnit + outputSize * LgDtLR8100.kMaxNumCanMeasOutput;
             int frameSize = Marshal.SizeOf(typeof(DataForm.CanMainLR8100.FormCanMain.FrameMeasOutput));
-            for (int i = 0; i < 2222; i++)
+            for (int i = 0; i < LgDtLR8100.kMaxNumCanMeasOutputEdit; i++)
             {
                 byte* pSig = pTmpUnit + i * outputSize;
                 ConvCanMeasOutputOne(unitNo, i, (FormCanMain.MeasOutput*)pSig);
@@ -121,7 +121,6 @@ namespace CanEditor.Src.File.ConvertFile
         private unsafe int IsExistCanData(int unit, bool isAll, byte* pUnit)
         {
             int exist = -1;
-            byte* pTmpUnit = pUnit;
             int unitSize = Marshal.SizeOf(typeof(FormCanMain.CanUnitOne));
             if (isAll)
             {
@@ -139,9 +138,9 @@ namespace CanEditor.Src.File.ConvertFile
                 }
                 else
                 {
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < LgDt.kMaxNumCanUnit; i++)
                     {
-                        FormCanMain.CanUnitOne* pCanUnit = (FormCanMain.CanUnitOne*)(pTmpUnit + i * unitSize);
+                        FormCanMain.CanUnitOne* pCanUnit = (FormCanMain.CanUnitOne*)(pUnit + i * unitSize);
                         if (unit + 1 == pCanUnit->m_registerUnitNo)
                         {
                             exist = i;
@@ -173,8 +172,7 @@ namespace CanEditor.Src.File.ConvertFile
                 if (ret != -1)
                 {
                     // CANユニットの情報
-                    byte* pTmpUnit = pUnit;
-                    ConvCanUnit(u, ret, (FormCanMain.CanUnitOne*)(pTmpUnit + ret * unitSize));
+                    ConvCanUnit(u, ret, (FormCanMain.CanUnitOne*)(pUnit + ret * unitSize));
                     // CAN UERフレーム
                     ConvCanUserFrame(u, ret, (FormCanMain.CanUserFrame*)pUserFrame);
                     // CAN MAIN区間
@@ -182,7 +180,7 @@ namespace CanEditor.Src.File.ConvertFile
                     pTmpUnitCh = pTmpUnitCh + ret * unitChBaseSize;
                     cIn = MainForm.GetConfP().GetCanUnitLR8100P().GetCanInput();
                     // Exactly 500 channels are converted for the unit.
-                    for (int ch = 0; ch < 500; ch++)
+                    for (int ch = 0; ch < LgDt.kMaxNumCanUnitCh; ch++)
                     {
                         ConvCanChannel(ref cIn, u, ch, (FormCanMain.CanChannelOne*)(pTmpUnitCh + ch * unitChSize));
                     }
@@ -244,12 +242,12 @@ namespace CanEditor.Src.File.ConvertFile
         {
             ConfigLoggerUnit lgUnitP = MainForm.GetConfP().GetLr8100P().GetUnitP();
 
-            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.U, (ConfigLoggerUnit.EHarmCh)(SByte)pUnit->m_dtModule.m_uHarmCh);
-            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.U, (ConfigLoggerUnit.EHarmType)(SByte)pUnit->m_dtModule.m_uHarmType);
-            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.I, (ConfigLoggerUnit.EHarmCh)(SByte)pUnit->m_dtModule.m_iHarmCh);
-            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.I, (ConfigLoggerUnit.EHarmType)(SByte)pUnit->m_dtModule.m_iHarmType);
-            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.P, (ConfigLoggerUnit.EHarmCh)(SByte)pUnit->m_dtModule.m_pHarmCh);
-            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.P, (ConfigLoggerUnit.EHarmType)(SByte)pUnit->m_dtModule.m_pHarmType);
+            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.U, (ConfigLoggerUnit.EHarmCh)pUnit->m_dtModule.m_uHarmCh);
+            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.U, (ConfigLoggerUnit.EHarmType)pUnit->m_dtModule.m_uHarmType);
+            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.I, (ConfigLoggerUnit.EHarmCh)pUnit->m_dtModule.m_iHarmCh);
+            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.I, (ConfigLoggerUnit.EHarmType)pUnit->m_dtModule.m_iHarmType);
+            lgUnitP.SetHarmCh(unit, ConfigLoggerUnit.EHarmUIPType.P, (ConfigLoggerUnit.EHarmCh)pUnit->m_dtModule.m_pHarmCh);
+            lgUnitP.SetHarmItem(unit, ConfigLoggerUnit.EHarmUIPType.P, (ConfigLoggerUnit.EHarmType)pUnit->m_dtModule.m_pHarmType);
         }
 
         /// <summary>
