@@ -229,7 +229,7 @@ namespace CanEditor
                 unitTabControl2.Enabled = isUseCan == OnOff.On ? true : false;                
                 this.comboBox1.SelectedIndex = 0;
             }
-            this.checkBoxControl1.UpadateItem();
+            this.checkBoxControl1.UpdateItem();
             this.unitListControl1.UpdateItem();
             this.unitTabControl2.outBtnVisibleChange();
             this.textBox1.Text = GetConfP().GetBaseP().GetTitle();

@@ -66,7 +66,7 @@ namespace CanEditor.Src.Controls
             m_IsUpdating = false;
         }
 
-        public void UpadateItem()
+        public void UpdateItem()
         {
             // Hidden for the LR8100s series, like the unit list beside it.
             this.Visible = MainForm.GetConfP().GetBaseP().GetLoggerSeries() != ConfigBase.ELoggerSeries.LR8100s;

@@ -117,7 +117,7 @@ namespace CanEditor.Src.Controls
         /// <summary>
         /// ポート2の負荷率表示(LR8100はポート1のみ)
         /// </summary>
-        public void UpadateP2Label()
+        public void UpdateP2Label()
         {
             labelP2Load.Visible = !IsLR8100();
             UpdateCheck();

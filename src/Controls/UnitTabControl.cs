@@ -91,7 +91,7 @@ namespace CanEditor.Src.Controls
             tabControl1.Visible = false;
             outputListControl1.Visible = true;
             // Send mode, on either logger series, turns ACK on in the interface view.
-            outputListControl1.UpadateP2Label();
+            outputListControl1.UpdateP2Label();
 
             unitIfView1.setAckON();
 
@@ -170,7 +170,7 @@ namespace CanEditor.Src.Controls
 
                 tabControl1.Visible = false;
                 outputListControl1.Visible = true;
-                outputListControl1.UpadateP2Label();
+                outputListControl1.UpdateP2Label();
 
                 unitIfView1.setAckON();
 

@@ -34,7 +34,7 @@ namespace CanEditor.Tests
                 Assert.Equal(1, updates);
 
                 // Refreshing from the config and the New/Open initialisation raise no event.
-                column.UpadateItem();
+                column.UpdateItem();
                 column.CheckBoxInit();
                 Assert.Equal(OnOff.Off, MainForm.GetConfP().GetCanUnitP(2).GetUseCan());
                 Assert.False(Find<CheckBox>(column, "checkBox3").Checked);
