@@ -18,7 +18,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="rate">config rate</param>
         /// <returns></returns>
-        public static double ConvartUpdateRate(ConfigLoggerUnit.EUpdateRate rate)
+        public static double ConvertUpdateRate(ConfigLoggerUnit.EUpdateRate rate)
         {
             double setRate;
             switch (rate)
@@ -73,7 +73,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="rate">config rate</param>
         /// <returns></returns>
-        public static double ConvartUpdateRate_lr8100(ConfigLr8450Base.EInterval rate)
+        public static double ConvertUpdateRate_lr8100(ConfigLr8450Base.EInterval rate)
         {
             double setRate;
             switch (rate)
@@ -162,7 +162,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="bitrate">config rate</param>
         /// <returns></returns>
-        public static int ConvartBitRate(ConfigCanUnitPort.EBitrate bitrate)
+        public static int ConvertBitRate(ConfigCanUnitPort.EBitrate bitrate)
         {
             int setRate;
             switch (bitrate)
@@ -205,7 +205,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="dataBitrate">config rate</param>
         /// <returns></returns>
-        public static int ConvartDataBitrate(ConfigCanUnitPort.EDataBitrate dataBitrate)
+        public static int ConvertDataBitrate(ConfigCanUnitPort.EDataBitrate dataBitrate)
         {
             int setBitrate;
             switch (dataBitrate)
@@ -241,14 +241,14 @@ namespace CanEditor.Src.Controls
         /// set CAN size
         /// </summary>
         /// <param name="eInterface">config interface</param>
-        /// <param name="isExpantion">expantion</param>
+        /// <param name="isExpansion">expantion</param>
         /// <returns></returns>
-        public static int ConvartCANSize(ConfigCanUnitPort.EInterface eInterface, bool isExpantion)
+        public static int ConvertCANSize(ConfigCanUnitPort.EInterface eInterface, bool isExpansion)
         {
             switch (eInterface)
             {
                 case ConfigCanUnitPort.EInterface.CanFd:
-                    if (isExpantion)
+                    if (isExpansion)
                         return 67;
                     else
                         return 47;
@@ -256,7 +256,7 @@ namespace CanEditor.Src.Controls
                 // Classic CAN and non-ISO CAN FD share the same sizes.
                 case ConfigCanUnitPort.EInterface.CanFd_nonISO:
                 case ConfigCanUnitPort.EInterface.Can:
-                    if (isExpantion)
+                    if (isExpansion)
                         return 49;
                     else
                         return 30;
@@ -271,7 +271,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="eInterface">config interface</param>
         /// <returns></returns>
-        public static int ConvartHighCANSize(ConfigCanUnitPort.EInterface eInterface)
+        public static int ConvertHighCANSize(ConfigCanUnitPort.EInterface eInterface)
         {
             switch (eInterface)
             {

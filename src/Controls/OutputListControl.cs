@@ -190,7 +190,7 @@ namespace CanEditor.Src.Controls
             ConfigCanUnitOutMsg msg = canUnit.GetCanOutMsg();
             ConfigCanUnitPort portConf = canUnit.GetCanPort();
             int top = GetTimeTop();
-            double intvl = ConvertRate.ConvartUpdateRate_lr8100(GetLoggerBase().GetIntvl());
+            double intvl = ConvertRate.ConvertUpdateRate_lr8100(GetLoggerBase().GetIntvl());
             string err = "";
             int chNum = 0;
             bool isTime = false;
@@ -214,8 +214,8 @@ namespace CanEditor.Src.Controls
                 }
 
                 bool isFd = portConf.GetInterface(port) != ConfigCanUnitPort.EInterface.Can;
-                double nbr = ConvertRate.ConvartBitRate(portConf.GetBitrate(port));
-                double dbr = isFd ? ConvertRate.ConvartDataBitrate(portConf.GetDataBitrate(port)) : nbr;
+                double nbr = ConvertRate.ConvertBitRate(portConf.GetBitrate(port));
+                double dbr = isFd ? ConvertRate.ConvertDataBitrate(portConf.GetDataBitrate(port)) : nbr;
                 // 1chは2byte。CANは8byte(4ch)、CAN FDは1ユニット分(30ch)まで
                 int maxCh = isFd ? kChPerUnit : 4;
 

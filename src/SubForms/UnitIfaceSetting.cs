@@ -159,7 +159,7 @@ namespace CanEditor.Src.SubForms
             {
                 return false;
             }
-            int bitrate = ConvertRate.ConvartBitRate(GetBitrate(p));
+            int bitrate = ConvertRate.ConvertBitRate(GetBitrate(p));
             point = calc.CalcArbitration(bitrate, (float)m_Point[p].Value);
             if (point == -1)
             {
@@ -167,7 +167,7 @@ namespace CanEditor.Src.SubForms
             }
 
             // データフェーズは設定値から1%ずつ下げて計算できる値を探す(SamplingCalc.calcと同じ)
-            int dBitrate = ConvertRate.ConvartDataBitrate((ConfigCanUnitPort.EDataBitrate)m_DBaud[p].SelectedIndex);
+            int dBitrate = ConvertRate.ConvertDataBitrate((ConfigCanUnitPort.EDataBitrate)m_DBaud[p].SelectedIndex);
             float dSample = (float)m_DPoint[p].Value;
             dPoint = calc.CalcData(dBitrate, dSample);
             while (dPoint == -1 && 50 <= --dSample)

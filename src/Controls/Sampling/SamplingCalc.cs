@@ -198,7 +198,7 @@ namespace CanEditor.Src.Controls.Sampling
             // The stored sample point is in tenths of a percent, so 750 becomes 75.0. The result
             // is scaled back to tenths.
             float setSample2 = port2.GetSampPoint(port) / 10.0f;
-            int setBitrate2 = ConvertRate.ConvartBitRate(port2.GetBitrate(port));
+            int setBitrate2 = ConvertRate.ConvertBitRate(port2.GetBitrate(port));
             return (short)(CalcArbitration(setBitrate2, setSample2) * 10);
         }
 
@@ -212,7 +212,7 @@ namespace CanEditor.Src.Controls.Sampling
             }
 
             float setDataSample2 = port2.GetDataSampPoint(port) / 10.0f;
-            int setDataBitrate2 = ConvertRate.ConvartDataBitrate(port2.GetDataBitrate(port));
+            int setDataBitrate2 = ConvertRate.ConvertDataBitrate(port2.GetDataBitrate(port));
 
             double d_sample = CalcData(setDataBitrate2, setDataSample2);
             // The requested point is lowered one percent at a time until a fit is found. Below 50
@@ -249,7 +249,7 @@ namespace CanEditor.Src.Controls.Sampling
 
             //アービトレーションビットレートの取得
             float setSample2 = port2.GetSampPoint(port) / 10.0f;
-            int setBitrate2 = ConvertRate.ConvartBitRate(port2.GetBitrate(port));
+            int setBitrate2 = ConvertRate.ConvertBitRate(port2.GetBitrate(port));
 
             double a_sample = CalcArbitration(setBitrate2, setSample2);
             // Nothing is written if arbitration has no fit, so earlier values stay.
@@ -260,7 +260,7 @@ namespace CanEditor.Src.Controls.Sampling
 
             //データビットレートの取得
             float setDataSample2 = port2.GetDataSampPoint(port) / 10.0f;
-            int setDataBitrate2 = ConvertRate.ConvartDataBitrate(port2.GetDataBitrate(port));
+            int setDataBitrate2 = ConvertRate.ConvertDataBitrate(port2.GetDataBitrate(port));
 
             double d_sample = CalcData(setDataBitrate2, setDataSample2);
             while (d_sample == -1)
