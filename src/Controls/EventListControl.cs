@@ -416,20 +416,20 @@ namespace CanEditor.Src.Controls
 
             dataGrid1.Columns[2].Visible = false;
             // Right Menu設定
-            CreatRightMenu();
+            CreateRightMenu();
         }
 
         /// <summary>
         /// create right menu
         /// </summary>
-        private void CreatRightMenu()
+        private void CreateRightMenu()
         {
             metroContextMenu1.Items.Add(StrLib.GetStr(StrTblID.IdRangeCopyStandard));
             // Add a new event handler for item.
             metroContextMenu1.Items[(int)RightMenuID.Copy].MouseUp += RightMenuItemsCopy_Click;
             LibControl.SetFontContext(ref metroContextMenu1);
         }
-        private void SetColunms()
+        private void SetColumns()
         {
             // Header texts are replaced with display strings here, so the map can only be built
             // once, while the headers still hold the column names.
@@ -522,7 +522,7 @@ namespace CanEditor.Src.Controls
                     }
                 }
 
-                SetColunms();
+                SetColumns();
             }
         }
 

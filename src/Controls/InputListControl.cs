@@ -21,7 +21,7 @@ namespace CanEditor.Src.Controls
             /// Each value is also a grid column index. Check, Ch and Size are added first as
             /// columns 0 to 2 and the bound table columns follow, so this order must match the
             /// column order. Widths, visibility and IsInvalidItem all cast between the two
-            /// directly. Unknown marks headers that SetColunms does not recognise.
+            /// directly. Unknown marks headers that SetColumns does not recognise.
             /// </summary>
             Check = 0,
             Ch,
@@ -57,7 +57,7 @@ namespace CanEditor.Src.Controls
         public enum RightMenuID : int
         {
             /// <summary>
-            /// Values are the positions of the items in metroContextMenu1, so CreatRightMenu must
+            /// Values are the positions of the items in metroContextMenu1, so CreateRightMenu must
             /// add its items in this order. Separation1 holds the place of the separator.
             /// </summary>
             Add = 0,
@@ -88,7 +88,7 @@ namespace CanEditor.Src.Controls
         /// カラム情報追加
         /// </summary>
         /// <param name="grid"></param>
-        public static void SetInputListVieParam(ref CustomGrid grid, bool isEdit = true)
+        public static void SetInputListViewParam(ref CustomGrid grid, bool isEdit = true)
         {
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
@@ -165,7 +165,7 @@ namespace CanEditor.Src.Controls
             grid.Columns[1].Frozen = true;
         }
 
-        private void CreatRightMenu()
+        private void CreateRightMenu()
         {
             // .NET framework 側で固定された順番に合わせる
             metroContextMenu1.Items.Add(StrLib.GetStr(StrTblID.Add));
@@ -204,15 +204,15 @@ namespace CanEditor.Src.Controls
         {
             // The grid is set up before m_Init is set. Until then UpdateItem returns at once, so
             // rows added while binding do not start a rebuild through dataGrid1_RowsAdded.
-            SetInputListVieParam(ref this.dataGrid1, true);
+            SetInputListViewParam(ref this.dataGrid1, true);
             this.m_Init = true;
             this.UpdateItem();
 
             // 右クリック
-            CreatRightMenu();
+            CreateRightMenu();
         }
 
-        public static void SetColunms(ref ItemID[] id, ref CustomGrid grid, int offset = 0)
+        public static void SetColumns(ref ItemID[] id, ref CustomGrid grid, int offset = 0)
         {
             if (null == id)
             {
@@ -436,7 +436,7 @@ namespace CanEditor.Src.Controls
 
             // Runs after binding so the bound columns exist. After the first call it changes
             // nothing.
-            SetColunms(ref this.m_ItemList, ref dataGrid1);
+            SetColumns(ref this.m_ItemList, ref dataGrid1);
 
             // 最大チャンネル数から使用量を取得
             UpdateSize(ref this.LabelSize, ref this.m_TopErrNo, (int)UnitListControl.g_UnitNo);
@@ -588,7 +588,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         public static void CellFormatting(ItemID[] id, DataGridViewCellFormattingEventArgs e, int maxPos, bool isUpdating)
         {
-            // Skips until SetColunms has built the map, and while rows are being deleted, so
+            // Skips until SetColumns has built the map, and while rows are being deleted, so
             // config rows are not read in the middle of a change.
             if (null == id | true == isUpdating)
             {

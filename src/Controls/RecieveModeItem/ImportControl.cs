@@ -469,7 +469,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             // Fills m_ItemListSrc, which customGridDbc_CellFormatting needs to map a column index
             // to an item.
-            InputListControl.SetColunms(ref m_ItemListSrc,ref customGridDbc,0);
+            InputListControl.SetColumns(ref m_ItemListSrc,ref customGridDbc,0);
 
             #endregion
             #region インポートdtバックアップ
@@ -479,11 +479,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             #endregion
             #region インポートのCANユニット情報リスト設定
             // List Default Setting
-            InputListControl.SetInputListVieParam(ref customGridUnit,false);
+            InputListControl.SetInputListViewParam(ref customGridUnit,false);
             // 500 is the unit's channel capacity.
             LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
             // 
-            InputListControl.SetColunms(ref (m_ItemListDst),
+            InputListControl.SetColumns(ref (m_ItemListDst),
                 ref customGridUnit,
                 0);
 
@@ -1661,7 +1661,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <param name="e"></param>
         private void customGridDbc_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // m_ItemListSrc is null until Load has called SetColunms, and formatting can run
+            // m_ItemListSrc is null until Load has called SetColumns, and formatting can run
             // before that.
             if (null==m_ItemListSrc)
             {

@@ -113,9 +113,9 @@ namespace CanEditor.Src.Controls.ReciveMode
             dataGrid1.Columns[3].Width = 28;
             dataGrid1.Columns[4].Width = 80;
             dataGrid1.Columns[5].Width = 822;
-            SetColunms();
+            SetColumns();
             UpdateItem();
-            CreatRightMenu();
+            CreateRightMenu();
         }
 
         public void OpenControl(int pos, int port)
@@ -159,7 +159,7 @@ namespace CanEditor.Src.Controls.ReciveMode
             InitItem();
         }
 
-        private void CreatRightMenu()
+        private void CreateRightMenu()
         {
             metroContextMenu1.Items.Add(StrLib.GetStr(StrTblID.IdRangeCopyExtended));
             // Copy is item 0 because it is the first item added, and the handler is tied to
@@ -168,7 +168,7 @@ namespace CanEditor.Src.Controls.ReciveMode
             Lib.LibControl.SetFontContext(ref metroContextMenu1);
         }
 
-        private void SetColunms()
+        private void SetColumns()
         {
             if (m_ItemList == null)
             {
