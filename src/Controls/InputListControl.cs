@@ -497,7 +497,7 @@ namespace CanEditor.Src.Controls
             }
         }
 
-        private void sortButon_Click(object sender, EventArgs e)
+        private void sortButton_Click(object sender, EventArgs e)
         {
             using (var sortForm = new SortForm())
             {
@@ -955,13 +955,13 @@ namespace CanEditor.Src.Controls
             // dialog.
             if (1 == this.dataGrid1.SelectedRows.Count)
             {
-                using (var copyChFoem = new CopyChForm(LibControl.GetCanUnitStr((int)UnitListControl.g_UnitNo, this.dataGrid1.SelectedRows[0].Index),
+                using (var copyChForm = new CopyChForm(LibControl.GetCanUnitStr((int)UnitListControl.g_UnitNo, this.dataGrid1.SelectedRows[0].Index),
                     this.dataGrid1.SelectedRows[0].Index))
                 {
-                    copyChFoem.StartPosition = FormStartPosition.CenterParent;
-                    copyChFoem.ShowDialog(this);
+                    copyChForm.StartPosition = FormStartPosition.CenterParent;
+                    copyChForm.ShowDialog(this);
 
-                    if (true == copyChFoem.IsExec())
+                    if (true == copyChForm.IsExec())
                     {
                         this.UpdateItem();
                         this.Refresh();
