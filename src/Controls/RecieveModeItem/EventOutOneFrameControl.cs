@@ -137,14 +137,14 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                 // Parsing can succeed while a field is still out of range. The range checks mark
                 // such fields with the alert colour, and that colour alone blocks saving here.
-                if (eventOutOneFrameDataControl1.IsExistForbiden()
-                    || eventOutOneFrameDataControl2.IsExistForbiden()
-                    || eventOutOneFrameDataControl3.IsExistForbiden()
-                    || eventOutOneFrameDataControl4.IsExistForbiden()
-                    || eventOutOneFrameDataControl5.IsExistForbiden()
-                    || eventOutOneFrameDataControl6.IsExistForbiden()
-                    || eventOutOneFrameDataControl7.IsExistForbiden()
-                    || eventOutOneFrameDataControl8.IsExistForbiden()
+                if (eventOutOneFrameDataControl1.IsExistForbidden()
+                    || eventOutOneFrameDataControl2.IsExistForbidden()
+                    || eventOutOneFrameDataControl3.IsExistForbidden()
+                    || eventOutOneFrameDataControl4.IsExistForbidden()
+                    || eventOutOneFrameDataControl5.IsExistForbidden()
+                    || eventOutOneFrameDataControl6.IsExistForbidden()
+                    || eventOutOneFrameDataControl7.IsExistForbidden()
+                    || eventOutOneFrameDataControl8.IsExistForbidden()
                     || textBoxSendID.BackColor == alart
                     || textBoxSendIntvl.BackColor == alart
                    )

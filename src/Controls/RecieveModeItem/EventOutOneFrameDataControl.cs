@@ -228,7 +228,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         }
 
         // 禁止状態のデータがあるかどうかのチェックメソッド
-        public bool IsExistForbiden()
+        public bool IsExistForbidden()
         {
             // テキストボックスの禁止色を取得
             bool result = false;
@@ -258,7 +258,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private void textBoxData1_TextChanged(object sender, EventArgs e)
         {
             // The range is 0 to 255 as hex, so it matches the byte.TryParse used in GetData.
-            // Window is passed as the normal background, and IsExistForbiden looks only for the
+            // Window is passed as the normal background, and IsExistForbidden looks only for the
             // alert colour.
             LibControl.IsRangeCheckTxtBox<byte>(ref textBoxData1, LibControl.GetHexStr(textBoxData1.Text), 
                                                                   System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Window), 
