@@ -507,7 +507,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <param name="strFilter"></param>
         /// <param name="isDistinction"></param>
         /// <returns></returns>
-        private bool IsFileterContains(string strTarget, string strFilter, bool isDistinction)
+        private bool IsFilterContains(string strTarget, string strFilter, bool isDistinction)
         {
             bool ans = false;
             
@@ -525,14 +525,14 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// メッセージ名・信号名のフィルタ判定
         /// </summary>
         /// <param name="strTargetMsg">対象メッセージ名</param>
-        /// <param name="strTagetSig">対象信号名</param>
+        /// <param name="strTargetSig">対象信号名</param>
         /// <param name="strFltMsg">Filterメッセージ名</param>
         /// <param name="strFltSig">Filter信号名</param>
         /// <param name="isFlt">Filter有無</param>
         /// <param name="isOr">AND, OR判定</param>
         /// <param name="isDistinction">大文字小文字の区別</param>
         /// <returns></returns>
-        private bool CheckContainsFilter(string strTargetMsg,string strTagetSig, string strFltMsg,string strFltSig, bool isFlt, bool isOr, bool isDistinction)
+        private bool CheckContainsFilter(string strTargetMsg,string strTargetSig, string strFltMsg,string strFltSig, bool isFlt, bool isOr, bool isDistinction)
         {
             bool ans=false;
 
@@ -548,13 +548,13 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // Filterメッセージ処理
                     if(0 < strFltMsg.Length)
                     {
-                        resMsg=IsFileterContains(strTargetMsg, strFltMsg,isDistinction);
+                        resMsg=IsFilterContains(strTargetMsg, strFltMsg,isDistinction);
                         isTarget = true;
                     }
                     // Filter信号処理
                     if (0 < strFltSig.Length)
                     {
-                        resSig=IsFileterContains(strTagetSig, strFltSig, isDistinction);
+                        resSig=IsFilterContains(strTargetSig, strFltSig, isDistinction);
                         isTarget = true;
                     }
                     // In OR mode an empty filter field is ignored, and with both fields empty
@@ -568,8 +568,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 {
                     // In AND mode both fields are tested. An empty filter string matches any text,
                     // because IndexOf returns 0 for it.
-                    resMsg=IsFileterContains(strTargetMsg,strFltMsg,isDistinction);
-                    resSig=IsFileterContains(strTagetSig, strFltSig, isDistinction);
+                    resMsg=IsFilterContains(strTargetMsg,strFltMsg,isDistinction);
+                    resSig=IsFilterContains(strTargetSig, strFltSig, isDistinction);
                     if(resMsg & resSig)
                     {
                         ans = true;
@@ -994,7 +994,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// Returns true when the string survives a Shift_JIS round trip. Characters Shift_JIS
         /// cannot encode come back as replacement characters, so the strings then differ.
         /// </summary>
-        private bool checkDoubleQOneLine(string checkStr)
+        private bool checkShiftJisStr(string checkStr)
         {
             bool response = false;
 
@@ -1037,7 +1037,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
      .Select(x => x.Value.Replace("\"", "\"")).ToArray())
                 {
                     //シフトJISで表せない文字列は""にする。
-                    if (false ==checkDoubleQOneLine(str))
+                    if (false ==checkShiftJisStr(str))
                     {
                         line = line.Replace(str, "\"\"");
                     }
@@ -1057,7 +1057,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <returns></returns>
         private bool CheckDBCFileCode(string srcPath, string dstPath)
         {
-            bool isCanShitJis = false;
+            bool isShiftJis = false;
 
             byte[] temp = FileIo.ReadBin(srcPath);
 
@@ -1074,7 +1074,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             if (temp.SequenceEqual(replacedTemp))
             {
                 //Shift_Jisならそのまんま
-                isCanShitJis = true;
+                isShiftJis = true;
                 replaced = checkStr;
             }
             else
@@ -1098,7 +1098,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             FileIo.WriteBin(dstPath, cshiftjis,false);
 
-            return isCanShitJis;
+            return isShiftJis;
         }
         /// <summary>
         /// Dbc File read process load the file from given file name.
@@ -1586,11 +1586,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             if (dlg.GetDeleteAct() == SubForms.RecieveModeForm.DeleteForm.DeleteAct.Selected)
             {
-                int dummy = (int)UnitListControl.g_UnitNo;
+                int unitNo = (int)UnitListControl.g_UnitNo;
                 // Delete user Unit
                 m_isDtUpdating=true;
 
-                MainForm.GetConfP().GetCanUnitP(dummy).GetCanInput().DelateDtUpdate(ref customGridUnit, 500);
+                MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DelateDtUpdate(ref customGridUnit, 500);
 
                 m_isDtUpdating = false;
             }
