@@ -100,7 +100,7 @@ namespace CanEditor.Src.Controls
             // The whole list is hidden for the LR8100s series.
             this.Visible = series == ConfigBase.ELoggerSeries.LR8100s ? false : true;
 
-            // The slot index order here must match getUnitNom and each button's MyNumber.
+            // The slot index order here must match getUnitNo and each button's MyNumber.
             CheckUnit(0, ULabel1, ModeLabel1);
             CheckUnit(1, ULabel2, ModeLabel2);
             CheckUnit(2, ULabel3, ModeLabel3);
@@ -267,7 +267,7 @@ namespace CanEditor.Src.Controls
 
 
                 // If SourceControl is null, the slot from the previous opening stays selected.
-                currentShowStrip = getUnitNom(ctr.Name);
+                currentShowStrip = getUnitNo(ctr.Name);
             }
 
             if (currentShowStrip != -1)
@@ -325,7 +325,7 @@ namespace CanEditor.Src.Controls
         }
 
         // ボタンネームから、コントロールのある場所を特定
-        private int getUnitNom(string name)
+        private int getUnitNo(string name)
         {
             // These strings must match the designer's Name properties. Any other control gives -1,
             // which disables copy and paste.

@@ -184,35 +184,35 @@ namespace CanEditor.Src.Controls.Sampling
             }
         }
 
-        public short getRealSampPoint(ECanPort port, int unitNom)
+        public short getRealSampPoint(ECanPort port, int unitNo)
         {
-            ConfigCanUnitPort port2 = MainForm.GetConfP().GetCanUnitP(unitNom).GetPort();
+            ConfigCanUnitPort portConf = MainForm.GetConfP().GetCanUnitP(unitNo).GetPort();
 
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s)
             {
                 // The LR8100s series takes its port from its own unit config instead of the one
-                // for unitNom.
-                port2 = MainForm.GetConfP().GetCanUnitLR8100P().GetPort();
+                // for unitNo.
+                portConf = MainForm.GetConfP().GetCanUnitLR8100P().GetPort();
             }
 
             // The stored sample point is in tenths of a percent, so 750 becomes 75.0. The result
             // is scaled back to tenths.
-            float setSample2 = port2.GetSampPoint(port) / 10.0f;
-            int setBitrate2 = ConvertRate.ConvertBitRate(port2.GetBitrate(port));
+            float setSample2 = portConf.GetSampPoint(port) / 10.0f;
+            int setBitrate2 = ConvertRate.ConvertBitRate(portConf.GetBitrate(port));
             return (short)(CalcArbitration(setBitrate2, setSample2) * 10);
         }
 
-        public short getRealDataSampPoint(ECanPort port, int unitNom)
+        public short getRealDataSampPoint(ECanPort port, int unitNo)
         {
-            ConfigCanUnitPort port2 = MainForm.GetConfP().GetCanUnitP(unitNom).GetPort();
+            ConfigCanUnitPort portConf = MainForm.GetConfP().GetCanUnitP(unitNo).GetPort();
 
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s)
             {
-                port2 = MainForm.GetConfP().GetCanUnitLR8100P().GetPort();
+                portConf = MainForm.GetConfP().GetCanUnitLR8100P().GetPort();
             }
 
-            float setDataSample2 = port2.GetDataSampPoint(port) / 10.0f;
-            int setDataBitrate2 = ConvertRate.ConvertDataBitrate(port2.GetDataBitrate(port));
+            float setDataSample2 = portConf.GetDataSampPoint(port) / 10.0f;
+            int setDataBitrate2 = ConvertRate.ConvertDataBitrate(portConf.GetDataBitrate(port));
 
             double d_sample = CalcData(setDataBitrate2, setDataSample2);
             // The requested point is lowered one percent at a time until a fit is found. Below 50
@@ -245,11 +245,11 @@ namespace CanEditor.Src.Controls.Sampling
 
         private Boolean calc(int u, ECanPort port)
         {
-            ConfigCanUnitPort port2 = MainForm.GetConfP().GetCanUnitP(u).GetCanPort();
+            ConfigCanUnitPort portConf = MainForm.GetConfP().GetCanUnitP(u).GetCanPort();
 
             //アービトレーションビットレートの取得
-            float setSample2 = port2.GetSampPoint(port) / 10.0f;
-            int setBitrate2 = ConvertRate.ConvertBitRate(port2.GetBitrate(port));
+            float setSample2 = portConf.GetSampPoint(port) / 10.0f;
+            int setBitrate2 = ConvertRate.ConvertBitRate(portConf.GetBitrate(port));
 
             double a_sample = CalcArbitration(setBitrate2, setSample2);
             // Nothing is written if arbitration has no fit, so earlier values stay.
@@ -259,8 +259,8 @@ namespace CanEditor.Src.Controls.Sampling
             }
 
             //データビットレートの取得
-            float setDataSample2 = port2.GetDataSampPoint(port) / 10.0f;
-            int setDataBitrate2 = ConvertRate.ConvertDataBitrate(port2.GetDataBitrate(port));
+            float setDataSample2 = portConf.GetDataSampPoint(port) / 10.0f;
+            int setDataBitrate2 = ConvertRate.ConvertDataBitrate(portConf.GetDataBitrate(port));
 
             double d_sample = CalcData(setDataBitrate2, setDataSample2);
             while (d_sample == -1)
@@ -274,13 +274,13 @@ namespace CanEditor.Src.Controls.Sampling
             }
 
             // Prescalers are stored as the value minus 1. Segments are stored as computed.
-            port2.SetNBrp(port, (byte)(NBRP - 1));
-            port2.SetNTseg1(port, (byte)NTSEG1);
-            port2.SetNTseg2(port, (byte)NTSEG2);
+            portConf.SetNBrp(port, (byte)(NBRP - 1));
+            portConf.SetNTseg1(port, (byte)NTSEG1);
+            portConf.SetNTseg2(port, (byte)NTSEG2);
 
-            port2.SetDBrp(port, (byte)(DBRP - 1));
-            port2.SetDTseg1(port, (byte)DTSEG1);
-            port2.SetDTseg2(port, (byte)DTSEG2);
+            portConf.SetDBrp(port, (byte)(DBRP - 1));
+            portConf.SetDTseg1(port, (byte)DTSEG1);
+            portConf.SetDTseg2(port, (byte)DTSEG2);
 
             return true;
         }
