@@ -337,11 +337,11 @@ namespace CanEditor.Src.Controls
         /// </summary>
         private void CheckInvalidUnit()
         {
-            var my = (int)UnitListControl.g_UnitNo;
+            var unitNo = (int)UnitListControl.g_UnitNo;
 
             // For unit numbers 4 and above the grid is hidden and the invalid notice shown
             // instead.
-            if(4 <= my)
+            if(4 <= unitNo)
             {
                 dataGrid1.Visible = false;
                 LabelAckOff.Visible = false;
@@ -641,20 +641,20 @@ namespace CanEditor.Src.Controls
                 return;
             }
             var myID = (int)UnitListControl.g_UnitNo;
-            var selctID = dataGrid1.SelectedRows[0].Index;
+            var selectID = dataGrid1.SelectedRows[0].Index;
             var TableTemp = MainForm.GetConfP().GetCanUnitP(myID).GetDtEvent();
-            var TableTempCond = MainForm.GetConfP().GetCanUnitP(myID).GetDtEventCond(selctID);
+            var TableTempCond = MainForm.GetConfP().GetCanUnitP(myID).GetDtEventCond(selectID);
             // Exactly 8 rows are visited, one per transmit event, so the event table must hold at
             // least 8 rows; the selected row is the source and is skipped.
             for (var i = 0; i < 8; ++i)
             {
-                if (selctID == i)
+                if (selectID == i)
                     continue;
                 for (var k = 0; k < TableTemp.Columns.Count; ++k)
                 {
                     // Every column of the selected event's row is copied, so the other events
                     // become full duplicates of it, enable state and port included.
-                    TableTemp.Rows[i][k] = TableTemp.Rows[selctID][k];
+                    TableTemp.Rows[i][k] = TableTemp.Rows[selectID][k];
                 }
                 var TableTempCond_dest = MainForm.GetConfP().GetCanUnitP(myID).GetDtEventCond(i);
                 // Each event has its own condition table. All 8 of its rows are overwritten with
