@@ -347,8 +347,8 @@ namespace CanEditor.Src.Controls.ReciveMode
             }
             else
             {
-                Src.SubForms.WarningDialog warningFrom = new Src.SubForms.WarningDialog(String.Table.StrTblIDErr.InvalidValue);
-                warningFrom.ShowDialog(this);
+                Src.SubForms.WarningDialog warningForm = new Src.SubForms.WarningDialog(String.Table.StrTblIDErr.InvalidValue);
+                warningForm.ShowDialog(this);
             }
             return isOk;
         }
@@ -458,14 +458,14 @@ namespace CanEditor.Src.Controls.ReciveMode
                 // last 8 digits are cut, giving "<16 digits>_<8 digits>h". Chunks past the byte
                 // count add nothing.
                 case ItemID.Data1:
-                    int byteEven = CanEditor.Src.Controls.RecieveModeItem.EventOutOneFrameControl.GetDlcByte(confCanEventP.GetFrame(m_No, e.RowIndex), confCanEventP.GetDlc(m_No, e.RowIndex));
+                    int dlcByte = CanEditor.Src.Controls.RecieveModeItem.EventOutOneFrameControl.GetDlcByte(confCanEventP.GetFrame(m_No, e.RowIndex), confCanEventP.GetDlc(m_No, e.RowIndex));
                     string strHex = "";
                     for (int i = 0; i < 8; i++)
                     {
                         string data = "";
-                        if (byteEven > i * 8)
+                        if (dlcByte > i * 8)
                         {
-                            int count = byteEven - (i * 8);
+                            int count = dlcByte - (i * 8);
                             count = (8 < count) ? 8 : count;
 
                             data = GetDataStr(SwapData64(confCanEventP.GetData(m_No, e.RowIndex, i)), "X16");
@@ -495,31 +495,31 @@ namespace CanEditor.Src.Controls.ReciveMode
 
         private void SetIntervalVisible(bool isDisp)
         {
-            bool isTemp = false;
+            bool isPeriodic = false;
             if (checkBoxPeriodic.Checked)
             {
-                isTemp = true;
+                isPeriodic = true;
             }
 
             // Interval fields show only when periodic is checked and timing is not Stop.
-            if (isTemp && isDisp)
+            if (isPeriodic && isDisp)
             {
                 // Range is 1..9999, and NumberStyles.None rejects signs and spaces.
                 if (Lib.LibControl.IsRangeCheckTxtBox<ushort>(ref textBoxSendIntvl, Color.FromKnownColor(KnownColor.Window), 9999, 1, NumberStyles.None))
                 {
-                    labelSendIntvlTop.Visible = isTemp;
-                    textBoxSendIntvl.Visible = isTemp;
-                    labelMulti2.Visible = isTemp;
+                    labelSendIntvlTop.Visible = isPeriodic;
+                    textBoxSendIntvl.Visible = isPeriodic;
+                    labelMulti2.Visible = isPeriodic;
                     labelIntervalRange.Visible = false;
                 }
                 else
                 {
-                    labelSendIntvlTop.Visible = isTemp;
-                    textBoxSendIntvl.Visible = isTemp;
+                    labelSendIntvlTop.Visible = isPeriodic;
+                    textBoxSendIntvl.Visible = isPeriodic;
                     // The range label sits at the same place as the unit label, so exactly one of
                     // them is shown.
                     labelMulti2.Visible = false;
-                    labelIntervalRange.Visible = isTemp;
+                    labelIntervalRange.Visible = isPeriodic;
                 }
             }
             else
@@ -614,8 +614,8 @@ namespace CanEditor.Src.Controls.ReciveMode
             }
             else
             {
-                Src.SubForms.WarningDialog warningFrom = new Src.SubForms.WarningDialog(String.Table.StrTblIDErr.MultipleChoice);
-                warningFrom.ShowDialog(this);
+                Src.SubForms.WarningDialog warningForm = new Src.SubForms.WarningDialog(String.Table.StrTblIDErr.MultipleChoice);
+                warningForm.ShowDialog(this);
             }
         }
 
