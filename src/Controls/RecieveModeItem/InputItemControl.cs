@@ -334,7 +334,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             bool isErr = false;
 
             uint id = 0;
-            byte btnNo;
+            byte port;
             byte chType;
 
             short startBit = 0;
@@ -355,7 +355,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             double threshold = 0;
 
             // 番号の取得
-            btnNo = (byte)(Port1RadioBtn.Checked ? (byte)Constants.ECanPort.Port1 : (byte)Constants.ECanPort.Port2);
+            port = (byte)(Port1RadioBtn.Checked ? (byte)Constants.ECanPort.Port1 : (byte)Constants.ECanPort.Port2);
             byte format = (byte)comboBoxFormat.SelectedIndex;
             chType = (byte)ComboBoxChType.SelectedIndex;
             endian = (byte)OrderComboBox.SelectedIndex;
@@ -408,7 +408,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // Saving always enables the channel, even if it was disabled when opened.
                 CanInput.SetEnable(m_No, LgDt.OnOff.On);
                 CanInput.SetStore(m_No, true);
-                CanInput.SetPort(m_No, (Constants.ECanPort)btnNo);
+                CanInput.SetPort(m_No, (Constants.ECanPort)port);
                 CanInput.SetChType(m_No, (ConfigCanUnitInput.EChType)chType);
                 CanInput.SetFormat(m_No, (ConfigCanUnit.FrameFormat)format);
                 CanInput.SetId(m_No, id);
