@@ -50,7 +50,7 @@ namespace CanEditor.Src.Controls.Sampling
             {
                 DBRP = table[i];
                 E = 25 * DBRP;
-                double TQrate = TQ / (double)E;
+                double TQrate = TQ / E;
                 K = TQrate;
                 double TSEG1;
                 // 2000000 bit/s gives TQ 500 ns. With DBRP 1, E is 25 and K is 20. At DSP 80, SP
@@ -80,7 +80,7 @@ namespace CanEditor.Src.Controls.Sampling
                     DSJW = TSEG1;
                     //1 + Tseg1 + Tseg2//合計(TQ)は1固定
                     //SP値=(1 + Tseg1 + Tseg2)/合計*100
-                    double DActSP = Math.Round((double)(1 + TSEG2 + TSEG1) / (double)(K) * 100, 1, MidpointRounding.AwayFromZero);
+                    double DActSP = Math.Round((1 + TSEG2 + TSEG1) / K * 100, 1, MidpointRounding.AwayFromZero);
                     DTSEG1 = TSEG2 + TSEG1 - 1;
                     DTSEG2 = SP - 1;
                     return DActSP;
@@ -130,7 +130,7 @@ namespace CanEditor.Src.Controls.Sampling
             {
                 NBRP = table[i];
                 E = 25 * NBRP;
-                double TQrate = TQ / (double)E;
+                double TQrate = TQ / E;
                 K = TQrate;
                 // 500000 bit/s gives TQ 2000 ns. With NBRP 1, K is 80. At NSP 75, SP is 20 and
                 // TSEG1 is 20, so TSEG2 is 39. The achieved point is 60/80 = 75.0, which stores
@@ -154,7 +154,7 @@ namespace CanEditor.Src.Controls.Sampling
                 {
                     //1 + Tseg1 + Tseg2//合計(TQ)は1固定
                     //SP値=(1 + Tseg1 + Tseg2)/合計*100
-                    double ActSP = Math.Round((double)(1 + TSEG2 + TSEG1) / (double)(K) * 100, 1, MidpointRounding.AwayFromZero);
+                    double ActSP = Math.Round((1 + TSEG2 + TSEG1) / K * 100, 1, MidpointRounding.AwayFromZero);
                     NTSEG1 = TSEG2 + TSEG1 - 1;
                     NTSEG2 = SP - 1;
                     return ActSP;
