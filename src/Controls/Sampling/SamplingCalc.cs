@@ -50,8 +50,7 @@ namespace CanEditor.Src.Controls.Sampling
             {
                 DBRP = table[i];
                 E = 25 * DBRP;
-                double TQrate = TQ / E;
-                K = TQrate;
+                K = TQ / E;
                 double TSEG1;
                 // 2000000 bit/s gives TQ 500 ns. With DBRP 1, E is 25 and K is 20. At DSP 80, SP
                 // is 4 and TSEG1 is 4, so TSEG2 is 11. The achieved point is 16/20 = 80.0, which
@@ -130,8 +129,7 @@ namespace CanEditor.Src.Controls.Sampling
             {
                 NBRP = table[i];
                 E = 25 * NBRP;
-                double TQrate = TQ / E;
-                K = TQrate;
+                K = TQ / E;
                 // 500000 bit/s gives TQ 2000 ns. With NBRP 1, K is 80. At NSP 75, SP is 20 and
                 // TSEG1 is 20, so TSEG2 is 39. The achieved point is 60/80 = 75.0, which stores
                 // NTSEG1 58 and NTSEG2 19.
