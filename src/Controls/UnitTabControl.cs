@@ -115,11 +115,11 @@ namespace CanEditor.Src.Controls
 
             labelIdentifier.Visible = true;
             identifierLabel.Visible = true;
-            identifierLabel.Text = MainForm.GetConfP().GetLr8450P().GetUnitP().GetIdentifier((int)unitNo);
+            identifierLabel.Text = MainForm.GetConfP().GetLr8450P().GetUnitP().GetIdentifier(unitNo);
 
             // Returning here leaves the mode button colours and the update combo as the previous
             // unit left them; only the notice and the hidden lists change.
-            if (MainForm.GetConfP().GetCanUnitP((int)unitNo).GetUseCan() == LgDt.OnOff.Off)
+            if (MainForm.GetConfP().GetCanUnitP(unitNo).GetUseCan() == LgDt.OnOff.Off)
             {
                 //CAN設定がされていない場合の表示
                 NotCanLabel.Visible = true;
@@ -130,7 +130,7 @@ namespace CanEditor.Src.Controls
 
             NotCanLabel.Visible = false;
 
-            ConfigCanUnit.EMode mode = MainForm.GetConfP().GetCanUnitP((int)unitNo).GetMode();
+            ConfigCanUnit.EMode mode = MainForm.GetConfP().GetCanUnitP(unitNo).GetMode();
 
             if (mode == ConfigCanUnit.EMode.Receive)
             {
@@ -146,7 +146,7 @@ namespace CanEditor.Src.Controls
                 //モード変更の有り無しのUI部分を表示
                 comboBoxUpdate.Visible = true;
                 dummyBox.Visible = false;
-                if (MainForm.GetConfP().GetLr8450P().GetUnitP().GetUpdate((int)unitNo) == ConfigLoggerUnit.EUpdateRate.None)
+                if (MainForm.GetConfP().GetLr8450P().GetUnitP().GetUpdate(unitNo) == ConfigLoggerUnit.EUpdateRate.None)
                 {
                     // Changing SelectedIndex raises comboBoxUpdate_SelectedIndexChanged, so
                     // refreshing the display also writes the matching rate back to the config.
@@ -158,7 +158,7 @@ namespace CanEditor.Src.Controls
                     // rate; the index is one less. A value of 5 selects index 2, and a value of 2
                     // or less gives -1, which clears the selection and falls to the default case
                     // of comboBoxUpdate_SelectedIndexChanged.
-                    int rate = Math.Max((int)MainForm.GetConfP().GetLr8450P().GetUnitP().GetUpdateRate((int)unitNo) - 2, 0);
+                    int rate = Math.Max((int)MainForm.GetConfP().GetLr8450P().GetUnitP().GetUpdateRate(unitNo) - 2, 0);
                     comboBoxUpdate.SelectedIndex = rate - 1;
                 }
             }
