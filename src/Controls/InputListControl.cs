@@ -569,8 +569,8 @@ namespace CanEditor.Src.Controls
             // this depends on the enum order. Other channel types show every column.
             if (chType == ConfigCanUnitInput.EChType.IdCount)
             {
-                if (((int)id >= (int)ItemID.StartBit) &&
-                    ((int)id <= (int)ItemID.ValType))
+                if ((id >= ItemID.StartBit) &&
+                    (id <= ItemID.ValType))
                 {
                     inValid = true;
                 }
@@ -629,11 +629,11 @@ namespace CanEditor.Src.Controls
                         break;
 
                     case ItemID.Format:
-                        e.Value = ConfigCanUnitInput.GetFormatStr((ConfigCanUnit.FrameFormat)dataInput.GetFormat(e.RowIndex));
+                        e.Value = ConfigCanUnitInput.GetFormatStr(dataInput.GetFormat(e.RowIndex));
                         break;
 
                     case ItemID.ByteOrder:
-                        e.Value = ConfigCanUnitInput.GetEndianStr((ConfigCanUnitInput.EEndianType)dataInput.GetEndian(e.RowIndex));
+                        e.Value = ConfigCanUnitInput.GetEndianStr(dataInput.GetEndian(e.RowIndex));
                         break;
 
                     case ItemID.ValType:
@@ -641,7 +641,7 @@ namespace CanEditor.Src.Controls
                         break;
 
                     case ItemID.InputType:
-                        e.Value = ConfigCanUnitInput.GetInputTypeStr((ConfigCanUnitInput.EInputType)dataInput.GetInputType(e.RowIndex));
+                        e.Value = ConfigCanUnitInput.GetInputTypeStr(dataInput.GetInputType(e.RowIndex));
                         break;
 
                     case ItemID.DispFormat:
@@ -670,7 +670,7 @@ namespace CanEditor.Src.Controls
                         // Off shows its text in white and other colours show an empty cell.
                         // bSetColor keeps the overflow colouring below from overwriting this
                         // background.
-                        if ((int)ConfigCanUnitInput.EDispColor.None == (int)dispColor)
+                        if (ConfigCanUnitInput.EDispColor.None == dispColor)
                         {
                             e.Value = StrLib.GetStr(StrTblID.Off);
                             e.CellStyle.ForeColor = Color.White;
