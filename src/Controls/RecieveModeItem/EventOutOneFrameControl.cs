@@ -168,19 +168,19 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 var enFrameType = (ConfigCanUnitEvent.EFrameType)frameType;
 
                 eventP.SetFrame(m_No, m_FrameNo, enFrameType);
-                eventP.SetId(m_No, m_FrameNo, (uint)id);
-                eventP.SetIntvl(m_No, m_FrameNo, (ushort)intvl);
+                eventP.SetId(m_No, m_FrameNo, id);
+                eventP.SetIntvl(m_No, m_FrameNo, intvl);
                 eventP.SetDlc(m_No, m_FrameNo, dlc);
                 // All eight rows are stored whatever the DLC, including rows that are hidden for
                 // classic frames.
-                eventP.SetData(m_No, m_FrameNo, 0, (ulong)data[0]);
-                eventP.SetData(m_No, m_FrameNo, 1, (ulong)data[1]);
-                eventP.SetData(m_No, m_FrameNo, 2, (ulong)data[2]);
-                eventP.SetData(m_No, m_FrameNo, 3, (ulong)data[3]);
-                eventP.SetData(m_No, m_FrameNo, 4, (ulong)data[4]);
-                eventP.SetData(m_No, m_FrameNo, 5, (ulong)data[5]);
-                eventP.SetData(m_No, m_FrameNo, 6, (ulong)data[6]);
-                eventP.SetData(m_No, m_FrameNo, 7, (ulong)data[7]);
+                eventP.SetData(m_No, m_FrameNo, 0, data[0]);
+                eventP.SetData(m_No, m_FrameNo, 1, data[1]);
+                eventP.SetData(m_No, m_FrameNo, 2, data[2]);
+                eventP.SetData(m_No, m_FrameNo, 3, data[3]);
+                eventP.SetData(m_No, m_FrameNo, 4, data[4]);
+                eventP.SetData(m_No, m_FrameNo, 5, data[5]);
+                eventP.SetData(m_No, m_FrameNo, 6, data[6]);
+                eventP.SetData(m_No, m_FrameNo, 7, data[7]);
             }
             else
             {
@@ -206,7 +206,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // The frame type is set before the ID text on purpose. The ID TextChanged handler
             // reads the frame combo to choose the standard or extended maximum, so the reverse
             // order would check the stored ID against the wrong range.
-            comboBoxFrame.SelectedIndex = (int)(byte)eventP.GetFrame(m_No, m_FrameNo);
+            comboBoxFrame.SelectedIndex = (int)eventP.GetFrame(m_No, m_FrameNo);
             textBoxSendID.Text = LibControl.GetHexFooter(ConfigCanUnitEvent.GetIdStr(eventP.GetId(m_No, m_FrameNo), "X"));
             textBoxSendIntvl.Text = eventP.GetIntvl(m_No, m_FrameNo).ToString();
             comboBoxDlc.SelectedIndex = eventP.GetDlc(m_No, m_FrameNo);
@@ -297,7 +297,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
         private void SetDataControlEnable()
         {
-            int useByte = GetDlcByte((ConfigCanUnitEvent.EFrameType)(byte)comboBoxFrame.SelectedIndex, comboBoxDlc.SelectedIndex);
+            int useByte = GetDlcByte((ConfigCanUnitEvent.EFrameType)comboBoxFrame.SelectedIndex, comboBoxDlc.SelectedIndex);
 
             eventOutOneFrameDataControl1.SetEnableData(useByte);
             eventOutOneFrameDataControl2.SetEnableData(useByte);
@@ -352,8 +352,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             // Classic frames show only the first row (bytes 0 to 7). FD frames show all eight
             // rows.
-            SetDataControl(IsDlcMax64Byte((ConfigCanUnitEvent.EFrameType)(byte)comboBoxFrame.SelectedIndex));
-            labelDlcByte.Text = GetDlcByteStr((ConfigCanUnitEvent.EFrameType)(byte)comboBoxFrame.SelectedIndex, comboBoxDlc.SelectedIndex);
+            SetDataControl(IsDlcMax64Byte((ConfigCanUnitEvent.EFrameType)comboBoxFrame.SelectedIndex));
+            labelDlcByte.Text = GetDlcByteStr((ConfigCanUnitEvent.EFrameType)comboBoxFrame.SelectedIndex, comboBoxDlc.SelectedIndex);
             SetDataControlEnable();
         }
 
@@ -399,7 +399,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             string strID = LibControl.GetHexStr(textBoxSendID.Text);
 
             //	IDの範囲チェック
-            ConfigCanUnit.FrameFormat frameFormat = TransFrameType((ConfigCanUnitEvent.EFrameType)(byte)comboBoxFrame.SelectedIndex);
+            ConfigCanUnit.FrameFormat frameFormat = TransFrameType((ConfigCanUnitEvent.EFrameType)comboBoxFrame.SelectedIndex);
 
             if (LibControl.IsRangeCheckTxtBox(ref textBoxSendID, strID, Color.FromKnownColor(KnownColor.Window), ConfigCanUnit.GetIdMax(frameFormat), 0x00000000u, NumberStyles.HexNumber))
             {
