@@ -355,7 +355,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             double threshold = 0;
 
             // 番号の取得
-            port = (byte)(Port1RadioBtn.Checked ? (byte)Constants.ECanPort.Port1 : (byte)Constants.ECanPort.Port2);
+            port = Port1RadioBtn.Checked ? (byte)Constants.ECanPort.Port1 : (byte)Constants.ECanPort.Port2;
             byte format = (byte)comboBoxFormat.SelectedIndex;
             chType = (byte)ComboBoxChType.SelectedIndex;
             endian = (byte)OrderComboBox.SelectedIndex;

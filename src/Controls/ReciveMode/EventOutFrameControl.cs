@@ -301,7 +301,7 @@ namespace CanEditor.Src.Controls.ReciveMode
             byte port, timing, almSrc, periodic, frameNum;
             ushort intvl = 0;
             // If neither radio button is checked, Port2 is saved.
-            port = (byte)((radioBtnPort1.Checked) ? (byte)ECanPort.Port1 : (byte)ECanPort.Port2);
+            port = (radioBtnPort1.Checked) ? (byte)ECanPort.Port1 : (byte)ECanPort.Port2;
             timing = (byte)comboBoxTiming.SelectedIndex;
             almSrc = (byte)comboBoxAlmSrc.SelectedIndex;
             // Stop timing always saves periodic as off, whatever the checkbox shows.
