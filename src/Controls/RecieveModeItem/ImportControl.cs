@@ -888,45 +888,45 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                             }
 
-                            ms_dtDbcList.Rows[count]["SigName"] = (string)splitResult[(int)EConvItem.Signal];
-                            ms_dtDbcList.Rows[count]["Comment"] = (string)splitResult[(int)EConvItem.Comment];
+                            ms_dtDbcList.Rows[count]["SigName"] = splitResult[(int)EConvItem.Signal];
+                            ms_dtDbcList.Rows[count]["Comment"] = splitResult[(int)EConvItem.Comment];
 
                             ms_dtDbcList.Rows[count]["ChType"] = ConfigCanUnitInput.EChType.CanData;
 
                             ms_dtDbcList.Rows[count]["InputType"] = ConfigCanUnitInput.EInputType.Ratio;
 
                             Int16 wkI16 = 0;
-                            if (StrParse.ToNum((string)splitResult[(int)EConvItem.StartBit], ref wkI16, NumberStyles.None))
+                            if (StrParse.ToNum(splitResult[(int)EConvItem.StartBit], ref wkI16, NumberStyles.None))
                             {
                                 ms_dtDbcList.Rows[count]["StartBit"] = wkI16;
                             }
 
                             Byte wkU8a = 0, wkU8b = 0, wkU8c = 0, wkU8d = 0;
-                            if (StrParse.ToNum((string)splitResult[(int)EConvItem.BitLen], ref wkU8a, NumberStyles.None))
+                            if (StrParse.ToNum(splitResult[(int)EConvItem.BitLen], ref wkU8a, NumberStyles.None))
                             {
                                 ms_dtDbcList.Rows[count]["Len"] = wkU8a;
                             }
                             //エンディアン判別
-                            if (StrParse.ToNum((string)splitResult[(int)EConvItem.ByteOrder], ref wkU8b, NumberStyles.None))
+                            if (StrParse.ToNum(splitResult[(int)EConvItem.ByteOrder], ref wkU8b, NumberStyles.None))
                             {
-                                ms_dtDbcList.Rows[count]["Endian"] = (ConfigCanUnitInput.EEndianType)(sbyte)wkU8b;
+                                ms_dtDbcList.Rows[count]["Endian"] = (ConfigCanUnitInput.EEndianType)wkU8b;
                             }
 
-                            ms_dtDbcList.Rows[count]["Unit"] = (string)splitResult[(int)EConvItem.Unit];
+                            ms_dtDbcList.Rows[count]["Unit"] = splitResult[(int)EConvItem.Unit];
 #region 型数解析
-                            if (StrParse.ToNum((string)splitResult[(int)EConvItem.Sign], ref wkU8c, NumberStyles.None)
-                                && StrParse.ToNum((string)splitResult[(int)EConvItem.ValueType], ref wkU8d, NumberStyles.None))
+                            if (StrParse.ToNum(splitResult[(int)EConvItem.Sign], ref wkU8c, NumberStyles.None)
+                                && StrParse.ToNum(splitResult[(int)EConvItem.ValueType], ref wkU8d, NumberStyles.None))
                             {
                                 // Determination type of columns.
                                 if (0 < wkU8d) // Float type
                                 {
                                     ms_dtDbcList.Rows[count]["ValType"]
-                                        = (ConfigCanUnitInput.EValType)(sbyte)(2 + (wkU8d - 1));
+                                        = (ConfigCanUnitInput.EValType)(2 + (wkU8d - 1));
                                 }
                                 else // Integer type
                                 {
                                     ms_dtDbcList.Rows[count]["ValType"]
-                                        = (ConfigCanUnitInput.EValType)(sbyte)wkU8c;
+                                        = (ConfigCanUnitInput.EValType)wkU8c;
                                 }
                             }
 #endregion
@@ -973,7 +973,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                             }
 
                             // Message 
-                            customGridDbc.Rows[count].Cells[(int)ESrcItem.Msg].Value = (string)splitResult[0];
+                            customGridDbc.Rows[count].Cells[(int)ESrcItem.Msg].Value = splitResult[0];
                             count++;
 
                             #endregion
