@@ -163,7 +163,7 @@ namespace CanEditor.Src.Controls
         // 時刻シグナルの先頭行(CreateDbcFile.CreateSignalTimeと同じ)
         private static int GetTimeTop()
         {
-            return IsLR8100() ? 2215 : LgDt.kPosTimeStamp;
+            return IsLR8100() ? LgDtLR8100.kPosTimeStamp : LgDt.kPosTimeStamp;
         }
 
         private void AddRow(ConfigCanUnitOutput output, int no, string ch, string measure, string mode, string comment, string scale)
