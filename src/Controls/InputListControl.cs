@@ -386,7 +386,7 @@ namespace CanEditor.Src.Controls
             LibControl.SetDataSource(this.dataGrid1, MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s));
 
             // テーブルの異常
-            if (MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != 500)
+            if (MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != LgDt.kMaxNumCanUnitCh)
             {
                 return;
             }
@@ -512,7 +512,7 @@ namespace CanEditor.Src.Controls
             // fits.
             int topErrNo = -1;
             int maxSize = LibControl.GetUnitMaxSize(unitNo);
-            LibControl.GetUnitTotalWordSize(unitNo, ref topErrNo, maxSize, 500);
+            LibControl.GetUnitTotalWordSize(unitNo, ref topErrNo, maxSize, LgDt.kMaxNumCanUnitCh);
 
             if (-1 != topErrNo)
             {
@@ -530,7 +530,7 @@ namespace CanEditor.Src.Controls
             int maxSize = LibControl.GetUnitMaxSize(unitNo);
 
             // サイズ取得
-            int u16Size = LibControl.GetUnitTotalWordSize(unitNo, ref errNo, maxSize, 500);
+            int u16Size = LibControl.GetUnitTotalWordSize(unitNo, ref errNo, maxSize, LgDt.kMaxNumCanUnitCh);
             // topErrNo is the first row index shown as overflowing. Example: maxSize 100 with no
             // overflowing row gives 100, so only rows from 100 on can be marked.
             topErrNo = (-1 == errNo) ? maxSize : errNo;
@@ -728,7 +728,7 @@ namespace CanEditor.Src.Controls
                     this.m_isDtUpdating = true;
 
                     // 選択削除
-                    MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DelateDtUpdate(ref this.dataGrid1, 500);
+                    MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DelateDtUpdate(ref this.dataGrid1, LgDt.kMaxNumCanUnitCh);
 
                     this.m_isDtUpdating = false;
 

@@ -481,7 +481,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // List Default Setting
             InputListControl.SetInputListViewParam(ref customGridUnit,false);
             // 500 is the unit's channel capacity.
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             // 
             InputListControl.SetColumns(ref (m_ItemListDst),
                 ref customGridUnit,
@@ -720,7 +720,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             #region 
             // ユニット情報リスト設置
             // 設定が読み込まれていない場合は更新しない
-            if(MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != 500 )
+            if(MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != LgDt.kMaxNumCanUnitCh )
             {
                 return;
             }
@@ -1275,7 +1275,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             int no = customGridUnit.Rows.Count;
             // 500 is the unit's channel capacity. The new channel goes at the index equal to the
             // unit grid's current row count.
-            if (no < 500)
+            if (no < LgDt.kMaxNumCanUnitCh)
             {
                 #region UE反映
                 // CAN受信ユニットの設定
@@ -1511,7 +1511,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // The drag payload is ignored. Every selected row in the DBC grid is added, as with
             // the Add button.
             ExecListToUnit(true);
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             // false keeps the DBC grid's filter and No numbering as they are.
             UpdateItem(false);
         }
@@ -1547,7 +1547,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private void tileAdd_Click(object sender, EventArgs e)
         {
             ExecListToUnit(true);
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             UpdateItem(false);
         }
         /// <summary>
@@ -1558,7 +1558,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private void TileAddId_Click(object sender, EventArgs e)
         {
             ExecListToUnit(false);
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             UpdateItem(false);
         }
         /// <summary>
@@ -1590,14 +1590,14 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // Delete user Unit
                 m_isDtUpdating=true;
 
-                MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DelateDtUpdate(ref customGridUnit, 500);
+                MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DelateDtUpdate(ref customGridUnit, LgDt.kMaxNumCanUnitCh);
 
                 m_isDtUpdating = false;
             }
             else if (dlg.GetDeleteAct() == SubForms.RecieveModeForm.DeleteForm.DeleteAct.All)
             {
                 MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanInput().ConfigReset();
-                LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+                LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             }
             if (dlg.GetDeleteAct() != SubForms.RecieveModeForm.DeleteForm.DeleteAct.None)
             {
@@ -1734,7 +1734,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <param name="e"></param>
         private void customGridUnit_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            InputListControl.CellFormatting(m_ItemListDst,e, 500, m_isDtUpdating);
+            InputListControl.CellFormatting(m_ItemListDst,e, LgDt.kMaxNumCanUnitCh, m_isDtUpdating);
         }
 
         private void ImportControl_Resize(object sender, EventArgs e)
