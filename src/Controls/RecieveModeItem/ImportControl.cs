@@ -1307,7 +1307,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // The signal name is cut to 32 characters. With checkBoxComment on, the comment
                 // becomes name+"+"+comment cut to 40. Example: EngSpd with comment engine speed
                 // gives "EngSpd+engine speed"; an empty comment gives just the name.
-                StrParse.TruncateString(ref w,(string)ms_dtDbcList.Rows[dbcNo]["SigName"],32);
+                StrParse.TruncateString(ref w,(string)ms_dtDbcList.Rows[dbcNo]["SigName"],LgDt.kMaxStrSignalName);
                 cui.SetSigName(no,w);
                 
                 // 信号名とコメントをつなげてコメント欄に設定する
@@ -1324,7 +1324,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     {
                         wk = w;
                     }
-                    StrParse.TruncateString(ref w, wk, 40);
+                    StrParse.TruncateString(ref w, wk, LgDt.kMaxStrComment);
                     cui.SetComment(no, w);
                 }
                 else
@@ -1345,7 +1345,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     cui.SetDataLen(no, 16);
                     cui.SetRatio(no, 1.0D);
                     cui.SetOffset(no, 0.0D);
-                    StrParse.TruncateString(ref w, (string)ms_dtDbcList.Rows[dbcNo]["Unit"], 7);
+                    StrParse.TruncateString(ref w, (string)ms_dtDbcList.Rows[dbcNo]["Unit"], LgDt.kMaxStrUnit);
                     cui.SetUnit(no, "c");
 
                 }
@@ -1355,7 +1355,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     cui.SetDataLen(no, (Byte)ms_dtDbcList.Rows[dbcNo]["Len"]);
                     cui.SetRatio(no, (double)ms_dtDbcList.Rows[dbcNo]["Ratio"]);
                     cui.SetOffset(no, (double)ms_dtDbcList.Rows[dbcNo]["Offset"]);
-                    StrParse.TruncateString(ref w, (string)ms_dtDbcList.Rows[dbcNo]["Unit"], 7);
+                    StrParse.TruncateString(ref w, (string)ms_dtDbcList.Rows[dbcNo]["Unit"], LgDt.kMaxStrUnit);
                     cui.SetUnit(no, w);
                 }
                 double max=(double)ms_dtDbcList.Rows[dbcNo]["Max"];

@@ -665,7 +665,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             string txt = "";
             // Cap the comment at 40 characters. Setting Text moves the caret to the start, so it
             // is put back afterwards.
-            if (StrParse.TruncateString(ref txt, LabelTextBox.Text, 40))
+            if (StrParse.TruncateString(ref txt, LabelTextBox.Text, LgDt.kMaxStrComment))
             {
                 int selIdx = LabelTextBox.SelectionStart;
                 {
@@ -682,7 +682,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             string txt = "";
             // Same as the comment box, with a 7-character limit.
-            if (StrParse.TruncateString(ref txt, UnitTextBox.Text, 7))
+            if (StrParse.TruncateString(ref txt, UnitTextBox.Text, LgDt.kMaxStrUnit))
             {
                 int selIdx = UnitTextBox.SelectionStart;
                 {
