@@ -1342,7 +1342,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 if (!isData)
                 {
                     cui.SetValType(no, ConfigCanUnitInput.EValType.Unsigned);
-                    cui.SetDataLen(no, 16);
+                    cui.SetDataLen(no, ConfigCanUnitInput.IdBitLen);
                     cui.SetRatio(no, 1.0D);
                     cui.SetOffset(no, 0.0D);
                     StrParse.TruncateString(ref w, (string)ms_dtDbcList.Rows[dbcNo]["Unit"], LgDt.kMaxStrUnit);

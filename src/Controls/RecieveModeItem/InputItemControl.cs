@@ -142,7 +142,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // Setting Text here fires DataLenTextBox_TextChanged. That handler stores the
                     // length only for Unsigned and Signed, so the forced 32 never overwrites the
                     // integer length kept in m_BitLenBackUp.
-                    DataLenTextBox.Text = 32.ToString();
+                    DataLenTextBox.Text = ConfigCanUnitInput.FloatBitLen.ToString();
                     break;
                 case (int)ConfigCanUnitInput.EValType.Double:
                     // DataLenを記憶 ※フォーカスが当たり変更された事もおある為、最後の状態を取得する
@@ -152,7 +152,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     }
 
                     DataLenTextBox.Enabled = false;
-                    DataLenTextBox.Text = 64.ToString();
+                    DataLenTextBox.Text = ConfigCanUnitInput.DoubleBitLen.ToString();
                     break;
                 case (int)ConfigCanUnitInput.EValType.Unsigned:
                 case (int)ConfigCanUnitInput.EValType.Signed:
@@ -386,7 +386,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // A counter channel is always a 16-bit unsigned field at bit 0, whatever the
                     // hidden boxes hold.
                     startBit = 0;
-                    fLen = 16;
+                    fLen = ConfigCanUnitInput.IdBitLen;
                     valType = (byte)ConfigCanUnitInput.EValType.Unsigned;
                 }
 
@@ -418,7 +418,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                 if (chType == (byte)ConfigCanUnitInput.EChType.IdCount)
                 {
-                    CanInput.SetDataLen(m_No, 16);
+                    CanInput.SetDataLen(m_No, ConfigCanUnitInput.IdBitLen);
                     CanInput.SetValType(m_No, ConfigCanUnitInput.EValType.Unsigned);
                 }
                 else
@@ -428,10 +428,10 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     switch (valType)
                     {
                         case (byte)ConfigCanUnitInput.EValType.Float:
-                            CanInput.SetDataLen(m_No, 32);
+                            CanInput.SetDataLen(m_No, ConfigCanUnitInput.FloatBitLen);
                             break;
                         case (byte)ConfigCanUnitInput.EValType.Double:
-                            CanInput.SetDataLen(m_No, 64);
+                            CanInput.SetDataLen(m_No, ConfigCanUnitInput.DoubleBitLen);
                             break;
                         case (byte)ConfigCanUnitInput.EValType.Unsigned:
                         case (byte)ConfigCanUnitInput.EValType.Signed:
@@ -520,7 +520,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             {
                 // A counter channel always uses a 16-bit field, matching what WriteSettings
                 // stores.
-                fLen = 16;
+                fLen = ConfigCanUnitInput.IdBitLen;
             }
 
             // 小数計算誤差影響軽減の為、double型で取得
@@ -606,7 +606,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
             else
             {
-                fLen = 16;
+                fLen = ConfigCanUnitInput.IdBitLen;
             }
 
             // 小数計算誤差影響軽減の為、double型で取得
