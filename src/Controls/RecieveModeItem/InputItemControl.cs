@@ -544,8 +544,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // The bounds match the ±9.9999e+29 range that CheckDefaultMaxMinItem accepts for
                 // the display Max/Min boxes, so any result written here passes their own check. A
                 // NaN result fails too, because double.CompareTo ranks NaN below every number.
-                if (0 <= max.CompareTo(-9.9999e+29) && max.CompareTo(9.9999e+29) <= 0 &&
-                   0 <= min.CompareTo(-9.9999e+29) && min.CompareTo(9.9999e+29) <= 0)
+                if (0 <= max.CompareTo(ConfigCanUnitInput.kDefaultMinValue) && max.CompareTo(ConfigCanUnitInput.kDefaultMaxValue) <= 0 &&
+                   0 <= min.CompareTo(ConfigCanUnitInput.kDefaultMinValue) && min.CompareTo(ConfigCanUnitInput.kDefaultMaxValue) <= 0)
                 {
                     chkConv = true;
                 }
@@ -784,7 +784,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // The start bit must be 0 to 511, the range shown by labelStartBitRange, before the
             // bit field is checked.
             bool isInRange = LibControl.IsRangeCheckTxtBox<short>(ref StartBitTextBox,
-                m_BackColor, (short)511, (short)0);
+                m_BackColor, CanUnitById.kMaxBitNo, CanUnitById.kMinBitNo);
             if (isInRange)
             {
                 isInRange = CheckBitPos();
@@ -989,7 +989,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
         private void CheckDefaultMaxMinItem(string itemTxt, ref TextBox tBox, ref TextBox tBoxOther)
         {
-            CheckDefaultMaxMinItem(itemTxt, ref tBox, 9.9999e+29, -9.9999e+29, 5);
+            CheckDefaultMaxMinItem(itemTxt, ref tBox, ConfigCanUnitInput.kDefaultMaxValue, ConfigCanUnitInput.kDefaultMinValue, 5);
             // This is called in both directions, so each box is recoloured against the other.
             CheckSameValue(ref tBox, ref tBoxOther);
             CheckSameValue(ref tBoxOther, ref tBox);
@@ -998,7 +998,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private bool CheckDbcItem(string itemTxt, ref TextBox tBox)
         {
             // Factor and offset allow the whole double range and 11 significant digits.
-            return CheckDefaultMaxMinItem(itemTxt, ref tBox, 1.7976931348e+308, -1.7976931348e+308, 11, false);
+            return CheckDefaultMaxMinItem(itemTxt, ref tBox, ConfigCanUnitInput.kDbcMaxValue, ConfigCanUnitInput.kDbcMinValue, 11, false);
         }
 
         /// <summary>
