@@ -36,17 +36,17 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <summary>
         /// A new item starts with ratio 1.0 and offset 0.
         /// </summary>
-        private double m_Ratio = 1.0;
+        private double m_Ratio = ConfigCanUnitInput.kDefaultRatio;
         private double m_Offset;
         /// <summary>
         /// The value range starts as 0 to 1.0. The display range starts as -1.0 to 1.0, so the two
         /// defaults differ.
         /// </summary>
-        private double m_Max = 1.0;
+        private double m_Max = ConfigCanUnitInput.kDefaultInMax;
         private double m_Min;
-        private double m_DispMax = 1.0;
-        private double m_DispMin = -1.0;
-        private int m_NumDigits = 3;
+        private double m_DispMax = ConfigCanUnitInput.kDefaultDispMax;
+        private double m_DispMin = ConfigCanUnitInput.kDefaultDispMin;
+        private int m_NumDigits = ConfigCanUnitInput.kDefaultValidDigit;
         private ConfigBase.DispFormat m_DispFormat;
         /// <summary>
         /// The colour starts explicitly at Col1 and not at the enum's default value.
