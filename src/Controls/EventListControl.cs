@@ -646,7 +646,7 @@ namespace CanEditor.Src.Controls
             var TableTempCond = MainForm.GetConfP().GetCanUnitP(myID).GetDtEventCond(selectID);
             // Exactly 8 rows are visited, one per transmit event, so the event table must hold at
             // least 8 rows; the selected row is the source and is skipped.
-            for (var i = 0; i < 8; ++i)
+            for (var i = 0; i < ConfigCanUnitEvent.kMaxNumUserFrame; ++i)
             {
                 if (selectID == i)
                     continue;
@@ -659,7 +659,7 @@ namespace CanEditor.Src.Controls
                 var TableTempCond_dest = MainForm.GetConfP().GetCanUnitP(myID).GetDtEventCond(i);
                 // Each event has its own condition table. All 8 of its rows are overwritten with
                 // the selected event's condition rows.
-                for (var m = 0; m < 8; ++m)
+                for (var m = 0; m < ConfigCanUnitEvent.kMaxNumDataFrame; ++m)
                 {
                     for (var g = 0; g < TableTempCond.Columns.Count; ++g)
                     {

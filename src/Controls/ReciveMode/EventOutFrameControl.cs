@@ -138,7 +138,7 @@ namespace CanEditor.Src.Controls.ReciveMode
             comboBoxAlmSrc.Items.Add(StrLib.GetStr(StrTblID.FrameAlarm7));
             comboBoxAlmSrc.Items.Add(StrLib.GetStr(StrTblID.FrameAlarm8));
             //frame num
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < ConfigCanUnitEvent.kMaxNumDataFrame; i++)
             {
                 comboBoxFrameNum.Items.Add((i + 1).ToString());
             }
@@ -592,7 +592,7 @@ namespace CanEditor.Src.Controls.ReciveMode
 
                 // All 8 frames, hidden ones included, get the frame type, ID, DLC and all 8 data
                 // chunks of the source.
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < ConfigCanUnitEvent.kMaxNumDataFrame; i++)
                 {
                     if (offset != i)
                     {
