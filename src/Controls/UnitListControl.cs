@@ -87,7 +87,7 @@ namespace CanEditor.Src.Controls
             ConfigLoggerUnit lgu = MainForm.GetConfP().GetLr8450P().GetUnitP();
 
             // There are eleven slots, 0 to 10. Slots 0-3 are the units and 4-10 are the remotes.
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
             {
                 lgu.SetKind(i, ConfigLoggerUnit.EKind.Unknown);
             }

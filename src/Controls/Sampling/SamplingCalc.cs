@@ -234,7 +234,7 @@ namespace CanEditor.Src.Controls.Sampling
         public void updateAll()
         {
             // Units 0 to 10, and both ports on each unit.
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
             {
                 calc(i, ECanPort.Port1);
                 calc(i, ECanPort.Port2);
