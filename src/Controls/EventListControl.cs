@@ -341,7 +341,7 @@ namespace CanEditor.Src.Controls
 
             // For unit numbers 4 and above the grid is hidden and the invalid notice shown
             // instead.
-            if(4 <= unitNo)
+            if(LgDt.kMaxNumWiredUnit <= unitNo)
             {
                 dataGrid1.Visible = false;
                 LabelAckOff.Visible = false;

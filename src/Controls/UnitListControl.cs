@@ -209,7 +209,7 @@ namespace CanEditor.Src.Controls
             {
                 // When CAN is on, the type shown depends only on the slot. Units show U8555 and
                 // remotes show LR8535, whatever kind is stored.
-                if (unit < 4)
+                if (unit < LgDt.kMaxNumWiredUnit)
                 {
                     label.Text = StrLib.GetStr(StrTblID.UnitKindU8555);
                 }

@@ -192,7 +192,7 @@ namespace CanEditor.Src.Controls
         private void Sendbtn_Click(object sender, EventArgs e)
         {
             //送信モードは1ユニットのみ
-            for (int i = 0; i < 4; ++i)
+            for (int i = 0; i < LgDt.kMaxNumWiredUnit; ++i)
             {
                 if (i == (int)UnitListControl.g_UnitNo)
                 {
@@ -320,7 +320,7 @@ namespace CanEditor.Src.Controls
             Recievebtn.Visible = true;
 
             //CAN送信ボタン走査
-            Sendbtn.Visible = (int)UnitListControl.g_UnitNo < 4? true: false;
+            Sendbtn.Visible = (int)UnitListControl.g_UnitNo < LgDt.kMaxNumWiredUnit? true: false;
         }
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
