@@ -18,7 +18,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="rate">config rate</param>
         /// <returns></returns>
-        public static double ConvartUpdateRate(ConfigLoggerUnit.EUpdateRate rate)
+        public static double ConvertUpdateRate(ConfigLoggerUnit.EUpdateRate rate)
         {
             double setRate;
             switch (rate)
@@ -73,7 +73,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="rate">config rate</param>
         /// <returns></returns>
-        public static double ConvartUpdateRate_lr8100(ConfigLr8450Base.EInterval rate)
+        public static double ConvertUpdateRate_lr8100(ConfigLr8450Base.EInterval rate)
         {
             double setRate;
             switch (rate)
@@ -162,7 +162,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="bitrate">config rate</param>
         /// <returns></returns>
-        public static int ConvartBitRate(ConfigCanUnitPort.EBitrate bitrate)
+        public static int ConvertBitRate(ConfigCanUnitPort.EBitrate bitrate)
         {
             int setRate;
             switch (bitrate)
@@ -205,7 +205,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="dataBitrate">config rate</param>
         /// <returns></returns>
-        public static int ConvartDataBitrate(ConfigCanUnitPort.EDataBitrate dataBitrate)
+        public static int ConvertDataBitrate(ConfigCanUnitPort.EDataBitrate dataBitrate)
         {
             int setBitrate;
             switch (dataBitrate)
@@ -241,14 +241,14 @@ namespace CanEditor.Src.Controls
         /// set CAN size
         /// </summary>
         /// <param name="eInterface">config interface</param>
-        /// <param name="isExpantion">expantion</param>
+        /// <param name="isExpansion">expantion</param>
         /// <returns></returns>
-        public static int ConvartCANSize(ConfigCanUnitPort.EInterface eInterface, bool isExpantion)
+        public static int ConvertCANSize(ConfigCanUnitPort.EInterface eInterface, bool isExpansion)
         {
             switch (eInterface)
             {
                 case ConfigCanUnitPort.EInterface.CanFd:
-                    if (isExpantion)
+                    if (isExpansion)
                         return 67;
                     else
                         return 47;
@@ -256,7 +256,7 @@ namespace CanEditor.Src.Controls
                 // Classic CAN and non-ISO CAN FD share the same sizes.
                 case ConfigCanUnitPort.EInterface.CanFd_nonISO:
                 case ConfigCanUnitPort.EInterface.Can:
-                    if (isExpantion)
+                    if (isExpansion)
                         return 49;
                     else
                         return 30;
@@ -271,7 +271,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         /// <param name="eInterface">config interface</param>
         /// <returns></returns>
-        public static int ConvartHighCANSize(ConfigCanUnitPort.EInterface eInterface)
+        public static int ConvertHighCANSize(ConfigCanUnitPort.EInterface eInterface)
         {
             switch (eInterface)
             {
@@ -337,11 +337,11 @@ namespace CanEditor.Src.Controls
         /// </summary>
         private void CheckInvalidUnit()
         {
-            var my = (int)UnitListControl.g_UnitNo;
+            var unitNo = (int)UnitListControl.g_UnitNo;
 
             // For unit numbers 4 and above the grid is hidden and the invalid notice shown
             // instead.
-            if(4 <= my)
+            if(LgDt.kMaxNumWiredUnit <= unitNo)
             {
                 dataGrid1.Visible = false;
                 LabelAckOff.Visible = false;
@@ -416,20 +416,20 @@ namespace CanEditor.Src.Controls
 
             dataGrid1.Columns[2].Visible = false;
             // Right Menu設定
-            CreatRightMenu();
+            CreateRightMenu();
         }
 
         /// <summary>
         /// create right menu
         /// </summary>
-        private void CreatRightMenu()
+        private void CreateRightMenu()
         {
             metroContextMenu1.Items.Add(StrLib.GetStr(StrTblID.IdRangeCopyStandard));
             // Add a new event handler for item.
             metroContextMenu1.Items[(int)RightMenuID.Copy].MouseUp += RightMenuItemsCopy_Click;
             LibControl.SetFontContext(ref metroContextMenu1);
         }
-        private void SetColunms()
+        private void SetColumns()
         {
             // Header texts are replaced with display strings here, so the map can only be built
             // once, while the headers still hold the column names.
@@ -522,7 +522,7 @@ namespace CanEditor.Src.Controls
                     }
                 }
 
-                SetColunms();
+                SetColumns();
             }
         }
 
@@ -641,25 +641,25 @@ namespace CanEditor.Src.Controls
                 return;
             }
             var myID = (int)UnitListControl.g_UnitNo;
-            var selctID = dataGrid1.SelectedRows[0].Index;
+            var selectID = dataGrid1.SelectedRows[0].Index;
             var TableTemp = MainForm.GetConfP().GetCanUnitP(myID).GetDtEvent();
-            var TableTempCond = MainForm.GetConfP().GetCanUnitP(myID).GetDtEventCond(selctID);
+            var TableTempCond = MainForm.GetConfP().GetCanUnitP(myID).GetDtEventCond(selectID);
             // Exactly 8 rows are visited, one per transmit event, so the event table must hold at
             // least 8 rows; the selected row is the source and is skipped.
-            for (var i = 0; i < 8; ++i)
+            for (var i = 0; i < ConfigCanUnitEvent.kMaxNumUserFrame; ++i)
             {
-                if (selctID == i)
+                if (selectID == i)
                     continue;
                 for (var k = 0; k < TableTemp.Columns.Count; ++k)
                 {
                     // Every column of the selected event's row is copied, so the other events
                     // become full duplicates of it, enable state and port included.
-                    TableTemp.Rows[i][k] = TableTemp.Rows[selctID][k];
+                    TableTemp.Rows[i][k] = TableTemp.Rows[selectID][k];
                 }
                 var TableTempCond_dest = MainForm.GetConfP().GetCanUnitP(myID).GetDtEventCond(i);
                 // Each event has its own condition table. All 8 of its rows are overwritten with
                 // the selected event's condition rows.
-                for (var m = 0; m < 8; ++m)
+                for (var m = 0; m < ConfigCanUnitEvent.kMaxNumDataFrame; ++m)
                 {
                     for (var g = 0; g < TableTempCond.Columns.Count; ++g)
                     {

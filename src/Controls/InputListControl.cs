@@ -21,7 +21,7 @@ namespace CanEditor.Src.Controls
             /// Each value is also a grid column index. Check, Ch and Size are added first as
             /// columns 0 to 2 and the bound table columns follow, so this order must match the
             /// column order. Widths, visibility and IsInvalidItem all cast between the two
-            /// directly. Unknown marks headers that SetColunms does not recognise.
+            /// directly. Unknown marks headers that SetColumns does not recognise.
             /// </summary>
             Check = 0,
             Ch,
@@ -57,7 +57,7 @@ namespace CanEditor.Src.Controls
         public enum RightMenuID : int
         {
             /// <summary>
-            /// Values are the positions of the items in metroContextMenu1, so CreatRightMenu must
+            /// Values are the positions of the items in metroContextMenu1, so CreateRightMenu must
             /// add its items in this order. Separation1 holds the place of the separator.
             /// </summary>
             Add = 0,
@@ -88,7 +88,7 @@ namespace CanEditor.Src.Controls
         /// カラム情報追加
         /// </summary>
         /// <param name="grid"></param>
-        public static void SetInputListVieParam(ref CustomGrid grid, bool isEdit = true)
+        public static void SetInputListViewParam(ref CustomGrid grid, bool isEdit = true)
         {
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
@@ -165,7 +165,7 @@ namespace CanEditor.Src.Controls
             grid.Columns[1].Frozen = true;
         }
 
-        private void CreatRightMenu()
+        private void CreateRightMenu()
         {
             // .NET framework 側で固定された順番に合わせる
             metroContextMenu1.Items.Add(StrLib.GetStr(StrTblID.Add));
@@ -204,15 +204,15 @@ namespace CanEditor.Src.Controls
         {
             // The grid is set up before m_Init is set. Until then UpdateItem returns at once, so
             // rows added while binding do not start a rebuild through dataGrid1_RowsAdded.
-            SetInputListVieParam(ref this.dataGrid1, true);
+            SetInputListViewParam(ref this.dataGrid1, true);
             this.m_Init = true;
             this.UpdateItem();
 
             // 右クリック
-            CreatRightMenu();
+            CreateRightMenu();
         }
 
-        public static void SetColunms(ref ItemID[] id, ref CustomGrid grid, int offset = 0)
+        public static void SetColumns(ref ItemID[] id, ref CustomGrid grid, int offset = 0)
         {
             if (null == id)
             {
@@ -386,7 +386,7 @@ namespace CanEditor.Src.Controls
             LibControl.SetDataSource(this.dataGrid1, MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s));
 
             // テーブルの異常
-            if (MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != 500)
+            if (MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != LgDt.kMaxNumCanUnitCh)
             {
                 return;
             }
@@ -436,7 +436,7 @@ namespace CanEditor.Src.Controls
 
             // Runs after binding so the bound columns exist. After the first call it changes
             // nothing.
-            SetColunms(ref this.m_ItemList, ref dataGrid1);
+            SetColumns(ref this.m_ItemList, ref dataGrid1);
 
             // 最大チャンネル数から使用量を取得
             UpdateSize(ref this.LabelSize, ref this.m_TopErrNo, (int)UnitListControl.g_UnitNo);
@@ -497,7 +497,7 @@ namespace CanEditor.Src.Controls
             }
         }
 
-        private void sortButon_Click(object sender, EventArgs e)
+        private void sortButton_Click(object sender, EventArgs e)
         {
             using (var sortForm = new SortForm())
             {
@@ -512,7 +512,7 @@ namespace CanEditor.Src.Controls
             // fits.
             int topErrNo = -1;
             int maxSize = LibControl.GetUnitMaxSize(unitNo);
-            LibControl.GetUnitTotalWordSize(unitNo, ref topErrNo, maxSize, 500);
+            LibControl.GetUnitTotalWordSize(unitNo, ref topErrNo, maxSize, LgDt.kMaxNumCanUnitCh);
 
             if (-1 != topErrNo)
             {
@@ -530,7 +530,7 @@ namespace CanEditor.Src.Controls
             int maxSize = LibControl.GetUnitMaxSize(unitNo);
 
             // サイズ取得
-            int u16Size = LibControl.GetUnitTotalWordSize(unitNo, ref errNo, maxSize, 500);
+            int u16Size = LibControl.GetUnitTotalWordSize(unitNo, ref errNo, maxSize, LgDt.kMaxNumCanUnitCh);
             // topErrNo is the first row index shown as overflowing. Example: maxSize 100 with no
             // overflowing row gives 100, so only rows from 100 on can be marked.
             topErrNo = (-1 == errNo) ? maxSize : errNo;
@@ -569,8 +569,8 @@ namespace CanEditor.Src.Controls
             // this depends on the enum order. Other channel types show every column.
             if (chType == ConfigCanUnitInput.EChType.IdCount)
             {
-                if (((int)id >= (int)ItemID.StartBit) &&
-                    ((int)id <= (int)ItemID.ValType))
+                if ((id >= ItemID.StartBit) &&
+                    (id <= ItemID.ValType))
                 {
                     inValid = true;
                 }
@@ -588,7 +588,7 @@ namespace CanEditor.Src.Controls
         /// </summary>
         public static void CellFormatting(ItemID[] id, DataGridViewCellFormattingEventArgs e, int maxPos, bool isUpdating)
         {
-            // Skips until SetColunms has built the map, and while rows are being deleted, so
+            // Skips until SetColumns has built the map, and while rows are being deleted, so
             // config rows are not read in the middle of a change.
             if (null == id | true == isUpdating)
             {
@@ -629,11 +629,11 @@ namespace CanEditor.Src.Controls
                         break;
 
                     case ItemID.Format:
-                        e.Value = ConfigCanUnitInput.GetFormatStr((ConfigCanUnit.FrameFormat)dataInput.GetFormat(e.RowIndex));
+                        e.Value = ConfigCanUnitInput.GetFormatStr(dataInput.GetFormat(e.RowIndex));
                         break;
 
                     case ItemID.ByteOrder:
-                        e.Value = ConfigCanUnitInput.GetEndianStr((ConfigCanUnitInput.EEndianType)dataInput.GetEndian(e.RowIndex));
+                        e.Value = ConfigCanUnitInput.GetEndianStr(dataInput.GetEndian(e.RowIndex));
                         break;
 
                     case ItemID.ValType:
@@ -641,7 +641,7 @@ namespace CanEditor.Src.Controls
                         break;
 
                     case ItemID.InputType:
-                        e.Value = ConfigCanUnitInput.GetInputTypeStr((ConfigCanUnitInput.EInputType)dataInput.GetInputType(e.RowIndex));
+                        e.Value = ConfigCanUnitInput.GetInputTypeStr(dataInput.GetInputType(e.RowIndex));
                         break;
 
                     case ItemID.DispFormat:
@@ -670,7 +670,7 @@ namespace CanEditor.Src.Controls
                         // Off shows its text in white and other colours show an empty cell.
                         // bSetColor keeps the overflow colouring below from overwriting this
                         // background.
-                        if ((int)ConfigCanUnitInput.EDispColor.None == (int)dispColor)
+                        if (ConfigCanUnitInput.EDispColor.None == dispColor)
                         {
                             e.Value = StrLib.GetStr(StrTblID.Off);
                             e.CellStyle.ForeColor = Color.White;
@@ -728,7 +728,7 @@ namespace CanEditor.Src.Controls
                     this.m_isDtUpdating = true;
 
                     // 選択削除
-                    MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DeleteDtUpdate(ref this.dataGrid1, 500);
+                    MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DeleteDtUpdate(ref this.dataGrid1, LgDt.kMaxNumCanUnitCh);
 
                     this.m_isDtUpdating = false;
 
@@ -955,13 +955,13 @@ namespace CanEditor.Src.Controls
             // dialog.
             if (1 == this.dataGrid1.SelectedRows.Count)
             {
-                using (var copyChFoem = new CopyChForm(LibControl.GetCanUnitStr((int)UnitListControl.g_UnitNo, this.dataGrid1.SelectedRows[0].Index),
+                using (var copyChForm = new CopyChForm(LibControl.GetCanUnitStr((int)UnitListControl.g_UnitNo, this.dataGrid1.SelectedRows[0].Index),
                     this.dataGrid1.SelectedRows[0].Index))
                 {
-                    copyChFoem.StartPosition = FormStartPosition.CenterParent;
-                    copyChFoem.ShowDialog(this);
+                    copyChForm.StartPosition = FormStartPosition.CenterParent;
+                    copyChForm.ShowDialog(this);
 
-                    if (true == copyChFoem.IsExec())
+                    if (true == copyChForm.IsExec())
                     {
                         this.UpdateItem();
                         this.Refresh();

@@ -87,7 +87,7 @@ namespace CanEditor.Src.Controls
             ConfigLoggerUnit lgu = MainForm.GetConfP().GetLr8450P().GetUnitP();
 
             // There are eleven slots, 0 to 10. Slots 0-3 are the units and 4-10 are the remotes.
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
             {
                 lgu.SetKind(i, ConfigLoggerUnit.EKind.Unknown);
             }
@@ -100,7 +100,7 @@ namespace CanEditor.Src.Controls
             // The whole list is hidden for the LR8100s series.
             this.Visible = series == ConfigBase.ELoggerSeries.LR8100s ? false : true;
 
-            // The slot index order here must match getUnitNom and each button's MyNumber.
+            // The slot index order here must match getUnitNo and each button's MyNumber.
             CheckUnit(0, ULabel1, ModeLabel1);
             CheckUnit(1, ULabel2, ModeLabel2);
             CheckUnit(2, ULabel3, ModeLabel3);
@@ -209,7 +209,7 @@ namespace CanEditor.Src.Controls
             {
                 // When CAN is on, the type shown depends only on the slot. Units show U8555 and
                 // remotes show LR8535, whatever kind is stored.
-                if (unit < 4)
+                if (unit < LgDt.kMaxNumWiredUnit)
                 {
                     label.Text = StrLib.GetStr(StrTblID.UnitKindU8555);
                 }
@@ -267,7 +267,7 @@ namespace CanEditor.Src.Controls
 
 
                 // If SourceControl is null, the slot from the previous opening stays selected.
-                currentShowStrip = getUnitNom(ctr.Name);
+                currentShowStrip = getUnitNo(ctr.Name);
             }
 
             if (currentShowStrip != -1)
@@ -325,7 +325,7 @@ namespace CanEditor.Src.Controls
         }
 
         // ボタンネームから、コントロールのある場所を特定
-        private int getUnitNom(string name)
+        private int getUnitNo(string name)
         {
             // These strings must match the designer's Name properties. Any other control gives -1,
             // which disables copy and paste.

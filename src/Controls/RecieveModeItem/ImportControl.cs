@@ -469,7 +469,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             // Fills m_ItemListSrc, which customGridDbc_CellFormatting needs to map a column index
             // to an item.
-            InputListControl.SetColunms(ref m_ItemListSrc,ref customGridDbc,0);
+            InputListControl.SetColumns(ref m_ItemListSrc,ref customGridDbc,0);
 
             #endregion
             #region インポートdtバックアップ
@@ -479,11 +479,11 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             #endregion
             #region インポートのCANユニット情報リスト設定
             // List Default Setting
-            InputListControl.SetInputListVieParam(ref customGridUnit,false);
+            InputListControl.SetInputListViewParam(ref customGridUnit,false);
             // 500 is the unit's channel capacity.
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             // 
-            InputListControl.SetColunms(ref (m_ItemListDst),
+            InputListControl.SetColumns(ref (m_ItemListDst),
                 ref customGridUnit,
                 0);
 
@@ -507,7 +507,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <param name="strFilter"></param>
         /// <param name="isDistinction"></param>
         /// <returns></returns>
-        private bool IsFileterContains(string strTarget, string strFilter, bool isDistinction)
+        private bool IsFilterContains(string strTarget, string strFilter, bool isDistinction)
         {
             bool ans = false;
             
@@ -525,14 +525,14 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// メッセージ名・信号名のフィルタ判定
         /// </summary>
         /// <param name="strTargetMsg">対象メッセージ名</param>
-        /// <param name="strTagetSig">対象信号名</param>
+        /// <param name="strTargetSig">対象信号名</param>
         /// <param name="strFltMsg">Filterメッセージ名</param>
         /// <param name="strFltSig">Filter信号名</param>
         /// <param name="isFlt">Filter有無</param>
         /// <param name="isOr">AND, OR判定</param>
         /// <param name="isDistinction">大文字小文字の区別</param>
         /// <returns></returns>
-        private bool CheckContainsFilter(string strTargetMsg,string strTagetSig, string strFltMsg,string strFltSig, bool isFlt, bool isOr, bool isDistinction)
+        private bool CheckContainsFilter(string strTargetMsg,string strTargetSig, string strFltMsg,string strFltSig, bool isFlt, bool isOr, bool isDistinction)
         {
             bool ans=false;
 
@@ -548,13 +548,13 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // Filterメッセージ処理
                     if(0 < strFltMsg.Length)
                     {
-                        resMsg=IsFileterContains(strTargetMsg, strFltMsg,isDistinction);
+                        resMsg=IsFilterContains(strTargetMsg, strFltMsg,isDistinction);
                         isTarget = true;
                     }
                     // Filter信号処理
                     if (0 < strFltSig.Length)
                     {
-                        resSig=IsFileterContains(strTagetSig, strFltSig, isDistinction);
+                        resSig=IsFilterContains(strTargetSig, strFltSig, isDistinction);
                         isTarget = true;
                     }
                     // In OR mode an empty filter field is ignored, and with both fields empty
@@ -568,8 +568,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 {
                     // In AND mode both fields are tested. An empty filter string matches any text,
                     // because IndexOf returns 0 for it.
-                    resMsg=IsFileterContains(strTargetMsg,strFltMsg,isDistinction);
-                    resSig=IsFileterContains(strTagetSig, strFltSig, isDistinction);
+                    resMsg=IsFilterContains(strTargetMsg,strFltMsg,isDistinction);
+                    resSig=IsFilterContains(strTargetSig, strFltSig, isDistinction);
                     if(resMsg & resSig)
                     {
                         ans = true;
@@ -720,7 +720,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             #region 
             // ユニット情報リスト設置
             // 設定が読み込まれていない場合は更新しない
-            if(MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != 500 )
+            if(MainForm.GetConfP().GetDtInput((int)UnitListControl.g_UnitNo, ConfigBase.ELoggerSeries.LR8450s).Rows.Count != LgDt.kMaxNumCanUnitCh )
             {
                 return;
             }
@@ -888,45 +888,45 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                             }
 
-                            ms_dtDbcList.Rows[count]["SigName"] = (string)splitResult[(int)EConvItem.Signal];
-                            ms_dtDbcList.Rows[count]["Comment"] = (string)splitResult[(int)EConvItem.Comment];
+                            ms_dtDbcList.Rows[count]["SigName"] = splitResult[(int)EConvItem.Signal];
+                            ms_dtDbcList.Rows[count]["Comment"] = splitResult[(int)EConvItem.Comment];
 
                             ms_dtDbcList.Rows[count]["ChType"] = ConfigCanUnitInput.EChType.CanData;
 
                             ms_dtDbcList.Rows[count]["InputType"] = ConfigCanUnitInput.EInputType.Ratio;
 
                             Int16 wkI16 = 0;
-                            if (StrParse.ToNum((string)splitResult[(int)EConvItem.StartBit], ref wkI16, NumberStyles.None))
+                            if (StrParse.ToNum(splitResult[(int)EConvItem.StartBit], ref wkI16, NumberStyles.None))
                             {
                                 ms_dtDbcList.Rows[count]["StartBit"] = wkI16;
                             }
 
                             Byte wkU8a = 0, wkU8b = 0, wkU8c = 0, wkU8d = 0;
-                            if (StrParse.ToNum((string)splitResult[(int)EConvItem.BitLen], ref wkU8a, NumberStyles.None))
+                            if (StrParse.ToNum(splitResult[(int)EConvItem.BitLen], ref wkU8a, NumberStyles.None))
                             {
                                 ms_dtDbcList.Rows[count]["Len"] = wkU8a;
                             }
                             //エンディアン判別
-                            if (StrParse.ToNum((string)splitResult[(int)EConvItem.ByteOrder], ref wkU8b, NumberStyles.None))
+                            if (StrParse.ToNum(splitResult[(int)EConvItem.ByteOrder], ref wkU8b, NumberStyles.None))
                             {
-                                ms_dtDbcList.Rows[count]["Endian"] = (ConfigCanUnitInput.EEndianType)(sbyte)wkU8b;
+                                ms_dtDbcList.Rows[count]["Endian"] = (ConfigCanUnitInput.EEndianType)wkU8b;
                             }
 
-                            ms_dtDbcList.Rows[count]["Unit"] = (string)splitResult[(int)EConvItem.Unit];
+                            ms_dtDbcList.Rows[count]["Unit"] = splitResult[(int)EConvItem.Unit];
 #region 型数解析
-                            if (StrParse.ToNum((string)splitResult[(int)EConvItem.Sign], ref wkU8c, NumberStyles.None)
-                                && StrParse.ToNum((string)splitResult[(int)EConvItem.ValueType], ref wkU8d, NumberStyles.None))
+                            if (StrParse.ToNum(splitResult[(int)EConvItem.Sign], ref wkU8c, NumberStyles.None)
+                                && StrParse.ToNum(splitResult[(int)EConvItem.ValueType], ref wkU8d, NumberStyles.None))
                             {
                                 // Determination type of columns.
                                 if (0 < wkU8d) // Float type
                                 {
                                     ms_dtDbcList.Rows[count]["ValType"]
-                                        = (ConfigCanUnitInput.EValType)(sbyte)(2 + (wkU8d - 1));
+                                        = (ConfigCanUnitInput.EValType)(2 + (wkU8d - 1));
                                 }
                                 else // Integer type
                                 {
                                     ms_dtDbcList.Rows[count]["ValType"]
-                                        = (ConfigCanUnitInput.EValType)(sbyte)wkU8c;
+                                        = (ConfigCanUnitInput.EValType)wkU8c;
                                 }
                             }
 #endregion
@@ -973,7 +973,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                             }
 
                             // Message 
-                            customGridDbc.Rows[count].Cells[(int)ESrcItem.Msg].Value = (string)splitResult[0];
+                            customGridDbc.Rows[count].Cells[(int)ESrcItem.Msg].Value = splitResult[0];
                             count++;
 
                             #endregion
@@ -994,7 +994,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// Returns true when the string survives a Shift_JIS round trip. Characters Shift_JIS
         /// cannot encode come back as replacement characters, so the strings then differ.
         /// </summary>
-        private bool checkDoubleQOneLine(string checkStr)
+        private bool checkShiftJisStr(string checkStr)
         {
             bool response = false;
 
@@ -1037,7 +1037,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
      .Select(x => x.Value.Replace("\"", "\"")).ToArray())
                 {
                     //シフトJISで表せない文字列は""にする。
-                    if (false ==checkDoubleQOneLine(str))
+                    if (false ==checkShiftJisStr(str))
                     {
                         line = line.Replace(str, "\"\"");
                     }
@@ -1057,7 +1057,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <returns></returns>
         private bool CheckDBCFileCode(string srcPath, string dstPath)
         {
-            bool isCanShitJis = false;
+            bool isShiftJis = false;
 
             byte[] temp = FileIo.ReadBin(srcPath);
 
@@ -1074,7 +1074,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             if (temp.SequenceEqual(replacedTemp))
             {
                 //Shift_Jisならそのまんま
-                isCanShitJis = true;
+                isShiftJis = true;
                 replaced = checkStr;
             }
             else
@@ -1098,7 +1098,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             FileIo.WriteBin(dstPath, cshiftjis,false);
 
-            return isCanShitJis;
+            return isShiftJis;
         }
         /// <summary>
         /// Dbc File read process load the file from given file name.
@@ -1275,7 +1275,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             int no = customGridUnit.Rows.Count;
             // 500 is the unit's channel capacity. The new channel goes at the index equal to the
             // unit grid's current row count.
-            if (no < 500)
+            if (no < LgDt.kMaxNumCanUnitCh)
             {
                 #region UE反映
                 // CAN受信ユニットの設定
@@ -1307,7 +1307,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // The signal name is cut to 32 characters. With checkBoxComment on, the comment
                 // becomes name+"+"+comment cut to 40. Example: EngSpd with comment engine speed
                 // gives "EngSpd+engine speed"; an empty comment gives just the name.
-                StrParse.TruncateString(ref w,(string)ms_dtDbcList.Rows[dbcNo]["SigName"],32);
+                StrParse.TruncateString(ref w,(string)ms_dtDbcList.Rows[dbcNo]["SigName"],LgDt.kMaxStrSignalName);
                 cui.SetSigName(no,w);
                 
                 // 信号名とコメントをつなげてコメント欄に設定する
@@ -1324,7 +1324,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     {
                         wk = w;
                     }
-                    StrParse.TruncateString(ref w, wk, 40);
+                    StrParse.TruncateString(ref w, wk, LgDt.kMaxStrComment);
                     cui.SetComment(no, w);
                 }
                 else
@@ -1342,10 +1342,10 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 if (!isData)
                 {
                     cui.SetValType(no, ConfigCanUnitInput.EValType.Unsigned);
-                    cui.SetDataLen(no, 16);
+                    cui.SetDataLen(no, ConfigCanUnitInput.IdBitLen);
                     cui.SetRatio(no, 1.0D);
                     cui.SetOffset(no, 0.0D);
-                    StrParse.TruncateString(ref w, (string)ms_dtDbcList.Rows[dbcNo]["Unit"], 7);
+                    StrParse.TruncateString(ref w, (string)ms_dtDbcList.Rows[dbcNo]["Unit"], LgDt.kMaxStrUnit);
                     cui.SetUnit(no, "c");
 
                 }
@@ -1355,7 +1355,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     cui.SetDataLen(no, (Byte)ms_dtDbcList.Rows[dbcNo]["Len"]);
                     cui.SetRatio(no, (double)ms_dtDbcList.Rows[dbcNo]["Ratio"]);
                     cui.SetOffset(no, (double)ms_dtDbcList.Rows[dbcNo]["Offset"]);
-                    StrParse.TruncateString(ref w, (string)ms_dtDbcList.Rows[dbcNo]["Unit"], 7);
+                    StrParse.TruncateString(ref w, (string)ms_dtDbcList.Rows[dbcNo]["Unit"], LgDt.kMaxStrUnit);
                     cui.SetUnit(no, w);
                 }
                 double max=(double)ms_dtDbcList.Rows[dbcNo]["Max"];
@@ -1511,7 +1511,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // The drag payload is ignored. Every selected row in the DBC grid is added, as with
             // the Add button.
             ExecListToUnit(true);
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             // false keeps the DBC grid's filter and No numbering as they are.
             UpdateItem(false);
         }
@@ -1547,7 +1547,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private void tileAdd_Click(object sender, EventArgs e)
         {
             ExecListToUnit(true);
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             UpdateItem(false);
         }
         /// <summary>
@@ -1558,7 +1558,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private void TileAddId_Click(object sender, EventArgs e)
         {
             ExecListToUnit(false);
-            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+            LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             UpdateItem(false);
         }
         /// <summary>
@@ -1586,18 +1586,18 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             if (dlg.GetDeleteAct() == SubForms.RecieveModeForm.DeleteForm.DeleteAct.Selected)
             {
-                int dummy = (int)UnitListControl.g_UnitNo;
+                int unitNo = (int)UnitListControl.g_UnitNo;
                 // Delete user Unit
                 m_isDtUpdating=true;
 
-                MainForm.GetConfP().GetCanUnitP(dummy).GetCanInput().DeleteDtUpdate(ref customGridUnit, 500);
+                MainForm.GetConfP().GetCanUnitP(unitNo).GetCanInput().DeleteDtUpdate(ref customGridUnit, LgDt.kMaxNumCanUnitCh);
 
                 m_isDtUpdating = false;
             }
             else if (dlg.GetDeleteAct() == SubForms.RecieveModeForm.DeleteForm.DeleteAct.All)
             {
                 MainForm.GetConfP().GetCanUnitP((int)UnitListControl.g_UnitNo).GetCanInput().ConfigReset();
-                LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, 500);
+                LabelSize.Text = StrParse.UnitPossibleChString(customGridUnit.Rows.Count, LgDt.kMaxNumCanUnitCh);
             }
             if (dlg.GetDeleteAct() != SubForms.RecieveModeForm.DeleteForm.DeleteAct.None)
             {
@@ -1661,7 +1661,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <param name="e"></param>
         private void customGridDbc_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // m_ItemListSrc is null until Load has called SetColunms, and formatting can run
+            // m_ItemListSrc is null until Load has called SetColumns, and formatting can run
             // before that.
             if (null==m_ItemListSrc)
             {
@@ -1734,7 +1734,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         /// <param name="e"></param>
         private void customGridUnit_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            InputListControl.CellFormatting(m_ItemListDst,e, 500, m_isDtUpdating);
+            InputListControl.CellFormatting(m_ItemListDst,e, LgDt.kMaxNumCanUnitCh, m_isDtUpdating);
         }
 
         private void ImportControl_Resize(object sender, EventArgs e)

@@ -142,7 +142,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // Setting Text here fires DataLenTextBox_TextChanged. That handler stores the
                     // length only for Unsigned and Signed, so the forced 32 never overwrites the
                     // integer length kept in m_BitLenBackUp.
-                    DataLenTextBox.Text = 32.ToString();
+                    DataLenTextBox.Text = ConfigCanUnitInput.FloatBitLen.ToString();
                     break;
                 case (int)ConfigCanUnitInput.EValType.Double:
                     // DataLenを記憶 ※フォーカスが当たり変更された事もおある為、最後の状態を取得する
@@ -152,7 +152,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     }
 
                     DataLenTextBox.Enabled = false;
-                    DataLenTextBox.Text = 64.ToString();
+                    DataLenTextBox.Text = ConfigCanUnitInput.DoubleBitLen.ToString();
                     break;
                 case (int)ConfigCanUnitInput.EValType.Unsigned:
                 case (int)ConfigCanUnitInput.EValType.Signed:
@@ -334,7 +334,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             bool isErr = false;
 
             uint id = 0;
-            byte btnNo;
+            byte port;
             byte chType;
 
             short startBit = 0;
@@ -355,7 +355,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             double threshold = 0;
 
             // 番号の取得
-            btnNo = (byte)(Port1RadioBtn.Checked ? (byte)Constants.ECanPort.Port1 : (byte)Constants.ECanPort.Port2);
+            port = Port1RadioBtn.Checked ? (byte)Constants.ECanPort.Port1 : (byte)Constants.ECanPort.Port2;
             byte format = (byte)comboBoxFormat.SelectedIndex;
             chType = (byte)ComboBoxChType.SelectedIndex;
             endian = (byte)OrderComboBox.SelectedIndex;
@@ -386,7 +386,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     // A counter channel is always a 16-bit unsigned field at bit 0, whatever the
                     // hidden boxes hold.
                     startBit = 0;
-                    fLen = 16;
+                    fLen = ConfigCanUnitInput.IdBitLen;
                     valType = (byte)ConfigCanUnitInput.EValType.Unsigned;
                 }
 
@@ -408,7 +408,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // Saving always enables the channel, even if it was disabled when opened.
                 CanInput.SetEnable(m_No, LgDt.OnOff.On);
                 CanInput.SetStore(m_No, true);
-                CanInput.SetPort(m_No, (Constants.ECanPort)btnNo);
+                CanInput.SetPort(m_No, (Constants.ECanPort)port);
                 CanInput.SetChType(m_No, (ConfigCanUnitInput.EChType)chType);
                 CanInput.SetFormat(m_No, (ConfigCanUnit.FrameFormat)format);
                 CanInput.SetId(m_No, id);
@@ -418,7 +418,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
                 if (chType == (byte)ConfigCanUnitInput.EChType.IdCount)
                 {
-                    CanInput.SetDataLen(m_No, 16);
+                    CanInput.SetDataLen(m_No, ConfigCanUnitInput.IdBitLen);
                     CanInput.SetValType(m_No, ConfigCanUnitInput.EValType.Unsigned);
                 }
                 else
@@ -428,10 +428,10 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                     switch (valType)
                     {
                         case (byte)ConfigCanUnitInput.EValType.Float:
-                            CanInput.SetDataLen(m_No, 32);
+                            CanInput.SetDataLen(m_No, ConfigCanUnitInput.FloatBitLen);
                             break;
                         case (byte)ConfigCanUnitInput.EValType.Double:
-                            CanInput.SetDataLen(m_No, 64);
+                            CanInput.SetDataLen(m_No, ConfigCanUnitInput.DoubleBitLen);
                             break;
                         case (byte)ConfigCanUnitInput.EValType.Unsigned:
                         case (byte)ConfigCanUnitInput.EValType.Signed:
@@ -520,7 +520,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             {
                 // A counter channel always uses a 16-bit field, matching what WriteSettings
                 // stores.
-                fLen = 16;
+                fLen = ConfigCanUnitInput.IdBitLen;
             }
 
             // 小数計算誤差影響軽減の為、double型で取得
@@ -544,8 +544,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
                 // The bounds match the ±9.9999e+29 range that CheckDefaultMaxMinItem accepts for
                 // the display Max/Min boxes, so any result written here passes their own check. A
                 // NaN result fails too, because double.CompareTo ranks NaN below every number.
-                if (0 <= max.CompareTo(-9.9999e+29) && max.CompareTo(9.9999e+29) <= 0 &&
-                   0 <= min.CompareTo(-9.9999e+29) && min.CompareTo(9.9999e+29) <= 0)
+                if (0 <= max.CompareTo(ConfigCanUnitInput.kDefaultMinValue) && max.CompareTo(ConfigCanUnitInput.kDefaultMaxValue) <= 0 &&
+                   0 <= min.CompareTo(ConfigCanUnitInput.kDefaultMinValue) && min.CompareTo(ConfigCanUnitInput.kDefaultMaxValue) <= 0)
                 {
                     chkConv = true;
                 }
@@ -606,7 +606,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             }
             else
             {
-                fLen = 16;
+                fLen = ConfigCanUnitInput.IdBitLen;
             }
 
             // 小数計算誤差影響軽減の為、double型で取得
@@ -665,7 +665,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             string txt = "";
             // Cap the comment at 40 characters. Setting Text moves the caret to the start, so it
             // is put back afterwards.
-            if (StrParse.TruncateString(ref txt, LabelTextBox.Text, 40))
+            if (StrParse.TruncateString(ref txt, LabelTextBox.Text, LgDt.kMaxStrComment))
             {
                 int selIdx = LabelTextBox.SelectionStart;
                 {
@@ -682,7 +682,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         {
             string txt = "";
             // Same as the comment box, with a 7-character limit.
-            if (StrParse.TruncateString(ref txt, UnitTextBox.Text, 7))
+            if (StrParse.TruncateString(ref txt, UnitTextBox.Text, LgDt.kMaxStrUnit))
             {
                 int selIdx = UnitTextBox.SelectionStart;
                 {
@@ -784,7 +784,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
             // The start bit must be 0 to 511, the range shown by labelStartBitRange, before the
             // bit field is checked.
             bool isInRange = LibControl.IsRangeCheckTxtBox<short>(ref StartBitTextBox,
-                m_BackColor, (short)511, (short)0);
+                m_BackColor, CanUnitById.kMaxBitNo, CanUnitById.kMinBitNo);
             if (isInRange)
             {
                 isInRange = CheckBitPos();
@@ -989,7 +989,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
         private void CheckDefaultMaxMinItem(string itemTxt, ref TextBox tBox, ref TextBox tBoxOther)
         {
-            CheckDefaultMaxMinItem(itemTxt, ref tBox, 9.9999e+29, -9.9999e+29, 5);
+            CheckDefaultMaxMinItem(itemTxt, ref tBox, ConfigCanUnitInput.kDefaultMaxValue, ConfigCanUnitInput.kDefaultMinValue, 5);
             // This is called in both directions, so each box is recoloured against the other.
             CheckSameValue(ref tBox, ref tBoxOther);
             CheckSameValue(ref tBoxOther, ref tBox);
@@ -998,7 +998,7 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private bool CheckDbcItem(string itemTxt, ref TextBox tBox)
         {
             // Factor and offset allow the whole double range and 11 significant digits.
-            return CheckDefaultMaxMinItem(itemTxt, ref tBox, 1.7976931348e+308, -1.7976931348e+308, 11, false);
+            return CheckDefaultMaxMinItem(itemTxt, ref tBox, ConfigCanUnitInput.kDbcMaxValue, ConfigCanUnitInput.kDbcMinValue, 11, false);
         }
 
         /// <summary>

@@ -50,8 +50,7 @@ namespace CanEditor.Src.Controls.Sampling
             {
                 DBRP = table[i];
                 E = 25 * DBRP;
-                double TQrate = TQ / (double)E;
-                K = TQrate;
+                K = TQ / E;
                 double TSEG1;
                 // 2000000 bit/s gives TQ 500 ns. With DBRP 1, E is 25 and K is 20. At DSP 80, SP
                 // is 4 and TSEG1 is 4, so TSEG2 is 11. The achieved point is 16/20 = 80.0, which
@@ -80,7 +79,7 @@ namespace CanEditor.Src.Controls.Sampling
                     DSJW = TSEG1;
                     //1 + Tseg1 + Tseg2//合計(TQ)は1固定
                     //SP値=(1 + Tseg1 + Tseg2)/合計*100
-                    double DActSP = Math.Round((double)(1 + TSEG2 + TSEG1) / (double)(K) * 100, 1, MidpointRounding.AwayFromZero);
+                    double DActSP = Math.Round((1 + TSEG2 + TSEG1) / K * 100, 1, MidpointRounding.AwayFromZero);
                     DTSEG1 = TSEG2 + TSEG1 - 1;
                     DTSEG2 = SP - 1;
                     return DActSP;
@@ -130,8 +129,7 @@ namespace CanEditor.Src.Controls.Sampling
             {
                 NBRP = table[i];
                 E = 25 * NBRP;
-                double TQrate = TQ / (double)E;
-                K = TQrate;
+                K = TQ / E;
                 // 500000 bit/s gives TQ 2000 ns. With NBRP 1, K is 80. At NSP 75, SP is 20 and
                 // TSEG1 is 20, so TSEG2 is 39. The achieved point is 60/80 = 75.0, which stores
                 // NTSEG1 58 and NTSEG2 19.
@@ -154,7 +152,7 @@ namespace CanEditor.Src.Controls.Sampling
                 {
                     //1 + Tseg1 + Tseg2//合計(TQ)は1固定
                     //SP値=(1 + Tseg1 + Tseg2)/合計*100
-                    double ActSP = Math.Round((double)(1 + TSEG2 + TSEG1) / (double)(K) * 100, 1, MidpointRounding.AwayFromZero);
+                    double ActSP = Math.Round((1 + TSEG2 + TSEG1) / K * 100, 1, MidpointRounding.AwayFromZero);
                     NTSEG1 = TSEG2 + TSEG1 - 1;
                     NTSEG2 = SP - 1;
                     return ActSP;
@@ -184,35 +182,35 @@ namespace CanEditor.Src.Controls.Sampling
             }
         }
 
-        public short getRealSampPoint(ECanPort port, int unitNom)
+        public short getRealSampPoint(ECanPort port, int unitNo)
         {
-            ConfigCanUnitPort port2 = MainForm.GetConfP().GetCanUnitP(unitNom).GetPort();
+            ConfigCanUnitPort portConf = MainForm.GetConfP().GetCanUnitP(unitNo).GetPort();
 
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s)
             {
                 // The LR8100s series takes its port from its own unit config instead of the one
-                // for unitNom.
-                port2 = MainForm.GetConfP().GetCanUnitLR8100P().GetPort();
+                // for unitNo.
+                portConf = MainForm.GetConfP().GetCanUnitLR8100P().GetPort();
             }
 
             // The stored sample point is in tenths of a percent, so 750 becomes 75.0. The result
             // is scaled back to tenths.
-            float setSample2 = port2.GetSampPoint(port) / 10.0f;
-            int setBitrate2 = ConvertRate.ConvartBitRate(port2.GetBitrate(port));
+            float setSample2 = portConf.GetSampPoint(port) / 10.0f;
+            int setBitrate2 = ConvertRate.ConvertBitRate(portConf.GetBitrate(port));
             return (short)(CalcArbitration(setBitrate2, setSample2) * 10);
         }
 
-        public short getRealDataSampPoint(ECanPort port, int unitNom)
+        public short getRealDataSampPoint(ECanPort port, int unitNo)
         {
-            ConfigCanUnitPort port2 = MainForm.GetConfP().GetCanUnitP(unitNom).GetPort();
+            ConfigCanUnitPort portConf = MainForm.GetConfP().GetCanUnitP(unitNo).GetPort();
 
             if (MainForm.GetConfP().GetBaseP().GetLoggerSeries() == ConfigBase.ELoggerSeries.LR8100s)
             {
-                port2 = MainForm.GetConfP().GetCanUnitLR8100P().GetPort();
+                portConf = MainForm.GetConfP().GetCanUnitLR8100P().GetPort();
             }
 
-            float setDataSample2 = port2.GetDataSampPoint(port) / 10.0f;
-            int setDataBitrate2 = ConvertRate.ConvartDataBitrate(port2.GetDataBitrate(port));
+            float setDataSample2 = portConf.GetDataSampPoint(port) / 10.0f;
+            int setDataBitrate2 = ConvertRate.ConvertDataBitrate(portConf.GetDataBitrate(port));
 
             double d_sample = CalcData(setDataBitrate2, setDataSample2);
             // The requested point is lowered one percent at a time until a fit is found. Below 50
@@ -236,7 +234,7 @@ namespace CanEditor.Src.Controls.Sampling
         public void updateAll()
         {
             // Units 0 to 10, and both ports on each unit.
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < LgDt.kMaxNumUnitUsed; i++)
             {
                 calc(i, ECanPort.Port1);
                 calc(i, ECanPort.Port2);
@@ -245,11 +243,11 @@ namespace CanEditor.Src.Controls.Sampling
 
         private Boolean calc(int u, ECanPort port)
         {
-            ConfigCanUnitPort port2 = MainForm.GetConfP().GetCanUnitP(u).GetCanPort();
+            ConfigCanUnitPort portConf = MainForm.GetConfP().GetCanUnitP(u).GetCanPort();
 
             //アービトレーションビットレートの取得
-            float setSample2 = port2.GetSampPoint(port) / 10.0f;
-            int setBitrate2 = ConvertRate.ConvartBitRate(port2.GetBitrate(port));
+            float setSample2 = portConf.GetSampPoint(port) / 10.0f;
+            int setBitrate2 = ConvertRate.ConvertBitRate(portConf.GetBitrate(port));
 
             double a_sample = CalcArbitration(setBitrate2, setSample2);
             // Nothing is written if arbitration has no fit, so earlier values stay.
@@ -259,8 +257,8 @@ namespace CanEditor.Src.Controls.Sampling
             }
 
             //データビットレートの取得
-            float setDataSample2 = port2.GetDataSampPoint(port) / 10.0f;
-            int setDataBitrate2 = ConvertRate.ConvartDataBitrate(port2.GetDataBitrate(port));
+            float setDataSample2 = portConf.GetDataSampPoint(port) / 10.0f;
+            int setDataBitrate2 = ConvertRate.ConvertDataBitrate(portConf.GetDataBitrate(port));
 
             double d_sample = CalcData(setDataBitrate2, setDataSample2);
             while (d_sample == -1)
@@ -274,13 +272,13 @@ namespace CanEditor.Src.Controls.Sampling
             }
 
             // Prescalers are stored as the value minus 1. Segments are stored as computed.
-            port2.SetNBrp(port, (byte)(NBRP - 1));
-            port2.SetNTseg1(port, (byte)NTSEG1);
-            port2.SetNTseg2(port, (byte)NTSEG2);
+            portConf.SetNBrp(port, (byte)(NBRP - 1));
+            portConf.SetNTseg1(port, (byte)NTSEG1);
+            portConf.SetNTseg2(port, (byte)NTSEG2);
 
-            port2.SetDBrp(port, (byte)(DBRP - 1));
-            port2.SetDTseg1(port, (byte)DTSEG1);
-            port2.SetDTseg2(port, (byte)DTSEG2);
+            portConf.SetDBrp(port, (byte)(DBRP - 1));
+            portConf.SetDTseg1(port, (byte)DTSEG1);
+            portConf.SetDTseg2(port, (byte)DTSEG2);
 
             return true;
         }
