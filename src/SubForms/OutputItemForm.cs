@@ -18,9 +18,9 @@ namespace CanEditor.Src.SubForms
         public OutputItem m_Result = null;
 
         private bool isSet = false;
-        private int pos = (int)-1;
+        private int pos = -1;
         private DataTable tbl = null;
-        private int no = (int)-1;
+        private int no = -1;
 
         private const uint NORMAL = 0x800;
         private const uint EXPANTION = 0x20000000;
@@ -102,7 +102,7 @@ namespace CanEditor.Src.SubForms
 
                     // The time channel is always saved under the signal name "TIME_YEAR", whatever
                     // the label shows. Index 1 of the format list is the extended frame.
-                    m_Result = new OutputItem((string)CommntLabel.Text, checkBoxOutput.Checked, canPort, targetID, isTime ? "TIME_YEAR" : SigNameLabel.Text, comboBoxFormat.SelectedIndex == 1);
+                    m_Result = new OutputItem(CommntLabel.Text, checkBoxOutput.Checked, canPort, targetID, isTime ? "TIME_YEAR" : SigNameLabel.Text, comboBoxFormat.SelectedIndex == 1);
                     // m_Result is set only on this path, so Cancel, the close box or a failed
                     // parse leave it null for ShowFormAdd to return.
                     Close();
@@ -144,7 +144,7 @@ namespace CanEditor.Src.SubForms
 
             // An empty box is left invalid and only shows the range hint for the selected frame
             // format.
-            if ((string)textBoxID.Text == "")
+            if (textBoxID.Text == "")
             {
                 if (comboBoxFormat.SelectedIndex == 1) { transLabel.Text = "(0h - 1FFFFFFFh)"; }
                 else { transLabel.Text = "(0h - 7FFh)"; }
