@@ -24,7 +24,7 @@ namespace CanEditor.Src.SubForms
 
         private const uint NORMAL = 0x800;
         private const uint EXPANTION = 0x20000000;
-        private const int timeID = 493;
+        private const int timeID = LgDt.kPosTimeStamp;
 
         #region ConfirmVariable
         private Label SigNameLabel;
