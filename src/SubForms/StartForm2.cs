@@ -20,7 +20,7 @@ namespace CanEditor.Src.SubForms
         /// Eleven entries, all false, unless UnitSelectForm returns OK and its list replaces this
         /// one.
         /// </summary>
-        private bool[] IsCANList = new bool[11];
+        private bool[] IsCANList = new bool[Config.LgDt.kMaxNumUnitUsed];
 
         private StartFormLabel selectedLbl;
         private System.ComponentModel.IContainer components;
