@@ -54,7 +54,7 @@ namespace CanEditor.Src.SubForms
 
         private void Lbl_MouseLeave(object sender, EventArgs e)
         {
-            ((StartFormLabel)sender).RefleshBorder();
+            ((StartFormLabel)sender).RefreshBorder();
         }
 
         private void Lbl_Selected(object sender, EventArgs e)

@@ -16,7 +16,7 @@ namespace CanEditor.Src.SubForms.StartFormItem
         public void SetBorder()
         {
             // Drawing through CreateGraphics does not persist. Any repaint, including
-            // RefleshBorder, erases the frame, so call this again after painting.
+            // RefreshBorder, erases the frame, so call this again after painting.
             Graphics g = this.CreateGraphics();
 
             // Pixel coordinates are inclusive, so a 100x20 label frames x 0–99 and y 0–19.
@@ -48,7 +48,7 @@ namespace CanEditor.Src.SubForms.StartFormItem
         /// <summary>
         /// 指定フレームでクリアーして、再描画する。
         /// </summary>
-        public void RefleshBorder()
+        public void RefreshBorder()
         {
             //指定のフレームでクリアーして、再描画。
             this.Refresh();
