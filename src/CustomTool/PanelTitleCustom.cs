@@ -8,8 +8,8 @@ namespace CanEditor.Src.CustomTool {
         public Color ColorBottom { get; set; }
         public Color ColorFont { get; set; }
         public string Title { get; set; }
-        public StringAlignment titleAligment { get; set; }
-        public StringAlignment titleLineAligment { get; set; }
+        public StringAlignment titleAlignment { get; set; }
+        public StringAlignment titleLineAlignment { get; set; }
         protected override void OnPaint(PaintEventArgs e) {
             // The angle of 90 degrees makes the fade run from ColorTop at the top to ColorBottom
             // at the bottom.
@@ -20,8 +20,8 @@ namespace CanEditor.Src.CustomTool {
             // their output.
             base.OnPaint(e);
             StringFormat setting = new StringFormat();
-            setting.Alignment = titleAligment;
-            setting.LineAlignment = titleLineAligment;
+            setting.Alignment = titleAlignment;
+            setting.LineAlignment = titleLineAlignment;
             SolidBrush fontBrush = new SolidBrush(ColorFont.IsEmpty ? ForeColor : ColorFont);
             // Laying the text out in the whole client rectangle lets both alignments place it
             // anywhere in the panel, in the ColorFont brush (ForeColor when ColorFont is unset).
