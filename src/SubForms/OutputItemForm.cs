@@ -23,7 +23,7 @@ namespace CanEditor.Src.SubForms
         private int no = -1;
 
         private const uint NORMAL = 0x800;
-        private const uint EXPANTION = 0x20000000;
+        private const uint EXPANSION = 0x20000000;
         private const int timeID = LgDt.kPosTimeStamp;
 
         #region ConfirmVariable
@@ -164,7 +164,7 @@ namespace CanEditor.Src.SubForms
                 {
                     // Extended frames take 29-bit identifiers, so the accepted range is 0 to
                     // 1FFFFFFFh; 20000000h itself is rejected.
-                    if (targetID < EXPANTION)
+                    if (targetID < EXPANSION)
                     {
                         transLabel.Text = string.Format("({0}d)", targetID);
                         textBoxID.BackColor = Color.White;
