@@ -72,7 +72,7 @@ namespace CanEditor.Src.SubForms
                 case 0:
                     RecieveFileLbl.changeBG_Enter();
                     selectedLbl = RecieveFileLbl;
-                    searchButton_Click();
+                    OpenSearchForm();
                     break;
                 case 1:
                     OpenFileLbl.changeBG_Enter();
@@ -103,7 +103,7 @@ namespace CanEditor.Src.SubForms
 
         }
 
-        private void searchButton_Click()
+        private void OpenSearchForm()
         {
             using (SearchForm sf = new SearchForm())
             {
