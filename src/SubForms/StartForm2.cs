@@ -20,7 +20,7 @@ namespace CanEditor.Src.SubForms
         /// Eleven entries, all false, unless UnitSelectForm returns OK and its list replaces this
         /// one.
         /// </summary>
-        private bool[] IsCANList = new bool[11];
+        private bool[] IsCANList = new bool[Config.LgDt.kMaxNumUnitUsed];
 
         private StartFormLabel selectedLbl;
         private System.ComponentModel.IContainer components;
@@ -54,7 +54,7 @@ namespace CanEditor.Src.SubForms
 
         private void Lbl_MouseLeave(object sender, EventArgs e)
         {
-            ((StartFormLabel)sender).RefleshBorder();
+            ((StartFormLabel)sender).RefreshBorder();
         }
 
         private void Lbl_Selected(object sender, EventArgs e)
@@ -72,7 +72,7 @@ namespace CanEditor.Src.SubForms
                 case 0:
                     RecieveFileLbl.changeBG_Enter();
                     selectedLbl = RecieveFileLbl;
-                    searchButton_Click();
+                    OpenSearchForm();
                     break;
                 case 1:
                     OpenFileLbl.changeBG_Enter();
@@ -103,7 +103,7 @@ namespace CanEditor.Src.SubForms
 
         }
 
-        private void searchButton_Click()
+        private void OpenSearchForm()
         {
             using (SearchForm sf = new SearchForm())
             {
