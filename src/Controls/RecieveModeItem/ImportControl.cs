@@ -1107,7 +1107,8 @@ namespace CanEditor.Src.Controls.RecieveModeItem
         private void LoadDbcFile()
         {
             // The converter is looked up in the folder of the executing assembly.
-            if(!System.IO.File.Exists(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "DbcConverter.exe")))
+            string path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+            if(!System.IO.File.Exists(Path.Combine(path, "DbcConverter.exe")))
             {
                 WarningDialog warningDialog = new WarningDialog( StrTblIDErr.NotFindApp);
                 warningDialog.ShowDialog(this);
@@ -1124,7 +1125,6 @@ namespace CanEditor.Src.Controls.RecieveModeItem
 
             // CSV変換コンバートプロセスの設定
             ProcessStartInfo psInfo = new ProcessStartInfo();
-            string path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             psInfo.FileName = Path.Combine(path, "DbcConverter.exe");
 
             string convFullPathFileName = FileIo.GetDefaultDbcToCsvFullPath();
