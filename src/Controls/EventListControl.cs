@@ -241,7 +241,7 @@ namespace CanEditor.Src.Controls
         /// set CAN size
         /// </summary>
         /// <param name="eInterface">config interface</param>
-        /// <param name="isExpansion">expantion</param>
+        /// <param name="isExpansion">expansion</param>
         /// <returns></returns>
         public static int ConvertCANSize(ConfigCanUnitPort.EInterface eInterface, bool isExpansion)
         {
