@@ -41,14 +41,17 @@ namespace CanEditor.Src.Config
 		/// <param name="isClearBase"></param>
 		new public void ConfigReset(bool isClearBase = true)
 		{
-			// Passing false keeps name, serial, title and interval and resets only the channel
-			// tables.
+			// Passing false keeps name, serial, title, interval and the unit and channel settings,
+			// whose unit kinds a send compares with the logger's, and resets only the channel
+			// tables added here.
 			if (isClearBase)
 			{
 				m_DtLoggerBase.Clear();
 				// Row 0 must exist, since every getter and setter in the base class reads or
 				// writes Rows[0] directly.
 				m_DtLoggerBase.Rows.Add("","","",EInterval.T_10ms);
+				m_LoggerUnit.ConfigReset();
+				m_LoggerCh.ConfigReset();
 			}
 			m_LoggerExpCh.ConfigReset();
 			m_LoggerWCalcCh.ConfigReset();

@@ -155,12 +155,17 @@ namespace CanEditor.Tests
             ConfigBase b = MainForm.GetConfP().GetBaseP();
             b.SetLoggerSeries(ConfigBase.ELoggerSeries.LR8450s);
             b.SetNotDisp(OnOff.On);
+            ConfigLr8100Base lr8100 = MainForm.GetConfP().GetLr8100P();
+            lr8100.GetUnitP().SetKind(0, ConfigLoggerUnit.EKind.U8554);
+            lr8100.GetChP().SetComment(0, "stale");
             using (var main = new MainForm())
             {
                 main.Show();
                 UnitTabTests.Answer<SettingForm>(f => UnitTabTests.Answer<ConfirmForm>(c => Find<Button>(c, "Button1").PerformClick(),
                     () => Find<Button>(f, "IniBtn").PerformClick()), () => UnitTabTests.Call(main, "Settings_Click"));
                 Assert.Equal(ConfigBase.ELoggerSeries.LR8450s, b.GetLoggerSeries());
+                // The LR8100 logger's units and channels are cleared too.
+                Assert.Equal((ConfigLoggerUnit.EKind.Unknown, ""), (lr8100.GetUnitP().GetKind(0), lr8100.GetChP().GetComment(0)));
             }
         }
 

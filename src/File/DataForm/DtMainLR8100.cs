@@ -268,9 +268,9 @@ namespace CanEditor.Src.File.DataForm{
 				public	fixed short	m_comment[41];
 				/// <summary>
 				/// This large reserved tail fixes the stride of each alarm entry within
-				/// DtAlarm.m_alarm.
+				/// DtAlarm.m_alarm: its kMaxNumAlarm (4) entries of 10720 bytes fill the block.
 				/// </summary>
-				public	fixed byte	m_reserve[16848];
+				public	fixed byte	m_reserve[10608];
 			};
 
 			public unsafe struct DtDisp{
